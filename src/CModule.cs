@@ -9,7 +9,6 @@ using System.Runtime.InteropServices;
 
 using System.Drawing;
 using System.Drawing.Imaging;
-using ExcelLibrary.SpreadSheet;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using System.Management;
@@ -1390,40 +1389,40 @@ namespace ValsaTor
         /// </summary>
         public static iTextSharp.text.BaseColor getForeColor(int c)
         {
-            iTextSharp.text.BaseColor clr = iTextSharp.text.BaseColor.BLACK;//0:black
+            iTextSharp.text.BaseColor clr = iTextSharp.text.BaseColor.Black;//0:black
             try
             {
                 switch (c)
                 {
                     case 1:
-                        clr = iTextSharp.text.BaseColor.BLACK;
+                        clr = iTextSharp.text.BaseColor.Black;
                         break;
                     case 2:
-                        clr = iTextSharp.text.BaseColor.BLUE;
+                        clr = iTextSharp.text.BaseColor.Blue;
                         break;
                     case 3:
-                        clr = iTextSharp.text.BaseColor.CYAN;
+                        clr = iTextSharp.text.BaseColor.Cyan;
                         break;
                     case 4:
-                        clr = iTextSharp.text.BaseColor.GRAY;
+                        clr = iTextSharp.text.BaseColor.Gray;
                         break;
                     case 5:
-                        clr = iTextSharp.text.BaseColor.GREEN;
+                        clr = iTextSharp.text.BaseColor.Green;
                         break;
                     case 6:
-                        clr = iTextSharp.text.BaseColor.MAGENTA;
+                        clr = iTextSharp.text.BaseColor.Magenta;
                         break;
                     case 7:
-                        clr = iTextSharp.text.BaseColor.ORANGE;
+                        clr = iTextSharp.text.BaseColor.Orange;
                         break;
                     case 8:
-                        clr = iTextSharp.text.BaseColor.PINK;
+                        clr = iTextSharp.text.BaseColor.Pink;
                         break;
                     case 9:
-                        clr = iTextSharp.text.BaseColor.RED;
+                        clr = iTextSharp.text.BaseColor.Red;
                         break;
                     case 10:
-                        clr = iTextSharp.text.BaseColor.YELLOW;
+                        clr = iTextSharp.text.BaseColor.Yellow;
                         break;
                 }
             }
