@@ -2,6 +2,7 @@ using System;
 using System.Configuration;
 using System.Data;
 using System.Data.SqlClient;
+using System.Reflection;
 using System.Security.Cryptography;
 using System.Text;
 
@@ -263,6 +264,16 @@ namespace ValsaTor
             }
             config.Save(ConfigurationSaveMode.Modified);
             ConfigurationManager.RefreshSection("appSettings");
+            // Mono's RefreshSection keeps the file it read first: drop it so the next read loads
+            // the saved file.
+            BindingFlags hidden = BindingFlags.Static | BindingFlags.Instance | BindingFlags.NonPublic;
+            FieldInfo system = typeof(ConfigurationManager).GetField("configSystem", hidden);
+            object configSystem = system == null ? null : system.GetValue(null);
+            FieldInfo cfg = configSystem == null ? null : configSystem.GetType().GetField("cfg", hidden);
+            if (cfg != null)
+            {
+                cfg.SetValue(configSystem, null);
+            }
         }
 
         /// <summary>
