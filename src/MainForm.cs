@@ -14,6 +14,7 @@ namespace ValsaTor
         private MenuStrip menuStrip;
         private ToolStripMenuItem mnuSettings;
         private ToolStripMenuItem mnuGeneralSettings;
+        private ToolStripMenuItem mnuPrinterSetting;
 
         public MainForm()
         {
@@ -25,10 +26,13 @@ namespace ValsaTor
             this.menuStrip = new MenuStrip();
             this.mnuSettings = new ToolStripMenuItem("&Settings");
             this.mnuGeneralSettings = new ToolStripMenuItem("&General Settings");
+            this.mnuPrinterSetting = new ToolStripMenuItem("&Printer Settings");
             this.statusStrip = new StatusStrip();
 
             this.mnuGeneralSettings.Click += new EventHandler(this.mnuGeneralSettings_Click);
             this.mnuSettings.DropDownItems.Add(this.mnuGeneralSettings);
+            this.mnuPrinterSetting.Click += new EventHandler(this.mnuPrinterSetting_Click);
+            this.mnuSettings.DropDownItems.Add(this.mnuPrinterSetting);
             this.menuStrip.Items.Add(this.mnuSettings);
 
             this.statusStrip.Name = "statusStrip";
@@ -73,6 +77,11 @@ namespace ValsaTor
         private void mnuGeneralSettings_Click(object sender, EventArgs e)
         {
             openChild(new GeneralSettings(), "settings");
+        }
+
+        private void mnuPrinterSetting_Click(object sender, EventArgs e)
+        {
+            openChild(new PrinterSetting(), "settings");
         }
     }
 }

@@ -45,15 +45,11 @@ namespace ValsaTor.Tests
                 owner.Show();
                 Ui.OnShown.Add(new KeyValuePair<System.Type, System.Action<Form>>(typeof(Master2FieldFrn), f =>
                 {
-                    // Posted, so that the message box OK shows is answered outside this timer tick.
-                    f.BeginInvoke((MethodInvoker)(() =>
-                    {
-                        parents.AddRange(Ui.Find<ComboBox>(f, "cmbParent").Items.Cast<string>());
-                        Ui.Find<ComboBox>(f, "cmbParent").Text = parent;
-                        Ui.Find<TextBox>(f, "txtName").Text = name;
-                        Ui.Find<Button>(f, "btnOk").PerformClick();
-                        Ui.Find<Button>(f, "btnClose").PerformClick();
-                    }));
+                    parents.AddRange(Ui.Find<ComboBox>(f, "cmbParent").Items.Cast<string>());
+                    Ui.Find<ComboBox>(f, "cmbParent").Text = parent;
+                    Ui.Find<TextBox>(f, "txtName").Text = name;
+                    Ui.Find<Button>(f, "btnOk").PerformClick();
+                    Ui.Find<Button>(f, "btnClose").PerformClick();
                 }));
                 Master2FieldFrn frm = new Master2FieldFrn(); frm.Tag = tag; frm.ShowDialog();
 

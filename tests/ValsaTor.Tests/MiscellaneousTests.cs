@@ -25,17 +25,13 @@ namespace ValsaTor.Tests
                 owner.Show();
                 Ui.OnShown.Add(new KeyValuePair<System.Type, System.Action<Form>>(typeof(Miscellaneous), f =>
                 {
-                    // Posted, so that the message box OK shows is answered outside this timer tick.
-                    f.BeginInvoke((MethodInvoker)(() =>
+                    if (list != null)
                     {
-                        if (list != null)
-                        {
-                            Ui.Find<ComboBox>(f, "cmbList").Text = list;
-                        }
-                        Ui.Find<TextBox>(f, "txtName").Text = name;
-                        Ui.Find<Button>(f, "btnOk").PerformClick();
-                        Ui.Find<Button>(f, "btnClose").PerformClick();
-                    }));
+                        Ui.Find<ComboBox>(f, "cmbList").Text = list;
+                    }
+                    Ui.Find<TextBox>(f, "txtName").Text = name;
+                    Ui.Find<Button>(f, "btnOk").PerformClick();
+                    Ui.Find<Button>(f, "btnClose").PerformClick();
                 }));
                 Miscellaneous m = new Miscellaneous();
                 m.Tag = tag;

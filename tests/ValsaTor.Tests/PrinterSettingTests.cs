@@ -28,14 +28,10 @@ namespace ValsaTor.Tests
                     owner.Show();
                     Ui.OnShown.Add(new KeyValuePair<System.Type, System.Action<Form>>(typeof(PrinterSetting), f =>
                     {
-                        // Posted, so that the message box OK shows is answered outside this timer tick.
-                        f.BeginInvoke((MethodInvoker)(() =>
-                        {
-                            shown = Ui.Find<TextBox>(f, "txtPrintingMedia").Text;
-                            Ui.Find<TextBox>(f, "txtPrintingMedia").Text = folder;
-                            Ui.Find<Button>(f, "btnOk").PerformClick();
-                            Ui.Find<Button>(f, "btnClose").PerformClick();
-                        }));
+                        shown = Ui.Find<TextBox>(f, "txtPrintingMedia").Text;
+                        Ui.Find<TextBox>(f, "txtPrintingMedia").Text = folder;
+                        Ui.Find<Button>(f, "btnOk").PerformClick();
+                        Ui.Find<Button>(f, "btnClose").PerformClick();
                     }));
                     PrinterSetting printerSetting = new PrinterSetting();
                     printerSetting.ShowDialog();

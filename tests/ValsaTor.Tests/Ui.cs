@@ -73,7 +73,8 @@ namespace ValsaTor.Tests
                 if (job.Value != null && f.Visible && f.Modal)
                 {
                     OnShown.Remove(job);
-                    job.Value(f);
+                    // Posted, so that a message box the work shows is answered by a later tick.
+                    f.BeginInvoke((MethodInvoker)(() => job.Value(f)));
                     return;
                 }
             }
