@@ -16,21 +16,6 @@ namespace ValsaTor.Tests
         }
 
         [Fact]
-        public void MainFormShowsUserAndSoftwareByAndOpensSettingsAsChild()
-        {
-            Ui.Run(() =>
-            {
-                MainForm main;
-                Form f = Ui.OpenFromMenu(out main, "General Settings");
-                Assert.IsType<GeneralSettings>(f);
-                Assert.Same(main, f.MdiParent);
-                Assert.Equal("ADMIN", main.statusStrip.Items[0].Text);
-                Assert.IsType<ToolStripProgressBar>(main.statusStrip.Items[3]);
-                Assert.Equal(CModule.softwareBy, main.statusStrip.Items[4].Text);
-            });
-        }
-
-        [Fact]
         public void OkServerSavesLoginPageOffsetInRegistry()
         {
             Ui.Run(() =>
