@@ -85,12 +85,7 @@ namespace ValsaTor
         {
             try
             {
-                SqlCommand cmd = new SqlCommand();
-                cmd.Connection = con;
-                cmd.CommandText = "select entryValue+';'+convert(varchar,slNoStartAt) from locations where fentry=@pFEntry and locationId=@pLocationId";
-                cmd.Parameters.Add("@pFEntry", SqlDbType.VarChar, 50).Value = fentry;
-                cmd.Parameters.Add("@pLocationId", SqlDbType.Int).Value = locationId;
-                object o = cmd.ExecuteScalar();
+                object o = keptEntry("entryValue+';'+convert(varchar,slNoStartAt)", fentry, locationId);
                 return (o == null || o == DBNull.Value) ? "" : getEntryNo(o.ToString());
             }
             catch (Exception)
@@ -132,10 +127,25 @@ namespace ValsaTor
             return last.Substring(0, i) + n.ToString().PadLeft(digits.Length, '0');
         }
 
-        // The financial year part of a number "with year", e.g. "26" for April 2026 - March 2027.
-        private static string finYear()
+        // The value of column (an expression over locations) kept for fentry at locationId.
+        private static object keptEntry(string column, string fentry, string locationId)
         {
-            return (CModule.beginFinYear.Year % 100).ToString("00");
+            SqlCommand cmd = new SqlCommand();
+            cmd.Connection = con;
+            cmd.CommandText = "select " + column + " from locations where fentry=@pFEntry and locationId=@pLocationId";
+            cmd.Parameters.Add("@pFEntry", SqlDbType.VarChar, 50).Value = fentry;
+            cmd.Parameters.Add("@pLocationId", SqlDbType.Int).Value = locationId;
+            return cmd.ExecuteScalar();
+        }
+
+        // "serial/yy" step after current, where yy is this financial year (e.g. "26" for April
+        // 2026 - March 2027); a number of another year starts the serial again.
+        private static string nextWithYear(string current, long step)
+        {
+            string finYear = (CModule.beginFinYear.Year % 100).ToString("00");
+            string[] s = current.Split('/');
+            long serial = (s.Length > 1 && s[1].Trim().Equals(finYear)) ? long.Parse(s[0]) : 0;
+            return (serial + step) + "/" + finYear;
         }
 
         /// <summary>
@@ -146,15 +156,8 @@ namespace ValsaTor
         {
             try
             {
-                SqlCommand cmd = new SqlCommand();
-                cmd.Connection = con;
-                cmd.CommandText = "select entryValue from locations where fentry=@pFEntry and locationId=@pLocationId";
-                cmd.Parameters.Add("@pFEntry", SqlDbType.VarChar, 50).Value = fentry;
-                cmd.Parameters.Add("@pLocationId", SqlDbType.Int).Value = loginLocationId;
-                object o = cmd.ExecuteScalar();
-                string[] s = ((o == null || o == DBNull.Value) ? "0" : o.ToString()).Split('/');
-                long serial = (s.Length > 1 && s[1].Trim().Equals(finYear())) ? long.Parse(s[0]) : 0;
-                return (serial + n) + "/" + finYear();
+                object o = keptEntry("entryValue", fentry, loginLocationId);
+                return nextWithYear((o == null || o == DBNull.Value) ? "0" : o.ToString(), n);
             }
             catch (Exception)
             {
@@ -169,9 +172,7 @@ namespace ValsaTor
         {
             try
             {
-                string[] s = currentRefNo.Split('/');
-                long serial = (s.Length > 1 && s[1].Trim().Equals(finYear())) ? long.Parse(s[0]) : 0;
-                return (serial + 1) + "/" + finYear();
+                return nextWithYear(currentRefNo, 1);
             }
             catch (Exception)
             {
