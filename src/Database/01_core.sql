@@ -162,3 +162,47 @@ BEGIN
     DELETE FROM tempMasters WHERE lmyUserId = @pLmyUserId
 END
 GO
+CREATE PROCEDURE add_edit_sources @pSrcId int, @pEntryNo varchar(50), @pEntryNo2 varchar(200) = NULL, @pDate smalldatetime, @pLocationId int, @pTt char(1) = NULL
+AS
+BEGIN
+    SET NOCOUNT ON
+    IF @pSrcId = 0
+    BEGIN
+        INSERT INTO sources (entryNo, fdate, locationId, entryNo2, tt) VALUES (@pEntryNo, @pDate, @pLocationId, ISNULL(@pEntryNo2, 'NA'), @pTt)
+        SELECT SCOPE_IDENTITY()
+    END
+    ELSE
+    BEGIN
+        UPDATE sources SET entryNo = @pEntryNo, entryNo2 = ISNULL(@pEntryNo2, entryNo2), fdate = @pDate, locationId = @pLocationId,
+            tt = ISNULL(@pTt, tt), edited = edited + 1 WHERE srcId = @pSrcId
+        SELECT @pSrcId
+    END
+END
+GO
+CREATE PROCEDURE add_edit_journal @pJournalId int, @pDebitAccId int, @pCreditAccId int, @pSrcId int, @pAmount float, @pSlNo int,
+    @pUsarId int, @pLocationId int, @pOtherAccId int, @pLmyDateId int, @pFirmId smallint, @pSubFirmId smallint
+AS
+BEGIN
+    SET NOCOUNT ON
+    IF @pJournalId = 0
+    BEGIN
+        INSERT INTO journal (debitAccId, creditAccId, srcId, amount, slNo, usarId, locationId, otherAccId, lmyDateId, firmId, subFirmId)
+            VALUES (@pDebitAccId, @pCreditAccId, @pSrcId, @pAmount, @pSlNo, @pUsarId, @pLocationId, @pOtherAccId, @pLmyDateId, @pFirmId, @pSubFirmId)
+        SELECT SCOPE_IDENTITY()
+    END
+    ELSE
+    BEGIN
+        UPDATE journal SET debitAccId = @pDebitAccId, creditAccId = @pCreditAccId, srcId = @pSrcId, amount = @pAmount, slNo = @pSlNo,
+            usarId = @pUsarId, locationId = @pLocationId, otherAccId = @pOtherAccId, lmyDateId = @pLmyDateId, firmId = @pFirmId,
+            subFirmId = @pSubFirmId WHERE journalId = @pJournalId
+        SELECT @pJournalId
+    END
+END
+GO
+CREATE PROCEDURE max_slNo_on_tranDate @pDate smalldatetime
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ISNULL(MAX(j.slNo), 0) AS slNo FROM journal j JOIN sources s ON j.srcId = s.srcId WHERE s.fdate = @pDate
+END
+GO

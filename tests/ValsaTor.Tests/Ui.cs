@@ -85,7 +85,7 @@ namespace ValsaTor.Tests
         /// </summary>
         public static void FreshDatabase(string name)
         {
-            string path = Path.Combine(Path.GetTempPath(), "valsator-test-" + name + ".db");
+            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "valsator-test-" + name + ".db");
             if (DbModule.con != null)
             {
                 DbModule.con.Close();
