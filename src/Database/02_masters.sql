@@ -74,6 +74,16 @@ CREATE TABLE specialisations (
     specialisation varchar(100) NOT NULL UNIQUE
 )
 GO
+CREATE TABLE maritalStatus (
+    mgStatusId int IDENTITY(1,1) NOT NULL CONSTRAINT PK_maritalStatus PRIMARY KEY,
+    mgStatus varchar(50) NOT NULL UNIQUE
+)
+GO
+CREATE TABLE relations (
+    relationId int IDENTITY(1,1) NOT NULL CONSTRAINT PK_relations PRIMARY KEY,
+    relation varchar(50) NOT NULL UNIQUE
+)
+GO
 
 INSERT INTO countries (country) VALUES ('INDIA')
 INSERT INTO states (fstate, countryId) VALUES ('KERALA', 1)
@@ -81,6 +91,13 @@ INSERT INTO loanTypes (typeId, ftype) VALUES (1, 'GOLD LOAN')
 INSERT INTO loanTypes (typeId, ftype) VALUES (11, 'WORKING CAPITAL')
 INSERT INTO loanTypes (typeId, ftype) VALUES (12, 'PAWN')
 INSERT INTO ornamentGroups (ornamentGroup, typeId) VALUES ('GOLD', 1)
+INSERT INTO maritalStatus (mgStatus) VALUES ('SINGLE')
+INSERT INTO maritalStatus (mgStatus) VALUES ('MARRIED')
+INSERT INTO relations (relation) VALUES ('FATHER')
+INSERT INTO relations (relation) VALUES ('MOTHER')
+INSERT INTO relations (relation) VALUES ('SPOUSE')
+INSERT INTO relations (relation) VALUES ('SELF')
+INSERT INTO relations (relation) VALUES ('EMPLOYEE')
 GO
 
 -- The names a two-field list is added under (column fdata): states under a country, places
@@ -147,5 +164,26 @@ BEGIN
     ELSE
         RAISERROR('Unknown list', 16, 1)
     INSERT INTO tempMasters (tableName, fdata, lmyUserId) VALUES (@pTableName, @pName, @pLmyUserId)
+END
+GO
+CREATE PROCEDURE select_countries_all
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT country FROM countries ORDER BY country
+END
+GO
+CREATE PROCEDURE select_maritalStatus_all
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT mgStatus FROM maritalStatus ORDER BY mgStatus
+END
+GO
+CREATE PROCEDURE select_relations_all
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT relation FROM relations ORDER BY relation
 END
 GO
