@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 
@@ -6,6 +7,121 @@ namespace ValsaTor
 {
     public partial class InterestSchemes : Form
     {
+        SqlCommand cmdR, cmdW;
+        string fmtStr = "{0:0.00}";
+        // The interest policies CModule's interest functions take by number (enum interestPolicy):
+        // row i is policy i + 1, {name shown in cmbPolicy, help text}.
+        string[,] interestPolicies = {
+            { "Daily Basis", "Interest for the days the loan ran, over the days in the year." },
+            { "Monthly Basis, Part of 7 Days as 7 Days", "Interest by months. Days left over up to 7 count as one week, more than 7 as a full month." },
+            { "Monthly Basis, Part of 7 Days on Daily Basis", "Interest by months. Days left over up to 7 are charged by the day, more than 7 as a full month." },
+            { "Monthly Basis, Part of 15 Days as 15 Days", "Interest by months. Days left over up to 15 count as half a month, more than 15 as a full month." },
+            { "Monthly Basis, Part of 15 Days on Daily Basis", "Interest by months. Days left over up to 15 are charged by the day, more than 15 as a full month." },
+            { "Monthly Basis, Part of a Month as One Month", "Interest by months. Any days left over count as a full month." },
+            { "Daily Basis, Minimum 7 Days", "Interest for the days the loan ran, but never for less than 7 days." },
+            { "Daily Basis, 7/14/21 Days, 30 Days Rounding", "Interest by days, the days rounded up to 7, 14, 21 or 30." },
+            { "Monthly Basis, 7/15/22 Days, 30 Days Rounding", "Interest by months of 30 days. Days left over are rounded up to 7, 15 or 22 days (a quarter, half or three quarters of a month), or a full month." },
+            { "Monthly Basis, 7/15/22 Days, Calendar Month Rounding", "Interest by calendar months (28 to 31 days). Days left over are rounded up to 7, 15 or 22 days (a quarter, half or three quarters of a month), or a full month." }
+        };
+
+        public InterestSchemes()
+        {
+            InitializeComponent();
+        }
+
+        private void InterestSchemes_Load(object sender, EventArgs e)
+        {
+            cmdR = new SqlCommand();
+            cmdR.Connection = DbModule.con;
+            cmdR.CommandType = CommandType.StoredProcedure;
+            cmdW = new SqlCommand();
+            cmdW.Connection = DbModule.con;
+            cmdW.CommandType = CommandType.StoredProcedure;
+            for (int i = 0; i < interestPolicies.GetLength(0); i++)
+            {
+                cmbPolicy.Items.Add(interestPolicies[i, 0]);
+            }
+            try
+            {
+                // The Tag picks the page: the gram rate on the general entries, the gold schemes,
+                // or the micro-finance schemes ("mcfin").
+                if (this.Tag.ToString().Equals("goldgmrate"))
+                {
+                    tabControl1.SelectedTab = tabPage2;
+                }
+                else if (this.Tag.ToString().Contains("gold"))
+                {
+                    tabControl1.SelectedTab = tabPage1;
+                }
+                else
+                {
+                    tabControl1.SelectedTab = tabPage3;
+                }
+                cmdR.CommandText = "select_entryValue";
+                cmdR.Parameters.Clear();
+                cmdR.Parameters.Add("@pFEntry", SqlDbType.VarChar, 50).Value = "linesBetweenTikets";
+                txtLinesBetweenTikets.Text = cmdR.ExecuteScalar().ToString();
+                cmdR.Parameters[0].Value = "showCustomerLogo";
+                chkShowCustomerLogo.Checked = cmdR.ExecuteScalar().ToString().Equals("1");
+                cmdR.Parameters[0].Value = "collectSvcWithGoldLoan";
+                chkCollectSvcWithGoldLoan.Checked = cmdR.ExecuteScalar().ToString().Equals("1");
+                cmdR.Parameters[0].Value = "goldGmRate";
+                txtGoldGmRate.Text = cmdR.ExecuteScalar().ToString();
+
+                cmdR.CommandText = "select_interestSchemes_all";
+                cmdR.Parameters.Clear();
+                SqlDataReader dr = cmdR.ExecuteReader();
+                while (dr.Read())
+                {
+                    cmbScheme3.Items.Add(dr["fscheme"].ToString());
+                }
+                dr.Close();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            fillSchemes2();
+            btnClear4_Click(null, null);
+        }
+
+        /// <summary>
+        /// Lists the micro-finance schemes in g4, in the column order g4_CellClick reads.
+        /// </summary>
+        private void fillSchemes2()
+        {
+            SqlDataAdapter ad = new SqlDataAdapter();
+            DataSet ds = new DataSet();
+            try
+            {
+                cmdR.CommandText = "select_microSchemes_all";
+                cmdR.Parameters.Clear();
+                ad.SelectCommand = cmdR;
+                ad.Fill(ds);
+                g4.DataSource = ds.Tables[0];
+                ad.Dispose();
+                g4.Columns[0].Visible = false;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        // Opened for the gold gram rate, the dialog hands the rate back to its caller in Tag.
+        private void InterestSchemes_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            try
+            {
+                if (this.Tag.ToString().Equals("goldgmrate"))
+                {
+                    txtGoldGmRate_Leave(txtGoldGmRate, e);
+                    this.Tag = txtGoldGmRate.Text;
+                }
+            }
+            catch (Exception ex) { }
+        }
+
         #region FOR GOLD LOAN SCHEMES
         private void txtLoan4_Enter(object sender, EventArgs e)
         {
@@ -275,7 +391,7 @@ namespace ValsaTor
             txtCc4.Text = "0.00";
             txtSvc4.Text = "0.00";
             txtTotalLoan4.Text = "0.00";
-            txtPremium4.Text = "0.00";
+            txtPrincipal4.Text = "0.00";
             btnOk4.Enabled = true;
             btnEdit4.Enabled = false;
             btnRemove4.Enabled = false;
@@ -301,6 +417,8 @@ namespace ValsaTor
                 // Check boxes are stored as the text "1" or "0".
                 cmdW.Parameters[1].Value = chkShowCustomerLogo.Checked ? "1" : "0";
                 cmdW.ExecuteNonQuery();
+                // The forms that show the logo read it from the config file.
+                DbModule.UpdateAppSettings("showCustomerLogo", cmdW.Parameters[1].Value.ToString());
                 cmdW.Parameters[0].Value = "collectSvcWithGoldLoan";
                 cmdW.Parameters[1].Value = chkCollectSvcWithGoldLoan.Checked ? "1" : "0";
                 cmdW.ExecuteNonQuery();

@@ -15,6 +15,7 @@ namespace ValsaTor
         private ToolStripMenuItem mnuSettings;
         private ToolStripMenuItem mnuGeneralSettings;
         private ToolStripMenuItem mnuPrinterSetting;
+        private ToolStripMenuItem mnuLoanSchemes;
 
         public MainForm()
         {
@@ -27,12 +28,15 @@ namespace ValsaTor
             this.mnuSettings = new ToolStripMenuItem("&Settings");
             this.mnuGeneralSettings = new ToolStripMenuItem("&General Settings");
             this.mnuPrinterSetting = new ToolStripMenuItem("&Printer Settings");
+            this.mnuLoanSchemes = new ToolStripMenuItem("&Loan schemes");
             this.statusStrip = new StatusStrip();
 
             this.mnuGeneralSettings.Click += new EventHandler(this.mnuGeneralSettings_Click);
             this.mnuSettings.DropDownItems.Add(this.mnuGeneralSettings);
             this.mnuPrinterSetting.Click += new EventHandler(this.mnuPrinterSetting_Click);
             this.mnuSettings.DropDownItems.Add(this.mnuPrinterSetting);
+            this.mnuLoanSchemes.Click += new EventHandler(this.mnuLoanSchemes_Click);
+            this.mnuSettings.DropDownItems.Add(this.mnuLoanSchemes);
             this.menuStrip.Items.Add(this.mnuSettings);
 
             this.statusStrip.Name = "statusStrip";
@@ -82,6 +86,11 @@ namespace ValsaTor
         private void mnuPrinterSetting_Click(object sender, EventArgs e)
         {
             openChild(new PrinterSetting(), "settings");
+        }
+
+        private void mnuLoanSchemes_Click(object sender, EventArgs e)
+        {
+            openChild(new InterestSchemes(), "mcfin");
         }
     }
 }
