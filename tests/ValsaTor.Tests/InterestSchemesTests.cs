@@ -123,6 +123,32 @@ namespace ValsaTor.Tests
             });
         }
 
+        // Loan 5200, 10 members, 52 instalments, premium 130, interest 20, charges 10, then the
+        // box is set to value and left: total, principal, interest and charges afterwards.
+        [Theory]
+        [InlineData("txtLoan4", "10400", "104000.00|200.00|-80.00|10")]
+        [InlineData("txtMembers4", "20", "104000.00|100.00|20|10")]
+        [InlineData("txtInstallment4", "26", "52000.00|200.00|-80.00|10")]
+        [InlineData("txtPremium4", "140", "52000.00|100.00|30.00|10")]
+        [InlineData("txtInterest4", "25", "52000.00|100.00|25|5.00")]
+        [InlineData("txtCc4", "15", "52000.00|100.00|15.00|15")]
+        [InlineData("txtMembers4", "", "5200.00|100.00|20|10")]
+        [InlineData("txtInstallment4", "", "52000.00|5200.00|-5080.00|10")]
+        public void LeavingABoxKeepsItAndTheOtherBoxTakesTheDifference(string box, string value, string expected)
+        {
+            Ui.Run(() =>
+            {
+                MainForm main;
+                Form f = Ui.OpenFromMenu(out main, "Loan schemes");
+                type(f, "txtLoan4", "5200"); type(f, "txtMembers4", "10"); type(f, "txtInstallment4", "52");
+                type(f, "txtPremium4", "130"); type(f, "txtInterest4", "20"); type(f, "txtCc4", "10");
+                type(f, "txtTotalLoan4", "52000.00"); type(f, "txtPrincipal4", "100.00");
+                type(f, box, value);
+                leave(Ui.Find<Control>(f, box));
+                Assert.Equal(expected, string.Join("|", text(f, "txtTotalLoan4"), text(f, "txtPrincipal4"), text(f, "txtInterest4"), text(f, "txtCc4")));
+            });
+        }
+
         [Fact]
         public void GeneralEntriesAreSavedAndShownOnReopening()
         {
