@@ -419,7 +419,7 @@ namespace ValsaTor
             // 
             // lblMembers4
             // 
-            this.lblMembers4.Location = new System.Drawing.Point(248, 48);
+            this.lblMembers4.Location = new System.Drawing.Point(238, 48);
             this.lblMembers4.Name = "lblMembers4";
             this.lblMembers4.Size = new System.Drawing.Size(100, 13);
             this.lblMembers4.TabIndex = 4;
@@ -456,7 +456,7 @@ namespace ValsaTor
             // 
             // lblDwm
             // 
-            this.lblDwm.Location = new System.Drawing.Point(248, 78);
+            this.lblDwm.Location = new System.Drawing.Point(238, 78);
             this.lblDwm.Name = "lblDwm";
             this.lblDwm.Size = new System.Drawing.Size(100, 13);
             this.lblDwm.TabIndex = 8;
@@ -495,7 +495,7 @@ namespace ValsaTor
             // 
             // lblPrincipal4
             // 
-            this.lblPrincipal4.Location = new System.Drawing.Point(248, 108);
+            this.lblPrincipal4.Location = new System.Drawing.Point(238, 108);
             this.lblPrincipal4.Name = "lblPrincipal4";
             this.lblPrincipal4.Size = new System.Drawing.Size(100, 13);
             this.lblPrincipal4.TabIndex = 12;
@@ -534,7 +534,7 @@ namespace ValsaTor
             // 
             // lblInterest4
             // 
-            this.lblInterest4.Location = new System.Drawing.Point(248, 138);
+            this.lblInterest4.Location = new System.Drawing.Point(238, 138);
             this.lblInterest4.Name = "lblInterest4";
             this.lblInterest4.Size = new System.Drawing.Size(100, 13);
             this.lblInterest4.TabIndex = 16;
@@ -576,7 +576,7 @@ namespace ValsaTor
             // 
             // lblSvc4
             // 
-            this.lblSvc4.Location = new System.Drawing.Point(248, 168);
+            this.lblSvc4.Location = new System.Drawing.Point(238, 168);
             this.lblSvc4.Name = "lblSvc4";
             this.lblSvc4.Size = new System.Drawing.Size(100, 13);
             this.lblSvc4.TabIndex = 20;
