@@ -182,12 +182,15 @@ namespace ValsaTor
 
         /// <summary>
         /// The number after x: "serial/yy" when slNoFollowsYear is "1", else the plain next
-        /// number ("A100" gives "A101"); "" on failure.
+        /// number ("A100" gives "A101"); "" on failure. x may also be the key of a counter of the
+        /// login location (locations), whose kept value is then taken.
         /// </summary>
         public static string getEntryNoWithYear2(string x, string slNoFollowsYear)
         {
             try
             {
+                object kept = keptEntry("entryValue", x, loginLocationId);
+                x = (kept == null || kept == DBNull.Value) ? x : kept.ToString();
                 if (slNoFollowsYear.Trim().Equals("1"))
                 {
                     return getNetRefNoWithYear(x);

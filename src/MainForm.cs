@@ -15,6 +15,7 @@ namespace ValsaTor
         private ToolStripMenuItem mnuSettings;
         private ToolStripMenuItem mnuGeneralSettings;
         private ToolStripMenuItem mnuPrinterSetting;
+        private ToolStripMenuItem mnuReceiptsPayments;
 
         public MainForm()
         {
@@ -27,6 +28,7 @@ namespace ValsaTor
             this.mnuSettings = new ToolStripMenuItem("&Settings");
             this.mnuGeneralSettings = new ToolStripMenuItem("&General Settings");
             this.mnuPrinterSetting = new ToolStripMenuItem("&Printer Settings");
+            this.mnuReceiptsPayments = new ToolStripMenuItem("&Receipts && payments");
             this.statusStrip = new StatusStrip();
 
             this.mnuGeneralSettings.Click += new EventHandler(this.mnuGeneralSettings_Click);
@@ -34,6 +36,8 @@ namespace ValsaTor
             this.mnuPrinterSetting.Click += new EventHandler(this.mnuPrinterSetting_Click);
             this.mnuSettings.DropDownItems.Add(this.mnuPrinterSetting);
             this.menuStrip.Items.Add(this.mnuSettings);
+            this.mnuReceiptsPayments.Click += new EventHandler(this.mnuReceiptsPayments_Click);
+            this.menuStrip.Items.Add(this.mnuReceiptsPayments);
 
             this.statusStrip.Name = "statusStrip";
             this.statusStrip.Items.Add(new ToolStripStatusLabel());
@@ -82,6 +86,12 @@ namespace ValsaTor
         private void mnuPrinterSetting_Click(object sender, EventArgs e)
         {
             openChild(new PrinterSetting(), "settings");
+        }
+
+        // The Tag is the account category whose accounts the cash counter lists.
+        private void mnuReceiptsPayments_Click(object sender, EventArgs e)
+        {
+            openChild(new ReceiptsPayments(), "Receipt/Payment");
         }
     }
 }

@@ -438,13 +438,15 @@ namespace ValsaTor
                     string logoNameFile = Application.StartupPath + "\\Images\\LOGO100x60.jpg";
                     System.Drawing.Image returnImage = System.Drawing.Image.FromFile(logoNameFile);
 
-                    iTextSharp.text.Image gif = iTextSharp.text.Image.GetInstance(returnImage, ImageFormat.Jpeg);
+                    MemoryStream logoStream = new MemoryStream();
+                    returnImage.Save(logoStream, ImageFormat.Jpeg);
+                    iTextSharp.text.Image gif = iTextSharp.text.Image.GetInstance(logoStream.ToArray());
 
                     gif.ScaleAbsolute(100f, 61f);
 
                     gif.Border = iTextSharp.text.Rectangle.BOX;
 
-                    gif.BorderColor = iTextSharp.text.BaseColor.BLACK;
+                    gif.BorderColor = iTextSharp.text.BaseColor.Black;
 
                     //Sets the border width
                     gif.BorderWidth = 1f;

@@ -107,7 +107,7 @@ namespace ValsaTor.Tests
         {
             main = new MainForm();
             main.Show();
-            ToolStripMenuItem item = Items(main.MainMenuStrip.Items).First(i => i.Text.Replace("&", "") == text);
+            ToolStripMenuItem item = Items(main.MainMenuStrip.Items).First(i => i.Text.Replace("&&", "\0").Replace("&", "").Replace("\0", "&") == text);
             item.PerformClick();
             Application.DoEvents();
             return main.MdiChildren.Last();
