@@ -6,8 +6,6 @@ namespace ValsaTor {
   using iTextSharp.text;
   
   using System.Management;
-  using ExcelLibrary.SpreadSheet;
-  using ExcelLibrary.BinaryFileFormat;
   
   public partial class ReceiptsPayments : Form	{
     private void btnAdd0_Click(Object sender, EventArgs e)	{
@@ -321,7 +319,7 @@ namespace ValsaTor {
                 }
               }
               else if (float.Parse(dr.Cells[rt0].Value.ToString())>0) {
-                journalSlNo=journalSlNo+1;
+                journalSlNo=int.Parse(dr.Cells[jsL0].Value.ToString());
                 usarId=(item.Equals("I") || item.Equals("E") || item.Equals("B"))?"R":"C";
                 prevFYearString=prevFYearString+"UPDATE sources SET entryNo=@entry,entryNo2=@slno,tt='"+usarId+"',cb='R' where srcId=@pSrcId;INSERT INTO journal(debitAccId,creditAccId,srcId,amount,slNo,usarId,locationId,otherAccId,lmyDateId,firmId,subFirmId) values(@mdh,@ach,@pSrcId,@rt,"+journalSlNo+","+DbModule.loginUserId+","+DbModule.loginLocationId+",1,"+myDtId+","+pymtorRcptId+",0);"; 
                 if (usarId.Equals("C") && float.Parse(dr.Cells[cd0].Value.ToString())>0) {

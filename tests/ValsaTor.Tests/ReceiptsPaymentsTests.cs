@@ -1,0 +1,113 @@
+using System;
+using System.Data.Common;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ValsaTor.Tests
+{
+    public class ReceiptsPaymentsTests
+    {
+        const int ac0 = 3, rt0 = 4, pt0 = 5, en0 = 9, srh0 = 18;
+
+        public ReceiptsPaymentsTests()
+        {
+            Ui.FreshDatabase("receipts-receiptspayments");
+            DbModule.loginLocationId = "1";
+            CModule.systemDate = DateTime.Now;
+            // Accounts of the Receipt/Payment category: an income, an expense, a party and a bank.
+            Exec("INSERT INTO heads (headId, head, headType) VALUES (901, 'RP INCOMES', 'M');" +
+                "INSERT INTO heads (headId, head, headType) VALUES (902, 'RP EXPENSES', 'M');" +
+                "INSERT INTO heads (headId, head, headType) VALUES (903, 'RP CREDITORS', 'M');" +
+                "INSERT INTO heads (headId, head, headType) VALUES (904, 'CASH AT BANK', 'U');" +
+                "INSERT INTO accounts (account, mainHeadId, subHeadId) VALUES ('RP SUNDRY INCOME', 901, 0);" +
+                "INSERT INTO accounts (account, mainHeadId, subHeadId) VALUES ('RP OFFICE RENT', 902, 0);" +
+                "INSERT INTO accounts (account, mainHeadId, subHeadId) VALUES ('RP SUPPLIER', 903, 0);" +
+                "INSERT INTO accounts (account, mainHeadId, subHeadId) VALUES ('RP BANK', 903, 904);" +
+                "INSERT INTO accountVsCategory (accId, catId, rpAccount) SELECT accId, 2, 'Y' FROM accounts WHERE account LIKE 'RP %'");
+        }
+
+        internal static void Exec(string sql)
+        {
+            DbCommand cmd = DbModule.con.CreateCommand();
+            cmd.CommandText = sql;
+            cmd.ExecuteNonQuery();
+        }
+
+        internal static string Value(string sql)
+        {
+            DbCommand cmd = DbModule.con.CreateCommand();
+            cmd.CommandText = sql;
+            return Convert.ToString(cmd.ExecuteScalar());
+        }
+
+        // Raises an event of a control as the user's action would (OnLeave, OnKeyUp, OnCellClick).
+        internal static void Raise(Control c, string method, EventArgs e)
+        {
+            c.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
+        }
+
+        // Types a line into g0: account (and mode) through the boxes above the grid, amounts in it.
+        static void Line(Form f, int row, string account, string mode, string receipt, string payment, string particulars)
+        {
+            DataGridView g0 = Ui.Find<DataGridView>(f, "g0");
+            g0.CurrentCell = g0.Rows[row].Cells[ac0];
+            TextBox ac = Ui.Find<TextBox>(f, "txtAcName0");
+            ac.Text = account;
+            Raise(ac, "OnLeave", EventArgs.Empty);
+            if (mode != null)
+            {
+                Ui.Find<ComboBox>(f, "cmbMode0").Text = mode;
+            }
+            TextBox pa = Ui.Find<TextBox>(f, "txtParticulars0");
+            pa.Text = particulars;
+            Raise(pa, "OnLeave", EventArgs.Empty);
+            g0.Rows[row].Cells[rt0].Value = receipt;
+            g0.Rows[row].Cells[pt0].Value = payment;
+        }
+
+        static Form Open()
+        {
+            MainForm main;
+            return Ui.OpenFromMenu(out main, "Receipts & payments");
+        }
+
+        [Fact]
+        public void BulkReceiptsAndPaymentsAreSavedAppendedAndEdited()
+        {
+            Ui.Run(() =>
+            {
+                Form f = Open();
+                DataGridView g0 = Ui.Find<DataGridView>(f, "g0");
+                Line(f, 0, "RP OFFICE RENT", null, "0", "500", "June rent");
+                Line(f, 1, "RP SUNDRY INCOME", null, "200", "0", "");
+                Line(f, 2, "RP SUPPLIER", "RP BANK", "0", "300", "");
+                Assert.Equal("C/Bal: -300.00", Ui.Find<Label>(f, "lblClCashBalance0").Text);
+                Assert.Equal("B/Bal: -300.00", Ui.Find<Label>(f, "lblClBankBalance0").Text);
+                Ui.Find<Button>(f, "btnAdd0").PerformClick();
+                Assert.Contains("[Receipts/Payments]|OK..[3 Entries]", Ui.Messages);
+                Assert.Equal("Vr#: 1/1|Rt#: 1/1|Vr#: 1/2", string.Join("|", Enumerable.Range(0, 3).Select(i => g0.Rows[i].Cells[en0].Value)));
+                Assert.Equal("1", Value("select entryValue from locations where fentry='VoucherNo'"));
+                Assert.Equal("1", Value("select entryValue from locations where fentry='receiptNo'"));
+                Assert.Equal("500", Value("select j.amount from journal j join sources s on j.srcId=s.srcId where s.entryNo='Vr#: 1/1' and s.entryNo2='June rent' and j.creditAccId=1"));
+                Assert.Equal("300", Value("select j.amount from journal j join sources s on j.srcId=s.srcId join accounts a on a.accId=j.creditAccId where s.entryNo='Vr#: 1/2' and a.account='RP BANK'"));
+
+                Line(f, 3, "RP OFFICE RENT", null, "0", "100", "");
+                Ui.Find<Button>(f, "btnAddPlus0").PerformClick();
+                Assert.Contains("[Receipts/Payments]|OK..[1 Entries]", Ui.Messages);
+                Assert.Equal("Vr#: 1/3", g0.Rows[3].Cells[en0].Value);
+
+                string slNo = Value("select j.slNo from journal j join sources s on j.srcId=s.srcId where s.entryNo='Rt#: 1/1'");
+                g0.CurrentCell = g0.Rows[1].Cells[rt0];
+                g0.Rows[1].Cells[rt0].Value = "250";
+                Ui.Find<Button>(f, "btnEdit0").PerformClick();
+                Assert.Contains("[Receipts/Payments]|OK, Edited", Ui.Messages);
+                Assert.Equal("250|" + slNo, Value("select convert(varchar,j.amount)+'|'+convert(varchar,j.slNo) from journal j join sources s on j.srcId=s.srcId where s.entryNo='Rt#: 1/1'"));
+                Assert.Equal("200", Value("select oldAmount from transEditHistory where entryNo='Rt#: 1/1'"));
+                Assert.Equal("4", g0.Rows.Cast<DataGridViewRow>().Count(r => !r.Cells[srh0].Value.ToString().Equals("")).ToString());
+            });
+        }
+    }
+}
