@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using iTextSharp.text.pdf;
 using Xunit;
 
 namespace ValsaTor.Tests
@@ -17,6 +18,7 @@ namespace ValsaTor.Tests
             Ui.FreshDatabase("receipts-receiptspayments");
             DbModule.loginLocationId = "1";
             CModule.systemDate = DateTime.Now;
+            CModule.beginFinYear = new DateTime(DateTime.Today.Month >= 4 ? DateTime.Today.Year : DateTime.Today.Year - 1, 4, 1);
             // Accounts of the Receipt/Payment category: an income, an expense, a party and a bank.
             Exec("INSERT INTO heads (headId, head, headType) VALUES (901, 'RP INCOMES', 'M');" +
                 "INSERT INTO heads (headId, head, headType) VALUES (902, 'RP EXPENSES', 'M');" +
@@ -107,6 +109,49 @@ namespace ValsaTor.Tests
                 Assert.Equal("250|" + slNo, Value("select convert(varchar,j.amount)+'|'+convert(varchar,j.slNo) from journal j join sources s on j.srcId=s.srcId where s.entryNo='Rt#: 1/1'"));
                 Assert.Equal("200", Value("select oldAmount from transEditHistory where entryNo='Rt#: 1/1'"));
                 Assert.Equal("4", g0.Rows.Cast<DataGridViewRow>().Count(r => !r.Cells[srh0].Value.ToString().Equals("")).ToString());
+            });
+        }
+    
+        // The text of the content of a PDF the program wrote to its printing media (/tmp here).
+        internal static string Pdf(string name)
+        {
+            PdfReader reader = new PdfReader(Path.Combine("/tmp", name));
+            string text = string.Join("\n", Enumerable.Range(1, reader.NumberOfPages).Select(p => System.Text.Encoding.GetEncoding("ISO-8859-1").GetString(reader.GetPageContent(p))));
+            reader.Close();
+            return text;
+        }
+
+        [Fact]
+        public void StatementIsRefusedWhileALineIsUnsavedThenPrintedAndAPaymentGetsItsVoucher()
+        {
+            File.Delete("/tmp/PersonalLedger.pdf");
+            File.Delete("/tmp/Voucher.pdf");
+            Ui.Run(() =>
+            {
+                Form f = Open();
+                Line(f, 0, "RP OFFICE RENT", null, "0", "500", "June rent");
+                Line(f, 1, "RP SUNDRY INCOME", null, "200", "0", "");
+                Ui.Find<Button>(f, "btnPrint0").PerformClick();
+                Assert.Contains("Print Before Saving Transactions!|Receipt/Payment Amount Changed at S#1\n\n[Solution: Click OK/Edit Button to Save the Changes OR Click Search, then Click Print]", Ui.Messages);
+                Assert.False(File.Exists("/tmp/PersonalLedger.pdf"));
+
+                Ui.Find<Button>(f, "btnAdd0").PerformClick();
+                Ui.Find<Button>(f, "btnPrint0").PerformClick();
+                string pdf = Pdf("PersonalLedger.pdf");
+                Assert.Contains("([Receipt/Payment Statement])", pdf);
+                Assert.Contains("(RP OFFICE RENT)", pdf);
+                Assert.Contains("([Vr#: 1/1] June rent)", pdf);
+                Assert.Contains("(500.00)", pdf);
+                Assert.Contains("(RP SUNDRY INCOME)", pdf);
+                Assert.Contains("( -300.00)", pdf);
+
+                Raise(Ui.Find<DataGridView>(f, "g0"), "OnCellClick", new DataGridViewCellEventArgs(ac0, 0));
+                Ui.Find<Button>(f, "btnPrintRcptVr0").PerformClick();
+                pdf = Pdf("Voucher.pdf");
+                Assert.Contains("(PAYMENT VOUCHER)", pdf);
+                Assert.Contains("(Payment Head:Rp Office Rent)", pdf);
+                Assert.Contains("(Voucher No:Vr#: 1/1)", pdf);
+                Assert.Contains("(Amount in [Cash/Cheque]: Rs 500.00/-)", pdf);
             });
         }
     }
