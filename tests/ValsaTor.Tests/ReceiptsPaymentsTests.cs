@@ -154,5 +154,44 @@ namespace ValsaTor.Tests
                 Assert.Contains("(Amount in [Cash/Cheque]: Rs 500.00/-)", pdf);
             });
         }
+    
+        static Form OpenOn(string page)
+        {
+            Form f = Open();
+            TabControl tabs = Ui.Find<TabControl>(f, "tabControl");
+            tabs.SelectedTab = tabs.TabPages[page];
+            return f;
+        }
+
+        [Fact]
+        public void AccountsForPaymentAreMarkedAllYOrAllNAndADuplicateIsReported()
+        {
+            Ui.Run(() =>
+            {
+                Form f = OpenOn("tabPage4");
+                ComboBox category = Ui.Find<ComboBox>(f, "cmbCategory4");
+                DataGridView g4 = Ui.Find<DataGridView>(f, "g4");
+                string accounts = Value("select count(*) from accounts where accId>1");
+                category.Text = "Receipt/Payment";
+                Assert.Equal("1", g4.Rows[0].Cells[0].Value);
+                Ui.Find<Button>(f, "btnAllY").PerformClick();
+                Ui.Find<Button>(f, "btAdd3").PerformClick();
+                Assert.Equal("|OK..", Ui.Messages.Last());
+                Assert.Equal(accounts, Value("select count(*) from account4payment where catId=2"));
+                category.Text = "GENERAL";
+                category.Text = "Receipt/Payment";
+                Assert.Equal("Y", g4.Rows[0].Cells[4].Value);
+
+                Ui.Find<Button>(f, "btnAllN").PerformClick();
+                Ui.Find<Button>(f, "btAdd3").PerformClick();
+                Assert.Equal("0", Value("select count(*) from account4payment where catId=2"));
+
+                Ui.Find<Button>(f, "btnAllY").PerformClick();
+                g4.Rows[1].Cells[1].Value = g4.Rows[0].Cells[1].Value;
+                Ui.Find<Button>(f, "btAdd3").PerformClick();
+                Assert.Equal("Duplicate Entry!|Duplicate Entry..", Ui.Messages.Last());
+                Assert.Equal("0", Value("select count(*) from account4payment where catId=2"));
+            });
+        }
     }
 }
