@@ -148,6 +148,7 @@ namespace ValsaTor
                     // Each key release writes the raw text into the current row without checking
                     // it; a non-numeric value only fails later, when totals are worked out.
                     g7.CurrentRow.Cells[am2].Value = txtAmount7.Text;
+                    findTotals2();
                 }
                 else if(sender == txtParticulars7)
                 {
@@ -469,7 +470,64 @@ namespace ValsaTor
         //====================
         private void btnPymtApproval_Click(object sender, EventArgs e)
         {
-        
+            mainPgbar.Maximum = 200; mainPgbar.Visible = true; mainPgbar.Value = 25;
+            string sql = "";
+            int slNo = 0;
+            DataGridViewRow dr;
+            cmdT.Parameters.Clear();
+            try
+            {
+                // The lines with an account and an amount become one request, approved as they
+                // stand (statusId 2), which the expense payment page lists and pays.
+                for (int i = 0; i < g3.Rows.Count - 1; i++)
+                {
+                    dr = g3.Rows[i];
+                    if (!dr.Cells[ac2].Value.ToString().Equals("") && !dr.Cells[am2].Value.ToString().Equals("") && float.Parse(dr.Cells[am2].Value.ToString()) > 0)
+                    {
+                        slNo += 1;
+                        sql += "INSERT INTO paymentRequestSub(srcId,slNo,accId,particulars,amount,approvedAmount,statusId,statusDate) values(@pSrcId," + slNo +
+                            ",@pAccId" + slNo + ",@pParticulars" + slNo + ",@pAmount" + slNo + ",@pAmount" + slNo + ",2,@pDate);";
+                        cmdT.Parameters.AddWithValue("@pAccId" + slNo, dr.Cells[ach2].Value.ToString());
+                        cmdT.Parameters.AddWithValue("@pParticulars" + slNo, dr.Cells[pa2].Value.ToString().Equals("") ? "NA" : dr.Cells[pa2].Value.ToString());
+                        cmdT.Parameters.AddWithValue("@pAmount" + slNo, dr.Cells[am2].Value.ToString());
+                    }
+                }
+            }
+            catch (Exception excep)
+            {
+                MessageBox.Show("Invalid Amount at S#" + (slNo + 1), "[Invalid Data Entry]", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                cmdT.Parameters.Clear(); mainPgbar.Visible = false;
+                return;
+            }
+            if (slNo == 0)
+            {
+                MessageBox.Show("Amount Missing [Atleast " + DbModule.gCurrency + " 1 must have Requested as Amount]..", "[Invalid Data Entry]", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                mainPgbar.Visible = false;
+                return;
+            }
+
+            SqlTransaction tr = DbModule.con.BeginTransaction();
+            cmdT.Transaction = tr;
+            try
+            {
+                cmdT.CommandText = "declare @pSrcId int;INSERT INTO paymentRequest(requestDate,locationId,usarId) values(@pDate,@pLocationId,@pUsarId);set @pSrcId=SCOPE_IDENTITY();" + sql;
+                cmdT.Parameters.AddWithValue("@pDate", CModule.yyyymmdd(CModule.systemDate));
+                cmdT.Parameters.AddWithValue("@pLocationId", DbModule.loginLocationId);
+                cmdT.Parameters.AddWithValue("@pUsarId", DbModule.loginUserId);
+                cmdT.ExecuteNonQuery();
+                mainPgbar.Value = 195;
+                tr.Commit();
+                MessageBox.Show("OK..[" + slNo.ToString() + " Entries]");
+                clearGrid(g3, 26);
+                findTotals3();
+            }
+            catch (Exception ex)
+            {
+                tr.Rollback();
+                MessageBox.Show(ex.Message.ToString());
+            }
+            cmdT.Parameters.Clear();
+            mainPgbar.Visible = false;
         }
         //================
        
@@ -566,6 +624,7 @@ namespace ValsaTor
                 else if (sender == txtAmount8)
                 {
                     g3.CurrentRow.Cells[am2].Value = txtAmount8.Text;
+                    findTotals3();
                 }
                
             }

@@ -193,5 +193,74 @@ namespace ValsaTor.Tests
                 Assert.Equal("0", Value("select count(*) from account4payment where catId=2"));
             });
         }
+    
+        // Types a payment request line into g3 through the boxes above it.
+        static void Request(Form f, int row, string account, string particulars, string amount)
+        {
+            DataGridView g3 = Ui.Find<DataGridView>(f, "g3");
+            g3.CurrentCell = g3.Rows[row].Cells[3];
+            Raise(g3, "OnCellClick", new DataGridViewCellEventArgs(3, row));
+            if (account != null)
+            {
+                Ui.Find<ComboBox>(f, "cmbAcName8").Text = account;
+            }
+            TextBox pa = Ui.Find<TextBox>(f, "txtParticulars8"), am = Ui.Find<TextBox>(f, "txtAmount8");
+            pa.Text = particulars;
+            Raise(pa, "OnKeyUp", new KeyEventArgs(Keys.A));
+            am.Text = amount;
+            Raise(am, "OnKeyUp", new KeyEventArgs(Keys.D0));
+        }
+
+        [Fact]
+        public void RequestsAreApprovedThenPaidPrintedAndFoundByVoucherNo()
+        {
+            Exec("INSERT INTO account4payment SELECT accId, 2 FROM accounts WHERE account='RP OFFICE RENT'");
+            File.Delete("/tmp/PersonalLedger.pdf");
+            Ui.Run(() =>
+            {
+                Form f = OpenOn("tabPage8");
+                Request(f, 0, "RP OFFICE RENT", "Tea", "150");
+                Request(f, 1, null, "Snacks", "50");
+                Assert.Equal("RP OFFICE RENT", Ui.Find<DataGridView>(f, "g3").Rows[1].Cells[3].Value);
+                Assert.Equal("200.00", Ui.Find<DataGridView>(f, "g32").Columns[5].HeaderText);
+                Ui.Find<Button>(f, "btnPymtApproval").PerformClick();
+                Assert.Equal("|OK..[2 Entries]", Ui.Messages.Last());
+                Assert.Equal("2", Value("select count(*) from paymentRequestSub where statusId=2"));
+
+                TabControl tabs = Ui.Find<TabControl>(f, "tabControl");
+                tabs.SelectedTab = tabs.TabPages["tabPage7"];
+                DataGridView g7 = Ui.Find<DataGridView>(f, "g7"), g72 = Ui.Find<DataGridView>(f, "g72");
+                Ui.Find<Button>(f, "btnSearch2").PerformClick();
+                Assert.Equal("Snacks", g7.Rows[1].Cells[4].Value);
+                Assert.Equal("200.00", g72.Columns[5].HeaderText);
+                g7.CurrentCell = g7.Rows[1].Cells[5];
+                Raise(g7, "OnCellClick", new DataGridViewCellEventArgs(5, 1));
+                TextBox amount = Ui.Find<TextBox>(f, "txtAmount7");
+                amount.Text = "40";
+                Raise(amount, "OnKeyUp", new KeyEventArgs(Keys.D0));
+                Assert.Equal("190.00", g72.Columns[5].HeaderText);
+                Ui.Find<Button>(f, "btnAdd7").PerformClick();
+                Assert.Equal("|OK..[2 Entries]", Ui.Messages.Last());
+                Assert.Equal("1", Ui.Find<TextBox>(f, "txtEntryNo7").Text);
+                Assert.Equal("1", Value("select entryValue from locations where fentry='VoucherNo'"));
+                Assert.Equal("2", Value("select count(*) from paymentRequestSub where statusId=8"));
+                Assert.Equal("Tea 150|Snacks 40", Value("select s1.entryNo2+' '+convert(varchar,j1.amount)+'|'+s2.entryNo2+' '+convert(varchar,j2.amount) from sources s1 join journal j1 on j1.srcId=s1.srcId, sources s2 join journal j2 on j2.srcId=s2.srcId " +
+                    "join accounts a on a.accId=j2.debitAccId where s1.entryNo='1/1' and s2.entryNo='1/2' and j1.creditAccId=1 and j2.creditAccId=1 and a.account='RP OFFICE RENT'"));
+                Ui.Find<Button>(f, "btnPrintPymtVoucher7").PerformClick();
+                string pdf = Pdf("PersonalLedger.pdf");
+                Assert.Contains("([Payment Voucher])", pdf);
+                Assert.Contains("(Voucher No:1)", pdf);
+                Assert.Contains("(RP OFFICE RENT [Snacks])", pdf);
+                Assert.Contains("(190.00)", pdf);
+
+                Ui.Find<Button>(f, "bnClear2").PerformClick();
+                Ui.Find<TextBox>(f, "txtEntryNo7").Text = "1";
+                Ui.Find<Button>(f, "btnEntryNo2").PerformClick();
+                Assert.Equal(3, g7.Rows.Count);
+                Assert.Equal("40", g7.Rows[1].Cells[5].Value.ToString());
+                Assert.Equal(DateTime.Today.ToString("dd-MM-yyyy"), Ui.Find<DateTimePicker>(f, "dtpDate7").Text);
+                Assert.True(Ui.Find<Button>(f, "btnPrintPymtVoucher7").Enabled);
+            });
+        }
     }
 }
