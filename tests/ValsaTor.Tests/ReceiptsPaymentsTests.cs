@@ -262,5 +262,34 @@ namespace ValsaTor.Tests
                 Assert.True(Ui.Find<Button>(f, "btnPrintPymtVoucher7").Enabled);
             });
         }
+    
+        [Fact]
+        public void FullSearchFiltersByReferenceAndParticularsWithTotals()
+        {
+            Ui.Run(() =>
+            {
+                Form f = Open();
+                Line(f, 0, "RP OFFICE RENT", null, "0", "500", "June rent");
+                Line(f, 1, "RP SUNDRY INCOME", null, "200", "0", "Scrap sale");
+                Ui.Find<Button>(f, "btnAdd0").PerformClick();
+                TabControl tabs = Ui.Find<TabControl>(f, "tabControl");
+                tabs.SelectedTab = tabs.TabPages["tabPage6"];
+                DataGridView g6 = Ui.Find<DataGridView>(f, "g6"), g62 = Ui.Find<DataGridView>(f, "g62");
+                Button search = Ui.Find<Button>(f, "btnSearch6");
+                search.PerformClick();
+                Assert.Equal("RP OFFICE RENT|June rent|0.00|500.00", string.Join("|", new[] { 3, 7, 5, 6 }.Select(c => g6.Rows[0].Cells[c].Value).Select(v => v.ToString() == "" ? "0.00" : v)));
+                Assert.Equal("RP SUNDRY INCOME|Rt#: 1/1|200.00", string.Join("|", new[] { 3, 4, 5 }.Select(c => g6.Rows[1].Cells[c].Value)));
+                Assert.Equal("200.00|500.00", g62.Columns[5].HeaderText + "|" + g62.Columns[6].HeaderText);
+
+                Ui.Find<TextBox>(f, "txtParticulars6").Text = "june";
+                search.PerformClick();
+                Assert.Equal("0.00|500.00", g62.Columns[5].HeaderText + "|" + g62.Columns[6].HeaderText);
+                Ui.Find<TextBox>(f, "txtParticulars6").Text = "";
+                Ui.Find<TextBox>(f, "txtEntryNo6").Text = "Rt#";
+                search.PerformClick();
+                Assert.Equal(2, g6.Rows.Count);
+                Assert.Equal("200.00|0.00", g62.Columns[5].HeaderText + "|" + g62.Columns[6].HeaderText);
+            });
+        }
     }
 }
