@@ -291,5 +291,31 @@ namespace ValsaTor.Tests
                 Assert.Equal("200.00|0.00", g62.Columns[5].HeaderText + "|" + g62.Columns[6].HeaderText);
             });
         }
+    
+        [Fact]
+        public void NewCaptionReachesParticularsThenPrinterSettingsHelpAndClose()
+        {
+            Ui.Run(() =>
+            {
+                Form f = Open();
+                Ui.OnShown.Add(new System.Collections.Generic.KeyValuePair<Type, Action<Form>>(typeof(Miscellaneous), m =>
+                {
+                    Ui.Find<TextBox>(m, "txtName").Text = "TEA EXPENSES";
+                    Ui.Find<Button>(m, "btnOk").PerformClick();
+                    Ui.Find<Button>(m, "btnClose").PerformClick();
+                }));
+                Ui.Find<Button>(f, "btnNewParticulars").PerformClick();
+                Assert.Contains("TEA EXPENSES", Ui.Find<TextBox>(f, "txtParticulars0").AutoCompleteCustomSource.Cast<string>());
+
+                Ui.Find<Button>(f, "btnPrinterSettings").PerformClick();
+                Assert.Contains(Application.OpenForms.Cast<Form>(), o => o is PrinterSetting);
+                Ui.Find<Button>(f, "btnHelp").PerformClick();
+                Raise(Ui.Find<Label>(f, "label121"), "OnClick", EventArgs.Empty);
+                Assert.Contains(Ui.Messages, m => m.StartsWith("[Help?]|I.  To Add Reciept/Payments"));
+                Assert.Contains(Ui.Messages, m => m.StartsWith("[Help?]|How to get, List of Wages Paid"));
+                Ui.Find<Button>(f, "btExit").PerformClick();
+                Assert.True(f.IsDisposed);
+            });
+        }
     }
 }
