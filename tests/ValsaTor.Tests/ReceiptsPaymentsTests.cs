@@ -109,6 +109,8 @@ namespace ValsaTor.Tests
                 Assert.Equal("250|" + slNo, Value("select convert(varchar,j.amount)+'|'+convert(varchar,j.slNo) from journal j join sources s on j.srcId=s.srcId where s.entryNo='Rt#: 1/1'"));
                 Assert.Equal("200", Value("select oldAmount from transEditHistory where entryNo='Rt#: 1/1'"));
                 Assert.Equal("4", g0.Rows.Cast<DataGridViewRow>().Count(r => !r.Cells[srh0].Value.ToString().Equals("")).ToString());
+                Ui.Find<Button>(f, "btnAddPlus0").PerformClick();
+                Assert.StartsWith("[No New Entries in the Receipt/Payment List!]|", Ui.Messages.Last());
             });
         }
     
@@ -136,6 +138,12 @@ namespace ValsaTor.Tests
                 Assert.False(File.Exists("/tmp/PersonalLedger.pdf"));
 
                 Ui.Find<Button>(f, "btnAdd0").PerformClick();
+                DataGridView g0 = Ui.Find<DataGridView>(f, "g0");
+                g0.Rows[1].Cells[rt0].Value = "250";
+                Ui.Find<Button>(f, "btnPrint0").PerformClick();
+                Assert.StartsWith("Print Before Saving Transactions!|Receipt/Payment Amount Changed at S#2", Ui.Messages.Last());
+                Assert.False(File.Exists("/tmp/PersonalLedger.pdf"));
+                g0.Rows[1].Cells[rt0].Value = "200.00";
                 Ui.Find<Button>(f, "btnPrint0").PerformClick();
                 string pdf = Pdf("PersonalLedger.pdf");
                 Assert.Contains("([Receipt/Payment Statement])", pdf);
@@ -145,7 +153,7 @@ namespace ValsaTor.Tests
                 Assert.Contains("(RP SUNDRY INCOME)", pdf);
                 Assert.Contains("( -300.00)", pdf);
 
-                Raise(Ui.Find<DataGridView>(f, "g0"), "OnCellClick", new DataGridViewCellEventArgs(ac0, 0));
+                Raise(g0, "OnCellClick", new DataGridViewCellEventArgs(ac0, 0));
                 Ui.Find<Button>(f, "btnPrintRcptVr0").PerformClick();
                 pdf = Pdf("Voucher.pdf");
                 Assert.Contains("(PAYMENT VOUCHER)", pdf);
@@ -315,6 +323,92 @@ namespace ValsaTor.Tests
                 Assert.Contains(Ui.Messages, m => m.StartsWith("[Help?]|How to get, List of Wages Paid"));
                 Ui.Find<Button>(f, "btExit").PerformClick();
                 Assert.True(f.IsDisposed);
+            });
+        }
+    
+        [Theory]
+        [InlineData(null, null, "0", "0", "0", "[Invalid Data Entry]|Amount Missing")]
+        [InlineData("RP SUNDRY INCOME", "RP BANK", "200", "0", "0", "[Invalid Receipt Mode!]|Incorrect Mode of Receipt at S#1")]
+        [InlineData("RP SUNDRY INCOME", null, "200", "0", "5", "Incorrect Data Entry!]|Cash Discount OR Bank Charges")]
+        [InlineData("RP SUPPLIER", null, "0", "300", "5", "Incorrect Discount Received A/c|Refer to Voucher Entries")]
+        public void SaveIsRefusedForAMissingAmountABankReceiptOrADiscountItCannotPost(string account, string mode, string receipt, string payment, string discount, string message)
+        {
+            Ui.Run(() =>
+            {
+                Form f = Open();
+                if (account != null)
+                {
+                    Line(f, 0, account, mode, receipt, payment, "");
+                    Ui.Find<DataGridView>(f, "g0").Rows[0].Cells[7].Value = discount;
+                }
+                Ui.Find<Button>(f, "btnAdd0").PerformClick();
+                Assert.StartsWith(message, Ui.Messages.Last());
+                Assert.Equal("0", Value("select count(*) from sources where cb in('R','P')"));
+            });
+        }
+
+        [Theory]
+        [InlineData("RP OFFICE RENT", "0", "500", "R P RP OFFICE RENT CASH")]
+        [InlineData("RP SUNDRY INCOME", "200", "0", "R R CASH RP SUNDRY INCOME")]
+        [InlineData("RP SUPPLIER", "0", "300", "S P RP SUPPLIER CASH")]
+        [InlineData("RP SUPPLIER", "300", "0", "C R CASH RP SUPPLIER")]
+        public void ReceiptDebitsCashAndPaymentCreditsItTypedByAccountKind(string account, string receipt, string payment, string posted)
+        {
+            Ui.Run(() =>
+            {
+                Form f = Open();
+                Line(f, 0, account, null, receipt, payment, "");
+                Ui.Find<Button>(f, "btnAdd0").PerformClick();
+                Assert.Equal(posted, Value("select s.tt+' '+s.cb+' '+da.account+' '+ca.account from sources s join journal j on j.srcId=s.srcId " +
+                    "join accounts da on da.accId=j.debitAccId join accounts ca on ca.accId=j.creditAccId where s.cb in('R','P')"));
+            });
+        }
+
+        [Theory]
+        [InlineData(false, "0", "Vr#: 1/1|Vr#: 1/2|Rt#: 1/1", "1|1", "2|2")]
+        [InlineData(true, "0", "Vr#: 1|Vr#: 2|Rt#: 1", "2|1", "3|2")]
+        [InlineData(false, "1", "Vr#: 1/yy/1|Vr#: 1/yy/2|Rt#: 1/yy/1", "1/yy|1/yy", "2/yy|2/yy")]
+        public void RefNumbersFollowTheStoredCountersAndTheNextAreShownOnOpening(bool separate, string followsYear, string refs, string kept, string shown)
+        {
+            string yy = (CModule.beginFinYear.Year % 100).ToString("00");
+            Exec("update registryTable set entryValue='" + followsYear + "' where fentry='slNoFollowsYear'");
+            Ui.Run(() =>
+            {
+                Form f = Open();
+                Assert.Equal("1", Ui.Find<TextBox>(f, "txtVoucherNo0").Text.Split('/')[0]);
+                Ui.Find<CheckBox>(f, "chkSeperateRefNos").Checked = separate;
+                Line(f, 0, "RP OFFICE RENT", null, "0", "500", "");
+                Line(f, 1, "RP SUPPLIER", null, "0", "300", "");
+                Line(f, 2, "RP SUNDRY INCOME", null, "200", "0", "");
+                Ui.Find<Button>(f, "btnAdd0").PerformClick();
+                DataGridView g0 = Ui.Find<DataGridView>(f, "g0");
+                Assert.Equal(refs.Replace("yy", yy), string.Join("|", Enumerable.Range(0, 3).Select(i => g0.Rows[i].Cells[en0].Value)));
+                Assert.Equal(kept.Replace("yy", yy), Value("select entryValue from locations where fentry='VoucherNo'") + "|" + Value("select entryValue from locations where fentry='receiptNo'"));
+                f.Close();
+                f = Open();
+                Assert.Equal(shown.Replace("yy", yy), Ui.Find<TextBox>(f, "txtVoucherNo0").Text + "|" + Ui.Find<TextBox>(f, "txtReceiptNo0").Text);
+            });
+        }
+
+        [Fact]
+        public void ExpensePaymentIsRefusedBeforeASearchAndAboveTheApprovedAmount()
+        {
+            Exec("INSERT INTO paymentRequest (requestDate, locationId, usarId) VALUES ('2025-04-01', 1, 1);" +
+                "INSERT INTO paymentRequestSub (srcId, slNo, accId, particulars, amount, approvedAmount, statusId, statusDate) SELECT 1, 1, accId, 'Tea', 100, 100, 2, '2025-04-01' FROM accounts WHERE account='RP OFFICE RENT'");
+            Ui.Run(() =>
+            {
+                Form f = OpenOn("tabPage7");
+                Ui.Find<Button>(f, "btnAdd7").PerformClick();
+                Assert.StartsWith("[Invalid Data Entry]|Amount Missing", Ui.Messages.Last());
+                Ui.Find<Button>(f, "btnSearch2").PerformClick();
+                DataGridView g7 = Ui.Find<DataGridView>(f, "g7");
+                g7.CurrentCell = g7.Rows[0].Cells[5];
+                TextBox amount = Ui.Find<TextBox>(f, "txtAmount7");
+                amount.Text = "120";
+                Raise(amount, "OnKeyUp", new KeyEventArgs(Keys.D0));
+                Ui.Find<Button>(f, "btnAdd7").PerformClick();
+                Assert.StartsWith("[Payment Exceeds Approved Amount!]|At S#1, Approved Amount is Rs 100", Ui.Messages.Last());
+                Assert.Equal("2", Value("select statusId from paymentRequestSub"));
             });
         }
     }
