@@ -16,6 +16,7 @@ namespace ValsaTor
         private ToolStripMenuItem mnuGeneralSettings;
         private ToolStripMenuItem mnuPrinterSetting;
         private ToolStripMenuItem mnuLoanSchemes;
+        private ToolStripMenuItem mnuReceiptsPayments;
 
         public MainForm()
         {
@@ -29,6 +30,7 @@ namespace ValsaTor
             this.mnuGeneralSettings = new ToolStripMenuItem("&General Settings");
             this.mnuPrinterSetting = new ToolStripMenuItem("&Printer Settings");
             this.mnuLoanSchemes = new ToolStripMenuItem("&Loan schemes");
+            this.mnuReceiptsPayments = new ToolStripMenuItem("&Receipts && payments");
             this.statusStrip = new StatusStrip();
 
             this.mnuGeneralSettings.Click += new EventHandler(this.mnuGeneralSettings_Click);
@@ -38,6 +40,8 @@ namespace ValsaTor
             this.mnuLoanSchemes.Click += new EventHandler(this.mnuLoanSchemes_Click);
             this.mnuSettings.DropDownItems.Add(this.mnuLoanSchemes);
             this.menuStrip.Items.Add(this.mnuSettings);
+            this.mnuReceiptsPayments.Click += new EventHandler(this.mnuReceiptsPayments_Click);
+            this.menuStrip.Items.Add(this.mnuReceiptsPayments);
 
             this.statusStrip.Name = "statusStrip";
             this.statusStrip.Items.Add(new ToolStripStatusLabel());
@@ -91,6 +95,12 @@ namespace ValsaTor
         private void mnuLoanSchemes_Click(object sender, EventArgs e)
         {
             openChild(new InterestSchemes(), "mcfin");
+        }
+
+        // The Tag is the account category whose accounts the cash counter lists.
+        private void mnuReceiptsPayments_Click(object sender, EventArgs e)
+        {
+            openChild(new ReceiptsPayments(), "Receipt/Payment");
         }
     }
 }
