@@ -10,7 +10,6 @@ namespace ValsaTor
 {
     public partial class EmployeeMaster : Form
     {
-        string hrFull;
 
         void btnAdd_Click(object sender, EventArgs e)
         {

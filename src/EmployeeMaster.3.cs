@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.IO;
-using WebCam_Capture;
 using System.Management;
 
 namespace ValsaTor

@@ -9,7 +9,6 @@ namespace ValsaTor
 
     using System.Windows.Forms;
     using System.Data.SqlClient;
-    using ExcelLibrary.SpreadSheet;
 
 
     public partial class EmployeeMaster : Form

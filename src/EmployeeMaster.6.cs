@@ -7,7 +7,6 @@ namespace ValsaTor
 {
     public partial class EmployeeMaster : Form
     {
-        private string oldEmpNo;
 
         private void cmbProfession_SelectedIndexChanged(object sender, EventArgs e)
         {

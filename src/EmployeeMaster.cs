@@ -1,8 +1,6 @@
 using System.Windows.Forms;
 using Microsoft.Win32;
-using FinanceSecurity;
 using System.Data.SqlClient;
-using ExcelLibrary.SpreadSheet;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 
@@ -47,5 +45,20 @@ namespace ValsaTor{
     string school = "";
 
     ExtendedHashTable empStatus = new ExtendedHashTable();
+
+    SqlCommand cmdR;
+    SqlCommand cmdW;
+    ToolStripProgressBar mainPgbar;
+    // True while code fills the controls (search, dependents list), so that their handlers
+    // leave the numbering and lookups alone.
+    bool searchActive = false;
+    bool askB4SavingHr = false;
+    // The age and date-of-birth boxes fill each other only while the user is in one of them.
+    bool dobChanging = false;
+    bool ageChanging = false;
+    // The dependent picked in g1, for edit.
+    int clickedId = 0;
+    // The "S#" column of the dependents grids.
+    int sl = 0;
   }
 }

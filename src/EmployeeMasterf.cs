@@ -11,10 +11,7 @@ using System.Runtime.InteropServices;
 using System.Management.Instrumentation;
 using System.Net.NetworkInformation;
 using System.Net.Mail;
-using WebCam_Capture;
 using System.Drawing.Imaging;
-using iTextSharp.text;
-using iTextSharp.text.pdf;
 
 namespace ValsaTor
 {

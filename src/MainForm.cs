@@ -15,6 +15,9 @@ namespace ValsaTor
         private ToolStripMenuItem mnuSettings;
         private ToolStripMenuItem mnuGeneralSettings;
         private ToolStripMenuItem mnuPrinterSetting;
+        private ToolStripMenuItem mnuMasters;
+        private ToolStripMenuItem mnuEmployees;
+        private ToolStripMenuItem mnuDependents;
 
         public MainForm()
         {
@@ -28,12 +31,20 @@ namespace ValsaTor
             this.mnuGeneralSettings = new ToolStripMenuItem("&General Settings");
             this.mnuPrinterSetting = new ToolStripMenuItem("&Printer Settings");
             this.statusStrip = new StatusStrip();
+            this.mnuMasters = new ToolStripMenuItem("&Masters");
+            this.mnuEmployees = new ToolStripMenuItem("&Employees");
+            this.mnuDependents = new ToolStripMenuItem("&Dependents");
 
             this.mnuGeneralSettings.Click += new EventHandler(this.mnuGeneralSettings_Click);
             this.mnuSettings.DropDownItems.Add(this.mnuGeneralSettings);
             this.mnuPrinterSetting.Click += new EventHandler(this.mnuPrinterSetting_Click);
             this.mnuSettings.DropDownItems.Add(this.mnuPrinterSetting);
             this.menuStrip.Items.Add(this.mnuSettings);
+            this.mnuEmployees.Click += new EventHandler(this.mnuEmployees_Click);
+            this.mnuMasters.DropDownItems.Add(this.mnuEmployees);
+            this.mnuDependents.Click += new EventHandler(this.mnuDependents_Click);
+            this.mnuMasters.DropDownItems.Add(this.mnuDependents);
+            this.menuStrip.Items.Add(this.mnuMasters);
 
             this.statusStrip.Name = "statusStrip";
             this.statusStrip.Items.Add(new ToolStripStatusLabel());
@@ -82,6 +93,16 @@ namespace ValsaTor
         private void mnuPrinterSetting_Click(object sender, EventArgs e)
         {
             openChild(new PrinterSetting(), "settings");
+        }
+
+        private void mnuEmployees_Click(object sender, EventArgs e)
+        {
+            openChild(new EmployeeMaster(), "normal");
+        }
+
+        private void mnuDependents_Click(object sender, EventArgs e)
+        {
+            openChild(new EmployeeMaster(), "depends");
         }
     }
 }
