@@ -101,6 +101,7 @@ namespace ValsaTor
             catch (Exception exp)
             {
                 MessageBox.Show("Error occured, Try again Later", txtEmpNo.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
 
             SqlTransaction myTrans = DbModule.con.BeginTransaction();
@@ -127,7 +128,7 @@ namespace ValsaTor
                 cmdW.Parameters.Add("@pLmyDateId", SqlDbType.Int).Value = stiId;
                 cmdW.Parameters.Add("@pRemarks", SqlDbType.VarChar).Value = (txtRemarks.Text.Equals("")) ? "NA" : txtRemarks.Text;
                 cmdW.Parameters.Add("@pParentId", SqlDbType.VarChar).Value = parentId;
-                cmdW.Parameters.Add("@pCvfile", SqlDbType.VarChar).Value = (opnCvFile.FileName.Equals("")) ? "NA" : opnCvFile.FileName;
+                cmdW.Parameters.Add("@pCvfile", SqlDbType.VarChar).Value = (txtCvFile.Text.Equals("")) ? "NA" : txtCvFile.Text;
                 cmdW.Parameters.Add("@pCountry", SqlDbType.VarChar).Value = cmbNationality.Text;
                 cmdW.Parameters.Add("@pReligion", SqlDbType.VarChar).Value = cmbReligion.Text;
                 cmdW.Parameters.Add("@pLastName", SqlDbType.VarChar).Value = (txtLastName.Text.Equals("")) ? "NA" : txtLastName.Text.Trim();
@@ -304,7 +305,7 @@ namespace ValsaTor
                 grp2.Text = "Address Details " + depart;
                 grp3.Text = "EDUCATION  " + depart;
                 grp4.Text = "JOINING DUTY [Special Permission Required]  " + depart;
-                if (sender == btnAdd && Tag.ToString().Equals("normal") && hrFull.Equals("Y"))
+                if (sender == btnAdd && Tag.ToString().Equals("normal") && hrFull.Equals("1"))
                 {
                     tabControl1.SelectedTab = tabPage2;
                     btnAdd.Enabled = false;

@@ -109,6 +109,7 @@ namespace ValsaTor
                         txtDependents.Text = !d["dependents"].Equals("0") ? d["dependents"].ToString() : "";
                         txtToj.Text = d["joiningTime"].ToString();
                         cmbLocation.Text = d["location"].ToString();
+                        cmbSection.Text = d["section"].ToString();
                         txtSlNo.Text = !d["slNo"].Equals("0") ? d["slNo"].ToString() :"";
                         txtMiddleName.Text = !d["middleName"].Equals("NA") ? d["middleName"].ToString() : "";
                         if (!d["supervisorNo"].Equals(System.DBNull.Value))
@@ -468,6 +469,7 @@ namespace ValsaTor
                 else
                 {
                     MessageBox.Show("Invalid Employee No " + txtEmpNo.Text, "Check Employee No!!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    searchActive = false;
                     return;
                 }
 
@@ -498,8 +500,7 @@ namespace ValsaTor
 
             }
             catch(Exception ) { }
-            // Lowers the flag after loading. The early return for an invalid number leaves this
-            // method before reaching this line.
+            // Lowers the flag after loading (the early return for an invalid number lowers it itself).
             searchActive = false;
         }
 

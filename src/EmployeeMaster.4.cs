@@ -484,6 +484,7 @@ namespace ValsaTor
                 opnCvFile.FileName = "";
 
                 picPhoto.Image = null;
+                chkPhotoRemove.Checked = false;
 
                 lblEmpDetails.Text = "";
                 lblDescription.Text = "";
