@@ -457,7 +457,7 @@ namespace ValsaTor
                 cmbCitizen.Text = "-Select One-";
                 cmbCivilStatus.Text = "-Select One-";
                 cmbQualification.Text = "";
-                cmbDesignation.Text = "-Select One-";
+                cmbDesignation.Text = this.Tag.ToString().Equals("normal") ? "-Select One-" : "DEPENDENT";
                 cmbSpecialisation.Text = "-Select One-";
                 cmbDepartment.Text = "-Select One-";
                 cmbExperience.Text = "";

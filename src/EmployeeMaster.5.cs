@@ -228,7 +228,7 @@ namespace ValsaTor
         {
             // A value is rejected only when it has neither "@" nor "."; a value with just one of
             // the two is accepted.
-            if (!txtEmail.Text.Contains("@") && !txtEmail.Text.Contains("."))
+            if (!txtEmail.Text.Equals("") && !txtEmail.Text.Contains("@") && !txtEmail.Text.Contains("."))
             {
                 MessageBox.Show("Incorrect Email Id..", txtEmail.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 txtEmail.Text = "";
@@ -550,6 +550,7 @@ namespace ValsaTor
                     picPhoto.Image = null;
                     picSign.Image = null;
                     txtEmployee.Text = g1.CurrentRow.Cells[fn].Value.ToString();
+                    txtChildEmpNo.Text = g1.CurrentRow.Cells[en].Value.ToString();
                     dtpDoj.Text = g1.CurrentRow.Cells[jd].Value.ToString();
                     temp = g1.CurrentRow.Cells[sx].Value.ToString();
                     optMale.Checked = (temp == "M" ? true : false);
@@ -722,6 +723,8 @@ namespace ValsaTor
                             sEmployeeId = cmdTemp["employeeId"].ToString();
                         }
                         cmdTemp.Close();
+                        // For dependents txtEmpNo holds the parent: the dependent picked in g1 is removed.
+                        if (!this.Tag.ToString().Equals("normal")) sEmployeeId = clickedId.ToString();
                         sCanDelete = DbModule.check4Deletion("employees", sEmployeeId);
                         // check4Deletion returns "Y" when deletion is allowed; any other value is
                         // the name of the linked record type, which is shown in the refusal

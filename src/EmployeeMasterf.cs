@@ -431,7 +431,7 @@ namespace ValsaTor
                 lblName.Text = "";
                 // An unknown default designation ("0") leaves the placeholder selected.
                 cName = DbModule.getSingleFieldT("designations", "designation", "designationId=" + sDfDesignationId);
-                cmbDesignation.Text = (cName == "0" ? "-Select One-" : cName);
+                if (this.Tag.ToString().Equals("normal")) cmbDesignation.Text = (cName == "0" ? "-Select One-" : cName);
             }
             catch (Exception ex)
             { }
@@ -486,7 +486,8 @@ namespace ValsaTor
             // moved, and the grid g1 is shown below the expiry group.
             if (this.Tag.ToString().Equals("depends"))
             {
-                chkAuto.Visible = false;
+                // The parent's number is typed, never the next employee number.
+                chkAuto.Checked = false; chkAuto.Visible = false; txtEmpNo.Text = "";
                 tabPage1.Text = "DEPENDENT DETAILS"; chkTemporary.Visible = false;
                 lblMgStatus.Visible = false; cmbMgStatus.Visible = false; lblReligion.Visible = false; cmbReligion.Visible = false; lblRelation.Visible = true; cmbRelation.Visible = true; chkTemporary.Visible = false;
                 lblSlNo.Visible = false; txtSlNo.Visible = false;

@@ -267,5 +267,245 @@ namespace ValsaTor.Tests
                 Assert.Equal(withDependent ? "1" : "0", Q("select count(*) from employeeAddressSub"));
             });
         }
+
+        // -------------------- job 5: dependents
+        [Fact]
+        public void DependentsOfAnEmployeeAreListedAddedPickedEditedAndRemoved()
+        {
+            string parent = InsertEmployee("E-7", "ASHA", 2);
+            Ui.Run(() =>
+            {
+                Form f = Open("Dependents");
+                TextBox no = C<TextBox>(f, "txtEmpNo");
+                Assert.True(no.Enabled);
+                no.Text = "E-7";
+                C<CheckBox>(f, "chkAutoChild").Checked = true;
+                Click(f, "btnSearchDependent");
+                Assert.Equal("ASHA [On Probation]", C<Label>(f, "lblName").Text);
+                Assert.True(C<Button>(f, "btnAdd").Enabled);
+                C<TextBox>(f, "txtEmployee").Text = "MEERA";
+                C<ComboBox>(f, "cmbRelation").Text = "SPOUSE";
+                Click(f, "btnAdd");
+                Assert.Equal("MEERA|SPOUSE|DEPENDENT", Q("select employee + '|' + relation + '|' + designation from employees where employeeNo='DEP001' and parentId=" + parent));
+                Assert.Equal("DEP001", Q("select entryValue from locations where fentry='dependentNo'"));
+
+                Click(f, "btnSearchDependent");
+                Assert.Equal("DEP002", C<TextBox>(f, "txtChildEmpNo").Text);
+                DataGridView g1 = C<DataGridView>(f, "g1");
+                Assert.Equal(2, g1.RowCount);
+                Assert.Equal("1", g1.Rows[0].Cells[0].Value.ToString());
+                g1.CurrentCell = g1.Rows[0].Cells[3];
+                Raise(g1, "OnCellClick", new DataGridViewCellEventArgs(3, 0));
+                Assert.Equal("MEERA", C<TextBox>(f, "txtEmployee").Text);
+                Assert.Equal("DEP001", C<TextBox>(f, "txtChildEmpNo").Text);
+                C<TextBox>(f, "txtEmployee").Text = "MEERA DEVI";
+                Click(f, "btnEdit");
+                Assert.Equal("DEP001|SPOUSE", Q("select employeeNo + '|' + relation from employees where employee='MEERA DEVI' and parentId=" + parent));
+
+                g1.CurrentCell = g1.Rows[0].Cells[3];
+                Raise(g1, "OnCellClick", new DataGridViewCellEventArgs(3, 0));
+                Click(f, "btnRemove");
+                Assert.Equal("E-7", string.Join(",", Rows("select employeeNo from employees")));
+            });
+        }
+
+        // -------------------- jobs 6-9: addresses, education, contract, joining duty
+        [Fact]
+        public void AddressesAreAddedThenReplacedByEdit()
+        {
+            string id = InsertEmployee("E-7", "ASHA", 2);
+            Ui.Run(() =>
+            {
+                Form f = Open("Employees");
+                Fill(f, "E-7", "txtAddress1", "FLAT 1, MG ROAD", "txtMobile1", "9847", "cmbRelation1", "FATHER", "txtAddress2", "HOUSE 2, ALUVA", "cmbRelation2", "MOTHER");
+                Raise(C<TextBox>(f, "txtEmail"), "OnLeave", EventArgs.Empty);
+                Click(f, "btnAddressAdd");
+                Assert.DoesNotContain(Ui.Messages, m => m.Contains("Incorrect Email"));
+                Assert.Equal("tabPage3", C<TabControl>(f, "tabControl1").SelectedTab.Name);
+                Assert.Equal("FLAT 1, MG ROAD|9847|FATHER|NA,HOUSE 2, ALUVA|NA|MOTHER|NA",
+                    string.Join(",", Rows("select faddress + '|' + mobile + '|' + relation + '|' + email from employeeAddressSub where employeeId=" + id + " order by ksa desc")));
+                Click(f, "btnSearch");
+                C<TextBox>(f, "txtAddress2").Text = "";
+                C<TextBox>(f, "txtAddress1").Text = "FLAT 9, MG ROAD";
+                Click(f, "btnAddressEdit");
+                Assert.Equal("FLAT 9, MG ROAD", string.Join(",", Rows("select faddress from employeeAddressSub where employeeId=" + id)));
+            });
+        }
+
+        [Fact]
+        public void EducationIsSavedWithItsVerificationAndACertificateFileIsUsedOnce()
+        {
+            string id = InsertEmployee("E-7", "ASHA", 2);
+            InsertEmployee("E-8", "RAVI", 2);
+            Ui.Run(() =>
+            {
+                Form f = Open("Employees");
+                Assert.Contains("E-8", C<ComboBox>(f, "cmbEmpNo").Items.Cast<string>());
+                Fill(f, "E-7", "cmbUniversity3", "KERALA UNIVERSITY", "cmbYear3", "2010", "txtCvFile3", "bcom.pdf", "cmbEmpNo", "E-8", "txtEdnRemarks", "Seen");
+                Click(f, "btnEducationAdd");
+                Assert.Equal("RAVI", C<Label>(f, "lblEmployee").Text);
+                Assert.Equal("tabPage4", C<TabControl>(f, "tabControl1").SelectedTab.Name);
+                Assert.Equal("Bachelors|KERALA UNIVERSITY|2010|bcom.pdf|NA", Q("select degree + '|' + university + '|' + convert(varchar, fyear) + '|' + certFile + '|' + specificName from employeeEducationSub where employeeId=" + id));
+                Assert.Equal("E-8|Seen", Q("select checkedBy + '|' + remarks from employeeEducationChecking where employeeId=" + id));
+                C<ComboBox>(f, "cmbYear3").Text = "2011";
+                Click(f, "btnEducationEdit");
+                Assert.Equal("2011", string.Join(",", Rows("select fyear from employeeEducationSub where employeeId=" + id)));
+
+                Fill(f, "E-8");
+                Click(f, "btnEducationEdit");
+                Said("Duplicate Entry bcom.pdf|Certificate File already in use...");
+                Assert.Equal("1", Q("select count(*) from employeeEducationSub"));
+            });
+        }
+
+        [Fact]
+        public void ContractIsSavedAndAJobCardNumberReplacesTheTemporaryNumberOnce()
+        {
+            string id = InsertEmployee("E-7", "ASHA", 2);
+            InsertEmployee("E-8", "RAVI", 2);
+            Ui.Run(() =>
+            {
+                Form f = Open("Employees");
+                Fill(f, "E-7", "txtXtraRemarks", "two years", "cmbHireType", "LOCAL HIRE");
+                C<DateTimePicker>(f, "dtpContractExpiry").Value = DateTime.Today.AddYears(2);
+                C<CheckBox>(f, "chkManager").Checked = true;
+                Click(f, "btnContractAdd");
+                Said("|OK..");
+                Assert.Equal("Y|NA|LOCAL HIRE", Q("select manager + '|' + cardNo + '|' + hireType from employeeXtraSub where employeeId=" + id));
+                Assert.Equal("2", Q("select statusId from employees where employeeId=" + id));
+
+                Click(f, "btnSearch");
+                C<TextBox>(f, "txtCardNo").Text = "JC-7";
+                Click(f, "btnContractEdit");
+                Said("|OK, Temporary Employee No is Replaced by JOB Card No JC-7");
+                Assert.Equal("JC-7|On Regular", Q("select e.employeeNo + '|' + s.statuse from employees e join empStatuses s on e.statusId=s.statusId where e.employeeId=" + id));
+
+                Click(f, "cmdClear");
+                Fill(f, "E-8", "txtCardNo", "JC-7");
+                Click(f, "btnContractAdd");
+                Said("JC-7|Duplicate Job Card No..");
+                Assert.Equal("E-8", Q("select employeeNo from employees where employee='RAVI'"));
+            });
+        }
+
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void JoiningDutyIsSavedOnlyWithItsPermission(bool permitted)
+        {
+            string id = InsertEmployee("E-7", "ASHA", 1);
+            if (!permitted) Q("delete from userPermissions where userId=1 and permissionId=2");
+            Ui.Run(() =>
+            {
+                Form f = Open("Employees");
+                Fill(f, "E-7", "txtToj", "09:30", "cmbLocation", "HOSPITAL");
+                C<DateTimePicker>(f, "dtpDoj").Value = new DateTime(2026, 1, 5);
+                Assert.Equal(permitted, C<Button>(f, "btnDojSubmit").Enabled);
+                Click(f, "btnDojSubmit");
+                Assert.Equal(permitted ? "HOSPITAL|09:30|GENERAL|On Probation" : "HEAD OFFICE||GENERAL|Not Joined",
+                    Q("select isnull(e.location, '') + '|' + isnull(e.joiningTime, '') + '|' + e.section + '|' + s.statuse from employees e join empStatuses s on e.statusId=s.statusId where e.employeeId=" + id));
+                if (permitted) Assert.Equal("2026-01-05", DateTime.Parse(Q("select joiningDate from employees where employeeId=" + id)).ToString("yyyy-MM-dd"));
+            });
+        }
+
+        // -------------------- jobs 10-12: pick lists, file and date helpers, clear, close
+        [Fact]
+        public void PickListNamesAddedFromTheFormAreOffered()
+        {
+            Ui.Run(() =>
+            {
+                Form f = Open("Employees");
+                Ui.OnShown.Add(new KeyValuePair<Type, Action<Form>>(typeof(Miscellaneous), m =>
+                {
+                    Ui.Find<ComboBox>(m, "cmbList").SelectedItem = "Country";
+                    Ui.Find<TextBox>(m, "txtName").Text = "OMAN";
+                    Ui.Find<Button>(m, "btnOk").PerformClick();
+                    Ui.Find<ComboBox>(m, "cmbList").SelectedItem = "Religion";
+                    Ui.Find<TextBox>(m, "txtName").Text = "HINDU";
+                    Ui.Find<Button>(m, "btnOk").PerformClick();
+                    Ui.Find<Button>(m, "btnClose").PerformClick();
+                }));
+                Click(f, "btnMasters");
+                Assert.Contains("OMAN", C<ComboBox>(f, "cmbNationality").Items.Cast<string>());
+                Assert.Contains("OMAN", C<ComboBox>(f, "cmbCitizen").Items.Cast<string>());
+                Assert.Contains("HINDU", C<ComboBox>(f, "cmbReligion").Items.Cast<string>());
+
+                Ui.OnShown.Add(new KeyValuePair<Type, Action<Form>>(typeof(Master2FieldFrn), m =>
+                {
+                    Ui.Find<ComboBox>(m, "cmbParent").Text = "Bachelors";
+                    Ui.Find<TextBox>(m, "txtName").Text = "B.COM";
+                    Ui.Find<Button>(m, "btnOk").PerformClick();
+                    Ui.Find<Button>(m, "btnClose").PerformClick();
+                }));
+                Click(f, "btnNewDegree");
+                f.Close();
+                f = Open("Employees");
+                Assert.Contains("B.COM", C<ComboBox>(f, "cmbDegree3").Items.Cast<string>());
+            });
+        }
+
+        [Fact]
+        public void CvPathAgeAndBirthDateAndProbationExpiryFillTheirBoxes()
+        {
+            Ui.Run(() =>
+            {
+                Form f = Open("Employees");
+                string cv = Path.Combine(Path.GetTempPath(), "employee-cv.Doc");
+                File.WriteAllText(cv, "cv");
+                ChooseFile(cv);
+                Click(f, "btnCv");
+                Assert.Equal(cv, C<TextBox>(f, "txtCvFile").Text);
+
+                TextBox age = C<TextBox>(f, "txtAge");
+                DateTimePicker dob = C<DateTimePicker>(f, "dtpDob");
+                Raise(age, "OnEnter", EventArgs.Empty);
+                age.Text = "30";
+                Raise(age, "OnLeave", EventArgs.Empty);
+                Assert.Equal(new DateTime(CModule.systemDate.Year - 30, CModule.systemDate.Month, 1), dob.Value.Date);
+                Raise(dob, "OnEnter", EventArgs.Empty);
+                dob.Value = CModule.systemDate.AddYears(-41).AddDays(-2);
+                Raise(dob, "OnLeave", EventArgs.Empty);
+                Assert.Equal("41", age.Text);
+                age.Text = "";
+                Raise(age, "OnLeave", EventArgs.Empty);
+                Assert.Equal("18", age.Text);
+
+                C<DateTimePicker>(f, "dtpProbationWef").Value = new DateTime(2026, 3, 1);
+                C<TextBox>(f, "txtMonths").Text = "3";
+                Assert.Equal(new DateTime(2026, 5, 31), C<DateTimePicker>(f, "dtpProbationExpiry").Value.Date);
+            });
+        }
+
+        [Fact]
+        public void ClearStartsANewEntryAfterAnAdd()
+        {
+            Ui.Run(() =>
+            {
+                Form f = Open("Employees");
+                C<TextBox>(f, "txtEmployee").Text = "ASHA";
+                Click(f, "btnAdd");
+                C<TabControl>(f, "tabControl1").SelectedIndex = 0;
+                Click(f, "cmdClear");
+                Assert.Equal("EMP002", C<TextBox>(f, "txtEmpNo").Text);
+                Assert.Equal("", C<TextBox>(f, "txtEmployee").Text);
+                Assert.Equal("-Select One-", C<ComboBox>(f, "cmbDesignation").Text);
+                Assert.True(C<Button>(f, "btnAdd").Enabled);
+            });
+        }
+
+        [Theory]
+        [InlineData("btnClose")]
+        [InlineData("btnClose2")]
+        [InlineData("btnClose3")]
+        [InlineData("btnClose4")]
+        public void EachPageClosesTheForm(string button)
+        {
+            Ui.Run(() =>
+            {
+                Form f = Open("Employees");
+                Click(f, button);
+                Assert.True(f.IsDisposed || !f.Visible);
+            });
+        }
     }
 }
