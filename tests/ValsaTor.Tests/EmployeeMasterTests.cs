@@ -507,5 +507,99 @@ namespace ValsaTor.Tests
                 Assert.True(f.IsDisposed || !f.Visible);
             });
         }
+
+        // -------------------- checks and branches: required entries, normal and dependent mode, the status gate
+        // The form's own checks before anything is written.
+        [Theory]
+        [InlineData("", "ASHA", "NURSE", "", "|Check * Compulsory Entries..")]
+        [InlineData("E-1", "", "NURSE", "", "|Check * Compulsory Entries..")]
+        [InlineData("E-1", "AS IN PASSPORT", "NURSE", "", "|Check * Compulsory Entries..")]
+        [InlineData("E-1", "ASHA", "-Select One-", "", "|Check * Compulsory Entries..")]
+        [InlineData("E-1", "ASHA", "DOCTOR", "delete from locationMaster where location='HOSPITAL'", "[Hospital] Location Missing!|Designation [DOCTOR] selected, but [Hospital] Location missing, Contact Admin")]
+        public void AddRefusesMissingEntries(string no, string name, string designation, string setup, string message)
+        {
+            if (setup != "") Q(setup);
+            Ui.Run(() =>
+            {
+                Form f = Open("Employees");
+                Fill(f, no, "txtEmployee", name, "cmbDesignation", designation);
+                Click(f, "btnAdd");
+                Said(message);
+                Assert.Equal("0", Q("select count(*) from employees"));
+            });
+        }
+
+        // Each section's save names its employee and its compulsory entries.
+        [Theory]
+        [InlineData("btnAddressAdd", "E-7", "txtAddress1", "MG", "|Check * Compulsory Entries..")]
+        [InlineData("btnAddressAdd", "E-9", "txtAddress1", "MG ROAD", "E-9|Incorrect Emp No")]
+        [InlineData("btnEducationAdd", "E-7", "cmbEmpNo", "-Select One-", "-Select One-|Checked by [Emp No] is Compulsory..")]
+        [InlineData("btnEducationAdd", "E-9", "cmbEmpNo", "E-7", "E-9|Incorrect Emp No")]
+        [InlineData("btnContractAdd", "E-9", "txtCardNo", "", "E-9|Incorrect Emp No")]
+        [InlineData("btnDojSubmit", "E-9", "txtToj", "08:00", "E-9|Incorrect Emp No")]
+        public void SectionSavesRefuseMissingEntries(string button, string no, string field, string value, string message)
+        {
+            InsertEmployee("E-7", "ASHA", 2);
+            Ui.Run(() =>
+            {
+                Form f = Open("Employees");
+                Fill(f, no, field, value);
+                Click(f, button);
+                Said(message);
+                Assert.Equal("0", Q("select (select count(*) from employeeAddressSub) + (select count(*) from employeeEducationChecking) + (select count(*) from employeeXtraSub) + (select count(*) from employees where joiningTime is not null)"));
+            });
+        }
+
+        [Fact]
+        public void SearchOfAnUnknownNumberSaysSoAndClearMakesANewEntryAgain()
+        {
+            Ui.Run(() =>
+            {
+                Form f = Open("Employees");
+                Fill(f, "X-9");
+                Click(f, "btnSearch");
+                Said("Check Employee No!!|Invalid Employee No X-9");
+                C<CheckBox>(f, "chkAuto").Checked = true;
+                Click(f, "cmdClear");
+                Assert.Equal("EMP001", C<TextBox>(f, "txtEmpNo").Text);
+                Assert.True(C<Button>(f, "btnAdd").Enabled);
+                Assert.False(C<Button>(f, "btnEdit").Enabled);
+            });
+        }
+
+        [Theory]
+        [InlineData(1, false)]
+        [InlineData(2, true)]
+        [InlineData(3, true)]
+        [InlineData(4, false)]
+        public void DependentsAreAddedOnlyWhileTheEmployeeIsOnProbationOrRegular(int statusId, bool canAdd)
+        {
+            InsertEmployee("E-7", "ASHA", statusId);
+            Ui.Run(() =>
+            {
+                Form f = Open("Dependents");
+                C<TextBox>(f, "txtEmpNo").Text = "E-7";
+                Click(f, "btnSearchDependent");
+                Assert.Equal(canAdd, C<Button>(f, "btnAdd").Enabled);
+            });
+        }
+
+        [Theory]
+        [InlineData("Employees", "1", "tabPage1,tabPage2,tabPage3,tabPage4,tabPage5,tabPage6,tabPage7", "OFFICE STAFF")]
+        [InlineData("Employees", "0", "tabPage1", "OFFICE STAFF")]
+        [InlineData("Dependents", "1", "tabPage1,tabPage7", "DEPENDENT")]
+        public void EachModeShowsItsOwnPages(string menu, string hrFull, string pages, string designation)
+        {
+            Q("update registryTable set entryValue='" + hrFull + "' where fentry='hrFull'");
+            Ui.Run(() =>
+            {
+                Form f = Open(menu);
+                Assert.Equal(pages, string.Join(",", C<TabControl>(f, "tabControl1").TabPages.Cast<TabPage>().Select(p => p.Name)));
+                Assert.Equal(designation, C<ComboBox>(f, "cmbDesignation").Text);
+                Assert.Equal(menu == "Dependents", C<DataGridView>(f, "g1").Visible);
+                Assert.Equal(menu == "Dependents", C<Button>(f, "btnSearchDependent").Visible);
+                Assert.Equal(hrFull == "1", C<TextBox>(f, "txtMiddleName").Visible);
+            });
+        }
     }
 }
