@@ -262,8 +262,8 @@ namespace ValsaTor
                 mainPgbar.Value = 50;
                 cmbRelation.Items.Add("-Select One-");
                 // The two contact relation combos drop "EMPLOYEE".
-                cmbRelation1.Items.Add("-Select One-"); cmbRelation1.Text = "-Select One-"; cmbRelation1.Items.Remove("EMPLOYEE");
-                cmbRelation2.Items.Add("-Select One-"); cmbRelation2.Text = "-Select One-"; cmbRelation2.Items.Remove("EMPLOYEE");               
+                cmbRelation1.Items.Add("-Select One-"); cmbRelation1.Items.Remove("EMPLOYEE"); cmbRelation1.Text = "-Select One-";
+                cmbRelation2.Items.Add("-Select One-"); cmbRelation2.Items.Remove("EMPLOYEE"); cmbRelation2.Text = "-Select One-";               
 
                 // This check uses Contains, whereas the other Tag checks use Equals. Any Tag with
                 // "normal" in it therefore keeps "SELF" as the preset relation.

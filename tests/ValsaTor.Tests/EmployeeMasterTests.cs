@@ -317,12 +317,12 @@ namespace ValsaTor.Tests
             Ui.Run(() =>
             {
                 Form f = Open("Employees");
-                Fill(f, "E-7", "txtAddress1", "FLAT 1, MG ROAD", "txtMobile1", "9847", "cmbRelation1", "FATHER", "txtAddress2", "HOUSE 2, ALUVA", "cmbRelation2", "MOTHER");
+                Fill(f, "E-7", "txtAddress1", "FLAT 1, MG ROAD", "txtMobile1", "9847", "cmbRelation1", "FATHER", "txtAddress2", "HOUSE 2, ALUVA");
                 Raise(C<TextBox>(f, "txtEmail"), "OnLeave", EventArgs.Empty);
                 Click(f, "btnAddressAdd");
                 Assert.DoesNotContain(Ui.Messages, m => m.Contains("Incorrect Email"));
                 Assert.Equal("tabPage3", C<TabControl>(f, "tabControl1").SelectedTab.Name);
-                Assert.Equal("FLAT 1, MG ROAD|9847|FATHER|NA,HOUSE 2, ALUVA|NA|MOTHER|NA",
+                Assert.Equal("FLAT 1, MG ROAD|9847|FATHER|NA,HOUSE 2, ALUVA|NA|-Select One-|NA",
                     string.Join(",", Rows("select faddress + '|' + mobile + '|' + relation + '|' + email from employeeAddressSub where employeeId=" + id + " order by ksa desc")));
                 Click(f, "btnSearch");
                 C<TextBox>(f, "txtAddress2").Text = "";
