@@ -524,9 +524,9 @@ namespace ValsaTor
             // 
             // lblEmpNo
             // 
-            this.lblEmpNo.Location = new System.Drawing.Point(8, 23);
+            this.lblEmpNo.Location = new System.Drawing.Point(8, 21);
             this.lblEmpNo.Name = "lblEmpNo";
-            this.lblEmpNo.Size = new System.Drawing.Size(90, 13);
+            this.lblEmpNo.Size = new System.Drawing.Size(90, 18);
             this.lblEmpNo.TabIndex = 0;
             this.lblEmpNo.Text = "Emp No *";
             // 
@@ -571,18 +571,18 @@ namespace ValsaTor
             // 
             // label73
             // 
-            this.label73.Location = new System.Drawing.Point(604, 23);
+            this.label73.Location = new System.Drawing.Point(604, 12);
             this.label73.Name = "label73";
-            this.label73.Size = new System.Drawing.Size(330, 13);
+            this.label73.Size = new System.Drawing.Size(160, 32);
             this.label73.TabIndex = 5;
             this.label73.Text = "Names and Passport No as in the Passport";
             this.label73.Visible = false;
             // 
             // lblFName
             // 
-            this.lblFName.Location = new System.Drawing.Point(8, 53);
+            this.lblFName.Location = new System.Drawing.Point(8, 51);
             this.lblFName.Name = "lblFName";
-            this.lblFName.Size = new System.Drawing.Size(90, 13);
+            this.lblFName.Size = new System.Drawing.Size(90, 18);
             this.lblFName.TabIndex = 6;
             this.lblFName.Text = "First Name *";
             // 
@@ -596,9 +596,9 @@ namespace ValsaTor
             // 
             // lblMiddleName
             // 
-            this.lblMiddleName.Location = new System.Drawing.Point(260, 53);
+            this.lblMiddleName.Location = new System.Drawing.Point(260, 51);
             this.lblMiddleName.Name = "lblMiddleName";
-            this.lblMiddleName.Size = new System.Drawing.Size(90, 13);
+            this.lblMiddleName.Size = new System.Drawing.Size(90, 18);
             this.lblMiddleName.TabIndex = 8;
             this.lblMiddleName.Text = "Middle Name";
             // 
@@ -611,9 +611,9 @@ namespace ValsaTor
             // 
             // lblLastName
             // 
-            this.lblLastName.Location = new System.Drawing.Point(530, 53);
+            this.lblLastName.Location = new System.Drawing.Point(518, 51);
             this.lblLastName.Name = "lblLastName";
-            this.lblLastName.Size = new System.Drawing.Size(72, 13);
+            this.lblLastName.Size = new System.Drawing.Size(84, 18);
             this.lblLastName.TabIndex = 10;
             this.lblLastName.Text = "Last Name";
             // 
@@ -628,7 +628,7 @@ namespace ValsaTor
             // 
             this.lblAge.Location = new System.Drawing.Point(8, 83);
             this.lblAge.Name = "lblAge";
-            this.lblAge.Size = new System.Drawing.Size(35, 13);
+            this.lblAge.Size = new System.Drawing.Size(35, 18);
             this.lblAge.TabIndex = 12;
             this.lblAge.Text = "Age";
             // 
@@ -647,7 +647,7 @@ namespace ValsaTor
             // 
             this.lblDob.Location = new System.Drawing.Point(260, 83);
             this.lblDob.Name = "lblDob";
-            this.lblDob.Size = new System.Drawing.Size(35, 13);
+            this.lblDob.Size = new System.Drawing.Size(35, 18);
             this.lblDob.TabIndex = 14;
             this.lblDob.Text = "DOB";
             // 
@@ -665,7 +665,7 @@ namespace ValsaTor
             // 
             this.lblGender.Location = new System.Drawing.Point(530, 83);
             this.lblGender.Name = "lblGender";
-            this.lblGender.Size = new System.Drawing.Size(70, 13);
+            this.lblGender.Size = new System.Drawing.Size(70, 18);
             this.lblGender.TabIndex = 16;
             this.lblGender.Text = "Gender";
             // 
@@ -709,9 +709,9 @@ namespace ValsaTor
             // 
             // lblSlNo
             // 
-            this.lblSlNo.Location = new System.Drawing.Point(260, 113);
+            this.lblSlNo.Location = new System.Drawing.Point(260, 111);
             this.lblSlNo.Name = "lblSlNo";
-            this.lblSlNo.Size = new System.Drawing.Size(90, 13);
+            this.lblSlNo.Size = new System.Drawing.Size(90, 18);
             this.lblSlNo.TabIndex = 19;
             this.lblSlNo.Text = "Sl No";
             // 
@@ -724,9 +724,9 @@ namespace ValsaTor
             // 
             // lblRef
             // 
-            this.lblRef.Location = new System.Drawing.Point(530, 113);
+            this.lblRef.Location = new System.Drawing.Point(518, 111);
             this.lblRef.Name = "lblRef";
-            this.lblRef.Size = new System.Drawing.Size(72, 13);
+            this.lblRef.Size = new System.Drawing.Size(84, 18);
             this.lblRef.TabIndex = 21;
             this.lblRef.Text = "Ref No *";
             this.lblRef.Visible = false;
@@ -751,9 +751,9 @@ namespace ValsaTor
             // 
             // lblMgStatus
             // 
-            this.lblMgStatus.Location = new System.Drawing.Point(8, 143);
+            this.lblMgStatus.Location = new System.Drawing.Point(8, 141);
             this.lblMgStatus.Name = "lblMgStatus";
-            this.lblMgStatus.Size = new System.Drawing.Size(90, 13);
+            this.lblMgStatus.Size = new System.Drawing.Size(90, 18);
             this.lblMgStatus.TabIndex = 24;
             this.lblMgStatus.Text = "Marital Status";
             // 
@@ -767,9 +767,9 @@ namespace ValsaTor
             // 
             // lblReligion
             // 
-            this.lblReligion.Location = new System.Drawing.Point(260, 143);
+            this.lblReligion.Location = new System.Drawing.Point(260, 141);
             this.lblReligion.Name = "lblReligion";
-            this.lblReligion.Size = new System.Drawing.Size(90, 13);
+            this.lblReligion.Size = new System.Drawing.Size(90, 18);
             this.lblReligion.TabIndex = 26;
             this.lblReligion.Text = "Religion";
             // 
@@ -783,9 +783,9 @@ namespace ValsaTor
             // 
             // lblPob
             // 
-            this.lblPob.Location = new System.Drawing.Point(530, 143);
+            this.lblPob.Location = new System.Drawing.Point(518, 141);
             this.lblPob.Name = "lblPob";
-            this.lblPob.Size = new System.Drawing.Size(72, 13);
+            this.lblPob.Size = new System.Drawing.Size(84, 18);
             this.lblPob.TabIndex = 28;
             this.lblPob.Text = "Place of Birth";
             // 
@@ -800,9 +800,9 @@ namespace ValsaTor
             // 
             // lblQualification
             // 
-            this.lblQualification.Location = new System.Drawing.Point(8, 173);
+            this.lblQualification.Location = new System.Drawing.Point(8, 171);
             this.lblQualification.Name = "lblQualification";
-            this.lblQualification.Size = new System.Drawing.Size(90, 13);
+            this.lblQualification.Size = new System.Drawing.Size(90, 18);
             this.lblQualification.TabIndex = 30;
             this.lblQualification.Text = "Qualification";
             // 
@@ -816,9 +816,9 @@ namespace ValsaTor
             // 
             // lblCitizen
             // 
-            this.lblCitizen.Location = new System.Drawing.Point(260, 173);
+            this.lblCitizen.Location = new System.Drawing.Point(260, 171);
             this.lblCitizen.Name = "lblCitizen";
-            this.lblCitizen.Size = new System.Drawing.Size(90, 13);
+            this.lblCitizen.Size = new System.Drawing.Size(90, 18);
             this.lblCitizen.TabIndex = 32;
             this.lblCitizen.Text = "Citizen";
             // 
@@ -832,9 +832,9 @@ namespace ValsaTor
             // 
             // lblExperience
             // 
-            this.lblExperience.Location = new System.Drawing.Point(530, 173);
+            this.lblExperience.Location = new System.Drawing.Point(518, 171);
             this.lblExperience.Name = "lblExperience";
-            this.lblExperience.Size = new System.Drawing.Size(72, 13);
+            this.lblExperience.Size = new System.Drawing.Size(84, 18);
             this.lblExperience.TabIndex = 34;
             this.lblExperience.Text = "Experience";
             // 
@@ -848,9 +848,9 @@ namespace ValsaTor
             // 
             // lblNationality
             // 
-            this.lblNationality.Location = new System.Drawing.Point(8, 203);
+            this.lblNationality.Location = new System.Drawing.Point(8, 201);
             this.lblNationality.Name = "lblNationality";
-            this.lblNationality.Size = new System.Drawing.Size(90, 13);
+            this.lblNationality.Size = new System.Drawing.Size(90, 18);
             this.lblNationality.TabIndex = 36;
             this.lblNationality.Text = "Nationality";
             // 
@@ -864,9 +864,9 @@ namespace ValsaTor
             // 
             // lblRelation
             // 
-            this.lblRelation.Location = new System.Drawing.Point(260, 203);
+            this.lblRelation.Location = new System.Drawing.Point(260, 201);
             this.lblRelation.Name = "lblRelation";
-            this.lblRelation.Size = new System.Drawing.Size(90, 13);
+            this.lblRelation.Size = new System.Drawing.Size(90, 18);
             this.lblRelation.TabIndex = 38;
             this.lblRelation.Text = "Relation *";
             // 
@@ -880,9 +880,9 @@ namespace ValsaTor
             // 
             // lblCivilStatus
             // 
-            this.lblCivilStatus.Location = new System.Drawing.Point(530, 203);
+            this.lblCivilStatus.Location = new System.Drawing.Point(518, 201);
             this.lblCivilStatus.Name = "lblCivilStatus";
-            this.lblCivilStatus.Size = new System.Drawing.Size(72, 13);
+            this.lblCivilStatus.Size = new System.Drawing.Size(84, 18);
             this.lblCivilStatus.TabIndex = 40;
             this.lblCivilStatus.Text = "Civil Status";
             // 
@@ -896,9 +896,9 @@ namespace ValsaTor
             // 
             // lblDependents
             // 
-            this.lblDependents.Location = new System.Drawing.Point(8, 233);
+            this.lblDependents.Location = new System.Drawing.Point(8, 231);
             this.lblDependents.Name = "lblDependents";
-            this.lblDependents.Size = new System.Drawing.Size(90, 13);
+            this.lblDependents.Size = new System.Drawing.Size(90, 18);
             this.lblDependents.TabIndex = 42;
             this.lblDependents.Text = "Dependents";
             // 
@@ -913,15 +913,15 @@ namespace ValsaTor
             // 
             this.lblHelp3.Location = new System.Drawing.Point(150, 233);
             this.lblHelp3.Name = "lblHelp3";
-            this.lblHelp3.Size = new System.Drawing.Size(100, 13);
+            this.lblHelp3.Size = new System.Drawing.Size(100, 18);
             this.lblHelp3.TabIndex = 44;
             this.lblHelp3.Text = "(number)";
             // 
             // lblRemarks
             // 
-            this.lblRemarks.Location = new System.Drawing.Point(260, 233);
+            this.lblRemarks.Location = new System.Drawing.Point(260, 231);
             this.lblRemarks.Name = "lblRemarks";
-            this.lblRemarks.Size = new System.Drawing.Size(90, 13);
+            this.lblRemarks.Size = new System.Drawing.Size(90, 18);
             this.lblRemarks.TabIndex = 45;
             this.lblRemarks.Text = "Remarks";
             // 
@@ -955,7 +955,7 @@ namespace ValsaTor
             // 
             this.lblHelp1.Location = new System.Drawing.Point(530, 262);
             this.lblHelp1.Name = "lblHelp1";
-            this.lblHelp1.Size = new System.Drawing.Size(150, 13);
+            this.lblHelp1.Size = new System.Drawing.Size(150, 18);
             this.lblHelp1.TabIndex = 49;
             this.lblHelp1.Text = "CV: [Doc] file";
             // 
@@ -1004,9 +1004,9 @@ namespace ValsaTor
             // 
             // lblDesignation
             // 
-            this.lblDesignation.Location = new System.Drawing.Point(8, 23);
+            this.lblDesignation.Location = new System.Drawing.Point(8, 21);
             this.lblDesignation.Name = "lblDesignation";
-            this.lblDesignation.Size = new System.Drawing.Size(84, 13);
+            this.lblDesignation.Size = new System.Drawing.Size(84, 18);
             this.lblDesignation.TabIndex = 0;
             this.lblDesignation.Text = "Designation *";
             // 
@@ -1020,9 +1020,9 @@ namespace ValsaTor
             // 
             // lblDepartment
             // 
-            this.lblDepartment.Location = new System.Drawing.Point(260, 23);
+            this.lblDepartment.Location = new System.Drawing.Point(260, 21);
             this.lblDepartment.Name = "lblDepartment";
-            this.lblDepartment.Size = new System.Drawing.Size(90, 13);
+            this.lblDepartment.Size = new System.Drawing.Size(90, 18);
             this.lblDepartment.TabIndex = 2;
             this.lblDepartment.Text = "Department";
             // 
@@ -1036,9 +1036,9 @@ namespace ValsaTor
             // 
             // lblSpecialisation
             // 
-            this.lblSpecialisation.Location = new System.Drawing.Point(8, 56);
+            this.lblSpecialisation.Location = new System.Drawing.Point(8, 54);
             this.lblSpecialisation.Name = "lblSpecialisation";
-            this.lblSpecialisation.Size = new System.Drawing.Size(84, 13);
+            this.lblSpecialisation.Size = new System.Drawing.Size(84, 18);
             this.lblSpecialisation.TabIndex = 4;
             this.lblSpecialisation.Text = "Specialisation";
             // 
@@ -1076,9 +1076,9 @@ namespace ValsaTor
             // 
             // lblPassportNo
             // 
-            this.lblPassportNo.Location = new System.Drawing.Point(8, 23);
+            this.lblPassportNo.Location = new System.Drawing.Point(8, 21);
             this.lblPassportNo.Name = "lblPassportNo";
-            this.lblPassportNo.Size = new System.Drawing.Size(90, 13);
+            this.lblPassportNo.Size = new System.Drawing.Size(90, 18);
             this.lblPassportNo.TabIndex = 0;
             this.lblPassportNo.Text = "Passport No";
             // 
@@ -1091,9 +1091,9 @@ namespace ValsaTor
             // 
             // lblPpExpiry
             // 
-            this.lblPpExpiry.Location = new System.Drawing.Point(263, 23);
+            this.lblPpExpiry.Location = new System.Drawing.Point(263, 21);
             this.lblPpExpiry.Name = "lblPpExpiry";
-            this.lblPpExpiry.Size = new System.Drawing.Size(60, 13);
+            this.lblPpExpiry.Size = new System.Drawing.Size(60, 18);
             this.lblPpExpiry.TabIndex = 2;
             this.lblPpExpiry.Text = "Expiry";
             // 
@@ -1106,9 +1106,9 @@ namespace ValsaTor
             // 
             // lblVisaNo
             // 
-            this.lblVisaNo.Location = new System.Drawing.Point(478, 23);
+            this.lblVisaNo.Location = new System.Drawing.Point(478, 21);
             this.lblVisaNo.Name = "lblVisaNo";
-            this.lblVisaNo.Size = new System.Drawing.Size(90, 13);
+            this.lblVisaNo.Size = new System.Drawing.Size(90, 18);
             this.lblVisaNo.TabIndex = 4;
             this.lblVisaNo.Text = "Visa No";
             // 
@@ -1121,9 +1121,9 @@ namespace ValsaTor
             // 
             // lblVisaExpiry
             // 
-            this.lblVisaExpiry.Location = new System.Drawing.Point(733, 23);
+            this.lblVisaExpiry.Location = new System.Drawing.Point(733, 21);
             this.lblVisaExpiry.Name = "lblVisaExpiry";
-            this.lblVisaExpiry.Size = new System.Drawing.Size(60, 13);
+            this.lblVisaExpiry.Size = new System.Drawing.Size(60, 18);
             this.lblVisaExpiry.TabIndex = 6;
             this.lblVisaExpiry.Text = "Expiry";
             // 
@@ -1136,9 +1136,9 @@ namespace ValsaTor
             // 
             // lblIqamaNo
             // 
-            this.lblIqamaNo.Location = new System.Drawing.Point(8, 53);
+            this.lblIqamaNo.Location = new System.Drawing.Point(8, 51);
             this.lblIqamaNo.Name = "lblIqamaNo";
-            this.lblIqamaNo.Size = new System.Drawing.Size(90, 13);
+            this.lblIqamaNo.Size = new System.Drawing.Size(90, 18);
             this.lblIqamaNo.TabIndex = 8;
             this.lblIqamaNo.Text = "Iqama No";
             // 
@@ -1151,9 +1151,9 @@ namespace ValsaTor
             // 
             // lblIqExpiry
             // 
-            this.lblIqExpiry.Location = new System.Drawing.Point(263, 53);
+            this.lblIqExpiry.Location = new System.Drawing.Point(263, 51);
             this.lblIqExpiry.Name = "lblIqExpiry";
-            this.lblIqExpiry.Size = new System.Drawing.Size(60, 13);
+            this.lblIqExpiry.Size = new System.Drawing.Size(60, 18);
             this.lblIqExpiry.TabIndex = 10;
             this.lblIqExpiry.Text = "Expiry";
             // 
@@ -1166,9 +1166,9 @@ namespace ValsaTor
             // 
             // lblInsuranceNo
             // 
-            this.lblInsuranceNo.Location = new System.Drawing.Point(478, 53);
+            this.lblInsuranceNo.Location = new System.Drawing.Point(478, 51);
             this.lblInsuranceNo.Name = "lblInsuranceNo";
-            this.lblInsuranceNo.Size = new System.Drawing.Size(90, 13);
+            this.lblInsuranceNo.Size = new System.Drawing.Size(90, 18);
             this.lblInsuranceNo.TabIndex = 12;
             this.lblInsuranceNo.Text = "Insurance No";
             // 
@@ -1181,9 +1181,9 @@ namespace ValsaTor
             // 
             // lblInsExpiry
             // 
-            this.lblInsExpiry.Location = new System.Drawing.Point(733, 53);
+            this.lblInsExpiry.Location = new System.Drawing.Point(733, 51);
             this.lblInsExpiry.Name = "lblInsExpiry";
-            this.lblInsExpiry.Size = new System.Drawing.Size(60, 13);
+            this.lblInsExpiry.Size = new System.Drawing.Size(60, 18);
             this.lblInsExpiry.TabIndex = 14;
             this.lblInsExpiry.Text = "Expiry";
             // 
@@ -1268,7 +1268,7 @@ namespace ValsaTor
             // 
             this.lblName.Location = new System.Drawing.Point(6, 560);
             this.lblName.Name = "lblName";
-            this.lblName.Size = new System.Drawing.Size(600, 13);
+            this.lblName.Size = new System.Drawing.Size(600, 18);
             this.lblName.TabIndex = 9;
             this.lblName.Text = "lblName";
             // 
@@ -1276,7 +1276,7 @@ namespace ValsaTor
             // 
             this.lblHelp.Location = new System.Drawing.Point(6, 582);
             this.lblHelp.Name = "lblHelp";
-            this.lblHelp.Size = new System.Drawing.Size(950, 13);
+            this.lblHelp.Size = new System.Drawing.Size(950, 18);
             this.lblHelp.TabIndex = 10;
             this.lblHelp.Text = "Help";
             // 
@@ -1343,9 +1343,9 @@ namespace ValsaTor
             // 
             // lblAddress1
             // 
-            this.lblAddress1.Location = new System.Drawing.Point(8, 23);
+            this.lblAddress1.Location = new System.Drawing.Point(8, 21);
             this.lblAddress1.Name = "lblAddress1";
-            this.lblAddress1.Size = new System.Drawing.Size(110, 13);
+            this.lblAddress1.Size = new System.Drawing.Size(110, 18);
             this.lblAddress1.TabIndex = 0;
             this.lblAddress1.Text = "Address *";
             // 
@@ -1359,9 +1359,9 @@ namespace ValsaTor
             // 
             // lblPhone1
             // 
-            this.lblPhone1.Location = new System.Drawing.Point(8, 91);
+            this.lblPhone1.Location = new System.Drawing.Point(8, 89);
             this.lblPhone1.Name = "lblPhone1";
-            this.lblPhone1.Size = new System.Drawing.Size(110, 13);
+            this.lblPhone1.Size = new System.Drawing.Size(110, 18);
             this.lblPhone1.TabIndex = 2;
             this.lblPhone1.Text = "Phone";
             // 
@@ -1374,9 +1374,9 @@ namespace ValsaTor
             // 
             // lblMobile1
             // 
-            this.lblMobile1.Location = new System.Drawing.Point(8, 119);
+            this.lblMobile1.Location = new System.Drawing.Point(8, 117);
             this.lblMobile1.Name = "lblMobile1";
-            this.lblMobile1.Size = new System.Drawing.Size(110, 13);
+            this.lblMobile1.Size = new System.Drawing.Size(110, 18);
             this.lblMobile1.TabIndex = 4;
             this.lblMobile1.Text = "Mobile";
             // 
@@ -1390,9 +1390,9 @@ namespace ValsaTor
             // 
             // lblEmail
             // 
-            this.lblEmail.Location = new System.Drawing.Point(8, 147);
+            this.lblEmail.Location = new System.Drawing.Point(8, 145);
             this.lblEmail.Name = "lblEmail";
-            this.lblEmail.Size = new System.Drawing.Size(110, 13);
+            this.lblEmail.Size = new System.Drawing.Size(110, 18);
             this.lblEmail.TabIndex = 6;
             this.lblEmail.Text = "Email";
             // 
@@ -1406,9 +1406,9 @@ namespace ValsaTor
             // 
             // lblContactPerson1
             // 
-            this.lblContactPerson1.Location = new System.Drawing.Point(8, 175);
+            this.lblContactPerson1.Location = new System.Drawing.Point(8, 173);
             this.lblContactPerson1.Name = "lblContactPerson1";
-            this.lblContactPerson1.Size = new System.Drawing.Size(110, 13);
+            this.lblContactPerson1.Size = new System.Drawing.Size(110, 18);
             this.lblContactPerson1.TabIndex = 8;
             this.lblContactPerson1.Text = "Contact Person";
             // 
@@ -1421,9 +1421,9 @@ namespace ValsaTor
             // 
             // lblRelation1
             // 
-            this.lblRelation1.Location = new System.Drawing.Point(8, 203);
+            this.lblRelation1.Location = new System.Drawing.Point(8, 201);
             this.lblRelation1.Name = "lblRelation1";
-            this.lblRelation1.Size = new System.Drawing.Size(110, 13);
+            this.lblRelation1.Size = new System.Drawing.Size(110, 18);
             this.lblRelation1.TabIndex = 10;
             this.lblRelation1.Text = "Relation";
             // 
@@ -1437,9 +1437,9 @@ namespace ValsaTor
             // 
             // lblContactPhone1
             // 
-            this.lblContactPhone1.Location = new System.Drawing.Point(8, 231);
+            this.lblContactPhone1.Location = new System.Drawing.Point(8, 229);
             this.lblContactPhone1.Name = "lblContactPhone1";
-            this.lblContactPhone1.Size = new System.Drawing.Size(110, 13);
+            this.lblContactPhone1.Size = new System.Drawing.Size(110, 18);
             this.lblContactPhone1.TabIndex = 12;
             this.lblContactPhone1.Text = "Contact Phone";
             // 
@@ -1452,9 +1452,9 @@ namespace ValsaTor
             // 
             // lblContactMobile1
             // 
-            this.lblContactMobile1.Location = new System.Drawing.Point(8, 259);
+            this.lblContactMobile1.Location = new System.Drawing.Point(8, 257);
             this.lblContactMobile1.Name = "lblContactMobile1";
-            this.lblContactMobile1.Size = new System.Drawing.Size(110, 13);
+            this.lblContactMobile1.Size = new System.Drawing.Size(110, 18);
             this.lblContactMobile1.TabIndex = 14;
             this.lblContactMobile1.Text = "Contact Mobile";
             // 
@@ -1467,9 +1467,9 @@ namespace ValsaTor
             // 
             // lblAddress2
             // 
-            this.lblAddress2.Location = new System.Drawing.Point(8, 23);
+            this.lblAddress2.Location = new System.Drawing.Point(8, 21);
             this.lblAddress2.Name = "lblAddress2";
-            this.lblAddress2.Size = new System.Drawing.Size(110, 13);
+            this.lblAddress2.Size = new System.Drawing.Size(110, 18);
             this.lblAddress2.TabIndex = 0;
             this.lblAddress2.Text = "Address";
             // 
@@ -1483,9 +1483,9 @@ namespace ValsaTor
             // 
             // lblPhone2
             // 
-            this.lblPhone2.Location = new System.Drawing.Point(8, 91);
+            this.lblPhone2.Location = new System.Drawing.Point(8, 89);
             this.lblPhone2.Name = "lblPhone2";
-            this.lblPhone2.Size = new System.Drawing.Size(110, 13);
+            this.lblPhone2.Size = new System.Drawing.Size(110, 18);
             this.lblPhone2.TabIndex = 2;
             this.lblPhone2.Text = "Phone";
             // 
@@ -1498,9 +1498,9 @@ namespace ValsaTor
             // 
             // lblMobile2
             // 
-            this.lblMobile2.Location = new System.Drawing.Point(8, 119);
+            this.lblMobile2.Location = new System.Drawing.Point(8, 117);
             this.lblMobile2.Name = "lblMobile2";
-            this.lblMobile2.Size = new System.Drawing.Size(110, 13);
+            this.lblMobile2.Size = new System.Drawing.Size(110, 18);
             this.lblMobile2.TabIndex = 4;
             this.lblMobile2.Text = "Mobile";
             // 
@@ -1513,9 +1513,9 @@ namespace ValsaTor
             // 
             // lblContactPerson2
             // 
-            this.lblContactPerson2.Location = new System.Drawing.Point(8, 175);
+            this.lblContactPerson2.Location = new System.Drawing.Point(8, 173);
             this.lblContactPerson2.Name = "lblContactPerson2";
-            this.lblContactPerson2.Size = new System.Drawing.Size(110, 13);
+            this.lblContactPerson2.Size = new System.Drawing.Size(110, 18);
             this.lblContactPerson2.TabIndex = 6;
             this.lblContactPerson2.Text = "Contact Person";
             // 
@@ -1528,9 +1528,9 @@ namespace ValsaTor
             // 
             // lblRelation2
             // 
-            this.lblRelation2.Location = new System.Drawing.Point(8, 203);
+            this.lblRelation2.Location = new System.Drawing.Point(8, 201);
             this.lblRelation2.Name = "lblRelation2";
-            this.lblRelation2.Size = new System.Drawing.Size(110, 13);
+            this.lblRelation2.Size = new System.Drawing.Size(110, 18);
             this.lblRelation2.TabIndex = 8;
             this.lblRelation2.Text = "Relation";
             // 
@@ -1544,9 +1544,9 @@ namespace ValsaTor
             // 
             // lblContactPhone2
             // 
-            this.lblContactPhone2.Location = new System.Drawing.Point(8, 231);
+            this.lblContactPhone2.Location = new System.Drawing.Point(8, 229);
             this.lblContactPhone2.Name = "lblContactPhone2";
-            this.lblContactPhone2.Size = new System.Drawing.Size(110, 13);
+            this.lblContactPhone2.Size = new System.Drawing.Size(110, 18);
             this.lblContactPhone2.TabIndex = 10;
             this.lblContactPhone2.Text = "Contact Phone";
             // 
@@ -1559,9 +1559,9 @@ namespace ValsaTor
             // 
             // lblContactMobile2
             // 
-            this.lblContactMobile2.Location = new System.Drawing.Point(8, 259);
+            this.lblContactMobile2.Location = new System.Drawing.Point(8, 257);
             this.lblContactMobile2.Name = "lblContactMobile2";
-            this.lblContactMobile2.Size = new System.Drawing.Size(110, 13);
+            this.lblContactMobile2.Size = new System.Drawing.Size(110, 18);
             this.lblContactMobile2.TabIndex = 12;
             this.lblContactMobile2.Text = "Contact Mobile";
             // 
@@ -1706,7 +1706,7 @@ namespace ValsaTor
             // 
             this.lblLevel.Location = new System.Drawing.Point(8, 20);
             this.lblLevel.Name = "lblLevel";
-            this.lblLevel.Size = new System.Drawing.Size(110, 13);
+            this.lblLevel.Size = new System.Drawing.Size(110, 18);
             this.lblLevel.TabIndex = 0;
             this.lblLevel.Text = "Level";
             // 
@@ -1714,7 +1714,7 @@ namespace ValsaTor
             // 
             this.lblDegreeHead.Location = new System.Drawing.Point(120, 20);
             this.lblDegreeHead.Name = "lblDegreeHead";
-            this.lblDegreeHead.Size = new System.Drawing.Size(160, 13);
+            this.lblDegreeHead.Size = new System.Drawing.Size(160, 18);
             this.lblDegreeHead.TabIndex = 1;
             this.lblDegreeHead.Text = "Degree";
             // 
@@ -1722,7 +1722,7 @@ namespace ValsaTor
             // 
             this.lblSpecialisationHead.Location = new System.Drawing.Point(290, 20);
             this.lblSpecialisationHead.Name = "lblSpecialisationHead";
-            this.lblSpecialisationHead.Size = new System.Drawing.Size(160, 13);
+            this.lblSpecialisationHead.Size = new System.Drawing.Size(160, 18);
             this.lblSpecialisationHead.TabIndex = 2;
             this.lblSpecialisationHead.Text = "Specialisation";
             // 
@@ -1730,7 +1730,7 @@ namespace ValsaTor
             // 
             this.lblUniversityHead.Location = new System.Drawing.Point(460, 20);
             this.lblUniversityHead.Name = "lblUniversityHead";
-            this.lblUniversityHead.Size = new System.Drawing.Size(210, 13);
+            this.lblUniversityHead.Size = new System.Drawing.Size(210, 18);
             this.lblUniversityHead.TabIndex = 3;
             this.lblUniversityHead.Text = "University";
             // 
@@ -1738,15 +1738,15 @@ namespace ValsaTor
             // 
             this.lblYearHead.Location = new System.Drawing.Point(680, 20);
             this.lblYearHead.Name = "lblYearHead";
-            this.lblYearHead.Size = new System.Drawing.Size(80, 13);
+            this.lblYearHead.Size = new System.Drawing.Size(100, 18);
             this.lblYearHead.TabIndex = 4;
             this.lblYearHead.Text = "Year";
             // 
             // lblCertFileHead
             // 
-            this.lblCertFileHead.Location = new System.Drawing.Point(770, 20);
+            this.lblCertFileHead.Location = new System.Drawing.Point(790, 20);
             this.lblCertFileHead.Name = "lblCertFileHead";
-            this.lblCertFileHead.Size = new System.Drawing.Size(160, 13);
+            this.lblCertFileHead.Size = new System.Drawing.Size(155, 18);
             this.lblCertFileHead.TabIndex = 5;
             this.lblCertFileHead.Text = "Certificate File";
             // 
@@ -1754,7 +1754,7 @@ namespace ValsaTor
             // 
             this.lblDoctorate.Location = new System.Drawing.Point(8, 43);
             this.lblDoctorate.Name = "lblDoctorate";
-            this.lblDoctorate.Size = new System.Drawing.Size(110, 13);
+            this.lblDoctorate.Size = new System.Drawing.Size(110, 18);
             this.lblDoctorate.TabIndex = 6;
             this.lblDoctorate.Text = "Doctorate";
             // 
@@ -1786,22 +1786,22 @@ namespace ValsaTor
             // 
             this.cmbYear1.Location = new System.Drawing.Point(680, 40);
             this.cmbYear1.Name = "cmbYear1";
-            this.cmbYear1.Size = new System.Drawing.Size(80, 21);
+            this.cmbYear1.Size = new System.Drawing.Size(100, 21);
             this.cmbYear1.TabIndex = 10;
             this.cmbYear1.FormattingEnabled = true;
             // 
             // txtCvFile1
             // 
-            this.txtCvFile1.Location = new System.Drawing.Point(770, 40);
+            this.txtCvFile1.Location = new System.Drawing.Point(790, 40);
             this.txtCvFile1.Name = "txtCvFile1";
-            this.txtCvFile1.Size = new System.Drawing.Size(170, 20);
+            this.txtCvFile1.Size = new System.Drawing.Size(155, 20);
             this.txtCvFile1.TabIndex = 11;
             // 
             // lblMasters
             // 
             this.lblMasters.Location = new System.Drawing.Point(8, 71);
             this.lblMasters.Name = "lblMasters";
-            this.lblMasters.Size = new System.Drawing.Size(110, 13);
+            this.lblMasters.Size = new System.Drawing.Size(110, 18);
             this.lblMasters.TabIndex = 12;
             this.lblMasters.Text = "Masters";
             // 
@@ -1833,22 +1833,22 @@ namespace ValsaTor
             // 
             this.cmbYear2.Location = new System.Drawing.Point(680, 68);
             this.cmbYear2.Name = "cmbYear2";
-            this.cmbYear2.Size = new System.Drawing.Size(80, 21);
+            this.cmbYear2.Size = new System.Drawing.Size(100, 21);
             this.cmbYear2.TabIndex = 16;
             this.cmbYear2.FormattingEnabled = true;
             // 
             // txtCvFile2
             // 
-            this.txtCvFile2.Location = new System.Drawing.Point(770, 68);
+            this.txtCvFile2.Location = new System.Drawing.Point(790, 68);
             this.txtCvFile2.Name = "txtCvFile2";
-            this.txtCvFile2.Size = new System.Drawing.Size(170, 20);
+            this.txtCvFile2.Size = new System.Drawing.Size(155, 20);
             this.txtCvFile2.TabIndex = 17;
             // 
             // lblBachelors
             // 
             this.lblBachelors.Location = new System.Drawing.Point(8, 99);
             this.lblBachelors.Name = "lblBachelors";
-            this.lblBachelors.Size = new System.Drawing.Size(110, 13);
+            this.lblBachelors.Size = new System.Drawing.Size(110, 18);
             this.lblBachelors.TabIndex = 18;
             this.lblBachelors.Text = "Bachelors";
             // 
@@ -1880,22 +1880,22 @@ namespace ValsaTor
             // 
             this.cmbYear3.Location = new System.Drawing.Point(680, 96);
             this.cmbYear3.Name = "cmbYear3";
-            this.cmbYear3.Size = new System.Drawing.Size(80, 21);
+            this.cmbYear3.Size = new System.Drawing.Size(100, 21);
             this.cmbYear3.TabIndex = 22;
             this.cmbYear3.FormattingEnabled = true;
             // 
             // txtCvFile3
             // 
-            this.txtCvFile3.Location = new System.Drawing.Point(770, 96);
+            this.txtCvFile3.Location = new System.Drawing.Point(790, 96);
             this.txtCvFile3.Name = "txtCvFile3";
-            this.txtCvFile3.Size = new System.Drawing.Size(170, 20);
+            this.txtCvFile3.Size = new System.Drawing.Size(155, 20);
             this.txtCvFile3.TabIndex = 23;
             // 
             // lblDiploma
             // 
             this.lblDiploma.Location = new System.Drawing.Point(8, 127);
             this.lblDiploma.Name = "lblDiploma";
-            this.lblDiploma.Size = new System.Drawing.Size(110, 13);
+            this.lblDiploma.Size = new System.Drawing.Size(110, 18);
             this.lblDiploma.TabIndex = 24;
             this.lblDiploma.Text = "Diploma";
             // 
@@ -1927,22 +1927,22 @@ namespace ValsaTor
             // 
             this.cmbYear4.Location = new System.Drawing.Point(680, 124);
             this.cmbYear4.Name = "cmbYear4";
-            this.cmbYear4.Size = new System.Drawing.Size(80, 21);
+            this.cmbYear4.Size = new System.Drawing.Size(100, 21);
             this.cmbYear4.TabIndex = 28;
             this.cmbYear4.FormattingEnabled = true;
             // 
             // txtCvFile4
             // 
-            this.txtCvFile4.Location = new System.Drawing.Point(770, 124);
+            this.txtCvFile4.Location = new System.Drawing.Point(790, 124);
             this.txtCvFile4.Name = "txtCvFile4";
-            this.txtCvFile4.Size = new System.Drawing.Size(170, 20);
+            this.txtCvFile4.Size = new System.Drawing.Size(155, 20);
             this.txtCvFile4.TabIndex = 29;
             // 
             // lblHigherSecondary
             // 
             this.lblHigherSecondary.Location = new System.Drawing.Point(8, 155);
             this.lblHigherSecondary.Name = "lblHigherSecondary";
-            this.lblHigherSecondary.Size = new System.Drawing.Size(110, 13);
+            this.lblHigherSecondary.Size = new System.Drawing.Size(110, 18);
             this.lblHigherSecondary.TabIndex = 30;
             this.lblHigherSecondary.Text = "Higher Secondary";
             // 
@@ -1974,22 +1974,22 @@ namespace ValsaTor
             // 
             this.cmbYear5.Location = new System.Drawing.Point(680, 152);
             this.cmbYear5.Name = "cmbYear5";
-            this.cmbYear5.Size = new System.Drawing.Size(80, 21);
+            this.cmbYear5.Size = new System.Drawing.Size(100, 21);
             this.cmbYear5.TabIndex = 34;
             this.cmbYear5.FormattingEnabled = true;
             // 
             // txtCvFile5
             // 
-            this.txtCvFile5.Location = new System.Drawing.Point(770, 152);
+            this.txtCvFile5.Location = new System.Drawing.Point(790, 152);
             this.txtCvFile5.Name = "txtCvFile5";
-            this.txtCvFile5.Size = new System.Drawing.Size(170, 20);
+            this.txtCvFile5.Size = new System.Drawing.Size(155, 20);
             this.txtCvFile5.TabIndex = 35;
             // 
             // lblSecondary
             // 
             this.lblSecondary.Location = new System.Drawing.Point(8, 183);
             this.lblSecondary.Name = "lblSecondary";
-            this.lblSecondary.Size = new System.Drawing.Size(110, 13);
+            this.lblSecondary.Size = new System.Drawing.Size(110, 18);
             this.lblSecondary.TabIndex = 36;
             this.lblSecondary.Text = "Secondary";
             // 
@@ -2021,16 +2021,16 @@ namespace ValsaTor
             // 
             this.cmbYear6.Location = new System.Drawing.Point(680, 180);
             this.cmbYear6.Name = "cmbYear6";
-            this.cmbYear6.Size = new System.Drawing.Size(80, 21);
+            this.cmbYear6.Size = new System.Drawing.Size(100, 21);
             this.cmbYear6.TabIndex = 40;
             this.cmbYear6.FormattingEnabled = true;
             this.cmbYear6.SelectedIndexChanged += new System.EventHandler(this.cmbYear6_SelectedIndexChanged);
             // 
             // txtCvFile6
             // 
-            this.txtCvFile6.Location = new System.Drawing.Point(770, 180);
+            this.txtCvFile6.Location = new System.Drawing.Point(790, 180);
             this.txtCvFile6.Name = "txtCvFile6";
-            this.txtCvFile6.Size = new System.Drawing.Size(170, 20);
+            this.txtCvFile6.Size = new System.Drawing.Size(155, 20);
             this.txtCvFile6.TabIndex = 41;
             this.txtCvFile6.TextChanged += new System.EventHandler(this.txtCvFile6_TextChanged);
             // 
@@ -2038,7 +2038,7 @@ namespace ValsaTor
             // 
             this.lblCertifation.Location = new System.Drawing.Point(8, 211);
             this.lblCertifation.Name = "lblCertifation";
-            this.lblCertifation.Size = new System.Drawing.Size(110, 13);
+            this.lblCertifation.Size = new System.Drawing.Size(110, 18);
             this.lblCertifation.TabIndex = 42;
             this.lblCertifation.Text = "Certification";
             this.lblCertifation.Click += new System.EventHandler(this.lblCertifation_Click);
@@ -2072,23 +2072,23 @@ namespace ValsaTor
             // 
             this.cmbYear7.Location = new System.Drawing.Point(680, 208);
             this.cmbYear7.Name = "cmbYear7";
-            this.cmbYear7.Size = new System.Drawing.Size(80, 21);
+            this.cmbYear7.Size = new System.Drawing.Size(100, 21);
             this.cmbYear7.TabIndex = 46;
             this.cmbYear7.FormattingEnabled = true;
             this.cmbYear7.SelectedIndexChanged += new System.EventHandler(this.cmbYear7_SelectedIndexChanged);
             // 
             // txtCvFile7
             // 
-            this.txtCvFile7.Location = new System.Drawing.Point(770, 208);
+            this.txtCvFile7.Location = new System.Drawing.Point(790, 208);
             this.txtCvFile7.Name = "txtCvFile7";
-            this.txtCvFile7.Size = new System.Drawing.Size(170, 20);
+            this.txtCvFile7.Size = new System.Drawing.Size(155, 20);
             this.txtCvFile7.TabIndex = 47;
             // 
             // lblTraining
             // 
             this.lblTraining.Location = new System.Drawing.Point(8, 239);
             this.lblTraining.Name = "lblTraining";
-            this.lblTraining.Size = new System.Drawing.Size(110, 13);
+            this.lblTraining.Size = new System.Drawing.Size(110, 18);
             this.lblTraining.TabIndex = 48;
             this.lblTraining.Text = "Training";
             // 
@@ -2121,23 +2121,23 @@ namespace ValsaTor
             // 
             this.cmbYear8.Location = new System.Drawing.Point(680, 236);
             this.cmbYear8.Name = "cmbYear8";
-            this.cmbYear8.Size = new System.Drawing.Size(80, 21);
+            this.cmbYear8.Size = new System.Drawing.Size(100, 21);
             this.cmbYear8.TabIndex = 52;
             this.cmbYear8.FormattingEnabled = true;
             this.cmbYear8.SelectedIndexChanged += new System.EventHandler(this.cmbYear8_SelectedIndexChanged);
             // 
             // txtCvFile8
             // 
-            this.txtCvFile8.Location = new System.Drawing.Point(770, 236);
+            this.txtCvFile8.Location = new System.Drawing.Point(790, 236);
             this.txtCvFile8.Name = "txtCvFile8";
-            this.txtCvFile8.Size = new System.Drawing.Size(170, 20);
+            this.txtCvFile8.Size = new System.Drawing.Size(155, 20);
             this.txtCvFile8.TabIndex = 53;
             // 
             // lblOthers
             // 
             this.lblOthers.Location = new System.Drawing.Point(8, 267);
             this.lblOthers.Name = "lblOthers";
-            this.lblOthers.Size = new System.Drawing.Size(110, 13);
+            this.lblOthers.Size = new System.Drawing.Size(110, 18);
             this.lblOthers.TabIndex = 54;
             this.lblOthers.Text = "Others";
             // 
@@ -2170,16 +2170,16 @@ namespace ValsaTor
             // 
             this.cmbYear9.Location = new System.Drawing.Point(680, 264);
             this.cmbYear9.Name = "cmbYear9";
-            this.cmbYear9.Size = new System.Drawing.Size(80, 21);
+            this.cmbYear9.Size = new System.Drawing.Size(100, 21);
             this.cmbYear9.TabIndex = 58;
             this.cmbYear9.FormattingEnabled = true;
             this.cmbYear9.SelectedIndexChanged += new System.EventHandler(this.cmbYear9_SelectedIndexChanged);
             // 
             // txtCvFile9
             // 
-            this.txtCvFile9.Location = new System.Drawing.Point(770, 264);
+            this.txtCvFile9.Location = new System.Drawing.Point(790, 264);
             this.txtCvFile9.Name = "txtCvFile9";
-            this.txtCvFile9.Size = new System.Drawing.Size(170, 20);
+            this.txtCvFile9.Size = new System.Drawing.Size(155, 20);
             this.txtCvFile9.TabIndex = 59;
             // 
             // btnNewDegree
@@ -2194,9 +2194,9 @@ namespace ValsaTor
             // 
             // lblCheckedBy
             // 
-            this.lblCheckedBy.Location = new System.Drawing.Point(8, 333);
+            this.lblCheckedBy.Location = new System.Drawing.Point(8, 331);
             this.lblCheckedBy.Name = "lblCheckedBy";
-            this.lblCheckedBy.Size = new System.Drawing.Size(150, 13);
+            this.lblCheckedBy.Size = new System.Drawing.Size(150, 18);
             this.lblCheckedBy.TabIndex = 61;
             this.lblCheckedBy.Text = "Checked by [Emp No] *";
             // 
@@ -2213,15 +2213,15 @@ namespace ValsaTor
             // 
             this.lblEmployee.Location = new System.Drawing.Point(320, 333);
             this.lblEmployee.Name = "lblEmployee";
-            this.lblEmployee.Size = new System.Drawing.Size(300, 13);
+            this.lblEmployee.Size = new System.Drawing.Size(300, 18);
             this.lblEmployee.TabIndex = 63;
             this.lblEmployee.Text = "";
             // 
             // lblCheckDate
             // 
-            this.lblCheckDate.Location = new System.Drawing.Point(8, 363);
+            this.lblCheckDate.Location = new System.Drawing.Point(8, 361);
             this.lblCheckDate.Name = "lblCheckDate";
-            this.lblCheckDate.Size = new System.Drawing.Size(150, 13);
+            this.lblCheckDate.Size = new System.Drawing.Size(150, 18);
             this.lblCheckDate.TabIndex = 64;
             this.lblCheckDate.Text = "Checked on";
             // 
@@ -2234,9 +2234,9 @@ namespace ValsaTor
             // 
             // lblEdnRemarks
             // 
-            this.lblEdnRemarks.Location = new System.Drawing.Point(8, 393);
+            this.lblEdnRemarks.Location = new System.Drawing.Point(8, 391);
             this.lblEdnRemarks.Name = "lblEdnRemarks";
-            this.lblEdnRemarks.Size = new System.Drawing.Size(150, 13);
+            this.lblEdnRemarks.Size = new System.Drawing.Size(150, 18);
             this.lblEdnRemarks.TabIndex = 66;
             this.lblEdnRemarks.Text = "Remarks";
             // 
@@ -2323,9 +2323,9 @@ namespace ValsaTor
             // 
             // lblLocation
             // 
-            this.lblLocation.Location = new System.Drawing.Point(8, 28);
+            this.lblLocation.Location = new System.Drawing.Point(8, 26);
             this.lblLocation.Name = "lblLocation";
-            this.lblLocation.Size = new System.Drawing.Size(120, 13);
+            this.lblLocation.Size = new System.Drawing.Size(120, 18);
             this.lblLocation.TabIndex = 0;
             this.lblLocation.Text = "Location *";
             // 
@@ -2339,9 +2339,9 @@ namespace ValsaTor
             // 
             // lblSection
             // 
-            this.lblSection.Location = new System.Drawing.Point(8, 58);
+            this.lblSection.Location = new System.Drawing.Point(8, 56);
             this.lblSection.Name = "lblSection";
-            this.lblSection.Size = new System.Drawing.Size(120, 13);
+            this.lblSection.Size = new System.Drawing.Size(120, 18);
             this.lblSection.TabIndex = 2;
             this.lblSection.Text = "Section *";
             // 
@@ -2355,9 +2355,9 @@ namespace ValsaTor
             // 
             // lblDoj
             // 
-            this.lblDoj.Location = new System.Drawing.Point(8, 88);
+            this.lblDoj.Location = new System.Drawing.Point(8, 86);
             this.lblDoj.Name = "lblDoj";
-            this.lblDoj.Size = new System.Drawing.Size(120, 13);
+            this.lblDoj.Size = new System.Drawing.Size(120, 18);
             this.lblDoj.TabIndex = 4;
             this.lblDoj.Text = "Date of Joining";
             // 
@@ -2370,9 +2370,9 @@ namespace ValsaTor
             // 
             // lblToj
             // 
-            this.lblToj.Location = new System.Drawing.Point(8, 118);
+            this.lblToj.Location = new System.Drawing.Point(8, 116);
             this.lblToj.Name = "lblToj";
-            this.lblToj.Size = new System.Drawing.Size(120, 13);
+            this.lblToj.Size = new System.Drawing.Size(120, 18);
             this.lblToj.TabIndex = 6;
             this.lblToj.Text = "Time [HH:MM]";
             // 
@@ -2387,9 +2387,9 @@ namespace ValsaTor
             // 
             // lblSupervisorNo
             // 
-            this.lblSupervisorNo.Location = new System.Drawing.Point(8, 148);
+            this.lblSupervisorNo.Location = new System.Drawing.Point(8, 146);
             this.lblSupervisorNo.Name = "lblSupervisorNo";
-            this.lblSupervisorNo.Size = new System.Drawing.Size(120, 13);
+            this.lblSupervisorNo.Size = new System.Drawing.Size(120, 18);
             this.lblSupervisorNo.TabIndex = 8;
             this.lblSupervisorNo.Text = "Supervisor [Emp No]";
             // 
@@ -2406,15 +2406,15 @@ namespace ValsaTor
             // 
             this.lblManager.Location = new System.Drawing.Point(320, 148);
             this.lblManager.Name = "lblManager";
-            this.lblManager.Size = new System.Drawing.Size(300, 13);
+            this.lblManager.Size = new System.Drawing.Size(300, 18);
             this.lblManager.TabIndex = 10;
             this.lblManager.Text = "";
             // 
             // lblSalary
             // 
-            this.lblSalary.Location = new System.Drawing.Point(8, 178);
+            this.lblSalary.Location = new System.Drawing.Point(8, 176);
             this.lblSalary.Name = "lblSalary";
-            this.lblSalary.Size = new System.Drawing.Size(120, 13);
+            this.lblSalary.Size = new System.Drawing.Size(120, 18);
             this.lblSalary.TabIndex = 11;
             this.lblSalary.Text = "Salary w.e.f.";
             // 
@@ -2504,9 +2504,9 @@ namespace ValsaTor
             // 
             // lblCardNo
             // 
-            this.lblCardNo.Location = new System.Drawing.Point(8, 23);
+            this.lblCardNo.Location = new System.Drawing.Point(8, 21);
             this.lblCardNo.Name = "lblCardNo";
-            this.lblCardNo.Size = new System.Drawing.Size(110, 13);
+            this.lblCardNo.Size = new System.Drawing.Size(110, 18);
             this.lblCardNo.TabIndex = 0;
             this.lblCardNo.Text = "Job Card No";
             // 
@@ -2519,9 +2519,9 @@ namespace ValsaTor
             // 
             // lblXtraRemarks
             // 
-            this.lblXtraRemarks.Location = new System.Drawing.Point(260, 23);
+            this.lblXtraRemarks.Location = new System.Drawing.Point(260, 21);
             this.lblXtraRemarks.Name = "lblXtraRemarks";
-            this.lblXtraRemarks.Size = new System.Drawing.Size(90, 13);
+            this.lblXtraRemarks.Size = new System.Drawing.Size(90, 18);
             this.lblXtraRemarks.TabIndex = 2;
             this.lblXtraRemarks.Text = "Remarks";
             // 
@@ -2535,9 +2535,9 @@ namespace ValsaTor
             // 
             // lblContractWef
             // 
-            this.lblContractWef.Location = new System.Drawing.Point(8, 53);
+            this.lblContractWef.Location = new System.Drawing.Point(8, 51);
             this.lblContractWef.Name = "lblContractWef";
-            this.lblContractWef.Size = new System.Drawing.Size(110, 13);
+            this.lblContractWef.Size = new System.Drawing.Size(110, 18);
             this.lblContractWef.TabIndex = 4;
             this.lblContractWef.Text = "Contract w.e.f.";
             // 
@@ -2550,9 +2550,9 @@ namespace ValsaTor
             // 
             // lblContractYear
             // 
-            this.lblContractYear.Location = new System.Drawing.Point(260, 53);
+            this.lblContractYear.Location = new System.Drawing.Point(260, 51);
             this.lblContractYear.Name = "lblContractYear";
-            this.lblContractYear.Size = new System.Drawing.Size(90, 13);
+            this.lblContractYear.Size = new System.Drawing.Size(90, 18);
             this.lblContractYear.TabIndex = 6;
             this.lblContractYear.Text = "Period";
             // 
@@ -2566,9 +2566,9 @@ namespace ValsaTor
             // 
             // lblContractExpiry
             // 
-            this.lblContractExpiry.Location = new System.Drawing.Point(470, 53);
+            this.lblContractExpiry.Location = new System.Drawing.Point(470, 51);
             this.lblContractExpiry.Name = "lblContractExpiry";
-            this.lblContractExpiry.Size = new System.Drawing.Size(110, 13);
+            this.lblContractExpiry.Size = new System.Drawing.Size(110, 18);
             this.lblContractExpiry.TabIndex = 8;
             this.lblContractExpiry.Text = "Contract Expiry";
             // 
@@ -2581,9 +2581,9 @@ namespace ValsaTor
             // 
             // lblProbationWef
             // 
-            this.lblProbationWef.Location = new System.Drawing.Point(8, 83);
+            this.lblProbationWef.Location = new System.Drawing.Point(8, 81);
             this.lblProbationWef.Name = "lblProbationWef";
-            this.lblProbationWef.Size = new System.Drawing.Size(110, 13);
+            this.lblProbationWef.Size = new System.Drawing.Size(110, 18);
             this.lblProbationWef.TabIndex = 10;
             this.lblProbationWef.Text = "Probation w.e.f.";
             // 
@@ -2596,9 +2596,9 @@ namespace ValsaTor
             // 
             // lblMonths
             // 
-            this.lblMonths.Location = new System.Drawing.Point(260, 83);
+            this.lblMonths.Location = new System.Drawing.Point(260, 81);
             this.lblMonths.Name = "lblMonths";
-            this.lblMonths.Size = new System.Drawing.Size(90, 13);
+            this.lblMonths.Size = new System.Drawing.Size(90, 18);
             this.lblMonths.TabIndex = 12;
             this.lblMonths.Text = "Months";
             // 
@@ -2612,9 +2612,9 @@ namespace ValsaTor
             // 
             // lblProbationExpiry
             // 
-            this.lblProbationExpiry.Location = new System.Drawing.Point(470, 83);
+            this.lblProbationExpiry.Location = new System.Drawing.Point(470, 81);
             this.lblProbationExpiry.Name = "lblProbationExpiry";
-            this.lblProbationExpiry.Size = new System.Drawing.Size(110, 13);
+            this.lblProbationExpiry.Size = new System.Drawing.Size(110, 18);
             this.lblProbationExpiry.TabIndex = 14;
             this.lblProbationExpiry.Text = "Probation Expiry";
             // 
@@ -2636,9 +2636,9 @@ namespace ValsaTor
             // 
             // lblHireType
             // 
-            this.lblHireType.Location = new System.Drawing.Point(8, 163);
+            this.lblHireType.Location = new System.Drawing.Point(8, 161);
             this.lblHireType.Name = "lblHireType";
-            this.lblHireType.Size = new System.Drawing.Size(110, 13);
+            this.lblHireType.Size = new System.Drawing.Size(110, 18);
             this.lblHireType.TabIndex = 17;
             this.lblHireType.Text = "Hire Type";
             // 
@@ -2693,9 +2693,9 @@ namespace ValsaTor
             // 
             // lblNameInIqama
             // 
-            this.lblNameInIqama.Location = new System.Drawing.Point(8, 25);
+            this.lblNameInIqama.Location = new System.Drawing.Point(8, 23);
             this.lblNameInIqama.Name = "lblNameInIqama";
-            this.lblNameInIqama.Size = new System.Drawing.Size(110, 13);
+            this.lblNameInIqama.Size = new System.Drawing.Size(110, 18);
             this.lblNameInIqama.TabIndex = 0;
             this.lblNameInIqama.Text = "Name";
             // 
@@ -2708,9 +2708,9 @@ namespace ValsaTor
             // 
             // lblProfession
             // 
-            this.lblProfession.Location = new System.Drawing.Point(400, 25);
+            this.lblProfession.Location = new System.Drawing.Point(400, 23);
             this.lblProfession.Name = "lblProfession";
-            this.lblProfession.Size = new System.Drawing.Size(90, 13);
+            this.lblProfession.Size = new System.Drawing.Size(90, 18);
             this.lblProfession.TabIndex = 2;
             this.lblProfession.Text = "Profession";
             // 
@@ -2754,9 +2754,9 @@ namespace ValsaTor
             // 
             // lblDependentDetails
             // 
-            this.lblDependentDetails.Location = new System.Drawing.Point(6, 13);
+            this.lblDependentDetails.Location = new System.Drawing.Point(6, 11);
             this.lblDependentDetails.Name = "lblDependentDetails";
-            this.lblDependentDetails.Size = new System.Drawing.Size(130, 13);
+            this.lblDependentDetails.Size = new System.Drawing.Size(130, 18);
             this.lblDependentDetails.TabIndex = 0;
             this.lblDependentDetails.Text = "Dependent Details";
             // 
@@ -2805,9 +2805,9 @@ namespace ValsaTor
             // 
             // lblPassportFile
             // 
-            this.lblPassportFile.Location = new System.Drawing.Point(6, 138);
+            this.lblPassportFile.Location = new System.Drawing.Point(6, 136);
             this.lblPassportFile.Name = "lblPassportFile";
-            this.lblPassportFile.Size = new System.Drawing.Size(100, 13);
+            this.lblPassportFile.Size = new System.Drawing.Size(100, 18);
             this.lblPassportFile.TabIndex = 3;
             this.lblPassportFile.Text = "Passport File";
             // 
@@ -2840,9 +2840,9 @@ namespace ValsaTor
             // 
             // lblVisaFile
             // 
-            this.lblVisaFile.Location = new System.Drawing.Point(6, 168);
+            this.lblVisaFile.Location = new System.Drawing.Point(6, 166);
             this.lblVisaFile.Name = "lblVisaFile";
-            this.lblVisaFile.Size = new System.Drawing.Size(100, 13);
+            this.lblVisaFile.Size = new System.Drawing.Size(100, 18);
             this.lblVisaFile.TabIndex = 7;
             this.lblVisaFile.Text = "Visa File";
             // 
@@ -2875,9 +2875,9 @@ namespace ValsaTor
             // 
             // lblIqamaFile
             // 
-            this.lblIqamaFile.Location = new System.Drawing.Point(6, 198);
+            this.lblIqamaFile.Location = new System.Drawing.Point(6, 196);
             this.lblIqamaFile.Name = "lblIqamaFile";
-            this.lblIqamaFile.Size = new System.Drawing.Size(100, 13);
+            this.lblIqamaFile.Size = new System.Drawing.Size(100, 18);
             this.lblIqamaFile.TabIndex = 11;
             this.lblIqamaFile.Text = "Iqama File";
             // 
@@ -2926,8 +2926,6 @@ namespace ValsaTor
             // 
             // EmployeeMaster
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(990, 650);
             this.Controls.Add(this.tabControl1);
             this.Name = "EmployeeMaster";
