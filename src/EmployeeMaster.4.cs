@@ -9,7 +9,6 @@ namespace ValsaTor
 
     using System.Windows.Forms;
     using System.Data.SqlClient;
-    using ExcelLibrary.SpreadSheet;
 
 
     public partial class EmployeeMaster : Form
@@ -458,7 +457,7 @@ namespace ValsaTor
                 cmbCitizen.Text = "-Select One-";
                 cmbCivilStatus.Text = "-Select One-";
                 cmbQualification.Text = "";
-                cmbDesignation.Text = "-Select One-";
+                cmbDesignation.Text = this.Tag.ToString().Equals("normal") ? "-Select One-" : "DEPENDENT";
                 cmbSpecialisation.Text = "-Select One-";
                 cmbDepartment.Text = "-Select One-";
                 cmbExperience.Text = "";
@@ -485,6 +484,7 @@ namespace ValsaTor
                 opnCvFile.FileName = "";
 
                 picPhoto.Image = null;
+                chkPhotoRemove.Checked = false;
 
                 lblEmpDetails.Text = "";
                 lblDescription.Text = "";

@@ -11,10 +11,7 @@ using System.Runtime.InteropServices;
 using System.Management.Instrumentation;
 using System.Net.NetworkInformation;
 using System.Net.Mail;
-using WebCam_Capture;
 using System.Drawing.Imaging;
-using iTextSharp.text;
-using iTextSharp.text.pdf;
 
 namespace ValsaTor
 {
@@ -265,8 +262,8 @@ namespace ValsaTor
                 mainPgbar.Value = 50;
                 cmbRelation.Items.Add("-Select One-");
                 // The two contact relation combos drop "EMPLOYEE".
-                cmbRelation1.Items.Add("-Select One-"); cmbRelation1.Text = "-Select One-"; cmbRelation1.Items.Remove("EMPLOYEE");
-                cmbRelation2.Items.Add("-Select One-"); cmbRelation2.Text = "-Select One-"; cmbRelation2.Items.Remove("EMPLOYEE");               
+                cmbRelation1.Items.Add("-Select One-"); cmbRelation1.Items.Remove("EMPLOYEE"); cmbRelation1.Text = "-Select One-";
+                cmbRelation2.Items.Add("-Select One-"); cmbRelation2.Items.Remove("EMPLOYEE"); cmbRelation2.Text = "-Select One-";               
 
                 // This check uses Contains, whereas the other Tag checks use Equals. Any Tag with
                 // "normal" in it therefore keeps "SELF" as the preset relation.
@@ -434,7 +431,7 @@ namespace ValsaTor
                 lblName.Text = "";
                 // An unknown default designation ("0") leaves the placeholder selected.
                 cName = DbModule.getSingleFieldT("designations", "designation", "designationId=" + sDfDesignationId);
-                cmbDesignation.Text = (cName == "0" ? "-Select One-" : cName);
+                if (this.Tag.ToString().Equals("normal")) cmbDesignation.Text = (cName == "0" ? "-Select One-" : cName);
             }
             catch (Exception ex)
             { }
@@ -489,7 +486,8 @@ namespace ValsaTor
             // moved, and the grid g1 is shown below the expiry group.
             if (this.Tag.ToString().Equals("depends"))
             {
-                chkAuto.Visible = false;
+                // The parent's number is typed, never the next employee number.
+                chkAuto.Checked = false; chkAuto.Visible = false; txtEmpNo.Text = "";
                 tabPage1.Text = "DEPENDENT DETAILS"; chkTemporary.Visible = false;
                 lblMgStatus.Visible = false; cmbMgStatus.Visible = false; lblReligion.Visible = false; cmbReligion.Visible = false; lblRelation.Visible = true; cmbRelation.Visible = true; chkTemporary.Visible = false;
                 lblSlNo.Visible = false; txtSlNo.Visible = false;

@@ -17,6 +17,9 @@ namespace ValsaTor
         private ToolStripMenuItem mnuPrinterSetting;
         private ToolStripMenuItem mnuLoanSchemes;
         private ToolStripMenuItem mnuReceiptsPayments;
+        private ToolStripMenuItem mnuMasters;
+        private ToolStripMenuItem mnuEmployees;
+        private ToolStripMenuItem mnuDependents;
 
         public MainForm()
         {
@@ -32,6 +35,9 @@ namespace ValsaTor
             this.mnuLoanSchemes = new ToolStripMenuItem("&Loan schemes");
             this.mnuReceiptsPayments = new ToolStripMenuItem("&Receipts && payments");
             this.statusStrip = new StatusStrip();
+            this.mnuMasters = new ToolStripMenuItem("&Masters");
+            this.mnuEmployees = new ToolStripMenuItem("&Employees");
+            this.mnuDependents = new ToolStripMenuItem("&Dependents");
 
             this.mnuGeneralSettings.Click += new EventHandler(this.mnuGeneralSettings_Click);
             this.mnuSettings.DropDownItems.Add(this.mnuGeneralSettings);
@@ -42,6 +48,11 @@ namespace ValsaTor
             this.menuStrip.Items.Add(this.mnuSettings);
             this.mnuReceiptsPayments.Click += new EventHandler(this.mnuReceiptsPayments_Click);
             this.menuStrip.Items.Add(this.mnuReceiptsPayments);
+            this.mnuEmployees.Click += new EventHandler(this.mnuEmployees_Click);
+            this.mnuMasters.DropDownItems.Add(this.mnuEmployees);
+            this.mnuDependents.Click += new EventHandler(this.mnuDependents_Click);
+            this.mnuMasters.DropDownItems.Add(this.mnuDependents);
+            this.menuStrip.Items.Add(this.mnuMasters);
 
             this.statusStrip.Name = "statusStrip";
             this.statusStrip.Items.Add(new ToolStripStatusLabel());
@@ -101,6 +112,16 @@ namespace ValsaTor
         private void mnuReceiptsPayments_Click(object sender, EventArgs e)
         {
             openChild(new ReceiptsPayments(), "Receipt/Payment");
+        }
+
+        private void mnuEmployees_Click(object sender, EventArgs e)
+        {
+            openChild(new EmployeeMaster(), "normal");
+        }
+
+        private void mnuDependents_Click(object sender, EventArgs e)
+        {
+            openChild(new EmployeeMaster(), "depends");
         }
     }
 }
