@@ -202,17 +202,22 @@ namespace ValsaTor
 
         /// <summary>
         /// Balance of accId (debits less credits, so positive is a debit balance) of the entries
-        /// dated before date; firmId and subFirmId 0 take all firms.
+        /// dated before date in the financial year that holds it, whose first day carries the
+        /// year's opening entries (the trial balance's year-end run posts them); firmId and
+        /// subFirmId 0 take all firms.
         /// </summary>
         public static decimal getOpeningBalance(int accId, string date, int flag, int firmId, int subFirmId)
         {
+            DateTime day = DateTime.Parse(date);
+            DateTime finYear = CModule.beginFinYear.AddYears(day.Year - CModule.beginFinYear.Year);
             SqlCommand cmd = new SqlCommand();
             cmd.Connection = con;
             cmd.CommandText = "select sum(case when j.debitAccId=@pAccId then j.amount else 0 end)-sum(case when j.creditAccId=@pAccId then j.amount else 0 end) "
                 + "from journal j join sources s on j.srcId=s.srcId where (j.debitAccId=@pAccId or j.creditAccId=@pAccId) and s.fdate<@pDate "
-                + "and (@pFirmId=0 or j.firmId=@pFirmId) and (@pSubFirmId=0 or j.subFirmId=@pSubFirmId)";
+                + "and s.fdate>=@pFinYear and (@pFirmId=0 or j.firmId=@pFirmId) and (@pSubFirmId=0 or j.subFirmId=@pSubFirmId)";
             cmd.Parameters.Add("@pAccId", SqlDbType.Int).Value = accId;
-            cmd.Parameters.Add("@pDate", SqlDbType.SmallDateTime).Value = date;
+            cmd.Parameters.Add("@pDate", SqlDbType.SmallDateTime).Value = day;
+            cmd.Parameters.Add("@pFinYear", SqlDbType.SmallDateTime).Value = finYear > day ? finYear.AddYears(-1) : finYear;
             cmd.Parameters.Add("@pFirmId", SqlDbType.Int).Value = firmId;
             cmd.Parameters.Add("@pSubFirmId", SqlDbType.Int).Value = subFirmId;
             object o = cmd.ExecuteScalar();

@@ -994,6 +994,7 @@ namespace ValsaTor {
             //BIZMAN-CODE-END-URBAN2------------------------------------------------------------------
 
             //======================================================USE RUN KEY HERE, ALSO FROM OTHER FORM--------------------------------------------------------
+            formLoaded = true;
             try {
                 // A Tag without "menu" is a run key "category;account;from;to" that fills the
                 // filters and starts the search at once; a short key throws into the empty catch.
@@ -1009,7 +1010,6 @@ namespace ValsaTor {
 
             }
             mainPgbar.Visible = false;
-            formLoaded = true;
 
         }
 
@@ -1228,7 +1228,9 @@ namespace ValsaTor {
             decimal drAmount = 0, crAmount = 0, bal = 0;
             string query = "", queryFrom = "", midMonthDate = "NA";      //25/5/2010 5(2) 25 2010
             string mondayTerm = "NA";
-            string firmId = cmbCategory.Tag.ToString(), entriesBase = "0";
+            // Entries carry their category in firmId only under 'charity' (JournalInput); else
+            // "0" takes all.
+            string firmId = DbModule.charityAc ? cmbCategory.Tag.ToString() : "0", entriesBase = "0";
             string startMidMon = (dtpFrom.Value.Year + "-" + dtpFrom.Value.Month + "-" + dtpFrom.Value.Day).ToString(),
                 endMidMon = (dtpTo.Value.Year + "-" + dtpTo.Value.Month + "-" + dtpTo.Value.Day).ToString();
             DateTime fromDate;
@@ -1431,9 +1433,9 @@ namespace ValsaTor {
             mainPgbar.Maximum = 200;
             mainPgbar.Visible = true;
             mainPgbar.Value = 25;
-            // Accounts are reloaded only when the form's Tag contains "main"; otherwise changing
-            // the category keeps the account list from load.
-            if (!cmbCategory.Text.Equals("-Select One-") && (this.Tag.ToString().Contains("main"))) {
+            // After load, accounts are reloaded when the form's Tag contains "main" or is a run key
+            // (no "menu"); otherwise changing the category keeps the account list from load.
+            if (formLoaded && !cmbCategory.Text.Equals("-Select One-") && (this.Tag.ToString().Contains("main") || !this.Tag.ToString().Contains("menu"))) {
                 try {
                     cmbAccount.Items.Clear();
                     cmdR.CommandText = "get_accounts_on_category_specific";
@@ -1453,8 +1455,8 @@ namespace ValsaTor {
                     cmbCategory.Tag = DbModule.getSingleFieldT("accountCategories", "catId", "fcategory='" + cmbCategory.Text.Replace("'", "''") + "'");
                 } catch (Exception) {
                 }
-                mainPgbar.Visible = false;
             }
+            mainPgbar.Visible = false;
         }
 
         private void cmbAccount_SelectedIndexChanged(object sender, EventArgs e) {

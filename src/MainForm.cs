@@ -15,6 +15,9 @@ namespace ValsaTor
         private ToolStripMenuItem mnuSettings;
         private ToolStripMenuItem mnuGeneralSettings;
         private ToolStripMenuItem mnuPrinterSetting;
+        private ToolStripMenuItem mnuAccounts;
+        private ToolStripMenuItem mnuLedgerReport;
+        private ToolStripMenuItem mnuTrialBalanceReport;
 
         public MainForm()
         {
@@ -34,6 +37,12 @@ namespace ValsaTor
             this.mnuPrinterSetting.Click += new EventHandler(this.mnuPrinterSetting_Click);
             this.mnuSettings.DropDownItems.Add(this.mnuPrinterSetting);
             this.menuStrip.Items.Add(this.mnuSettings);
+            this.mnuAccounts = new ToolStripMenuItem("&Accounts");
+            this.mnuLedgerReport = new ToolStripMenuItem("&Ledger", null, this.mnuLedgerReport_Click);
+            this.mnuTrialBalanceReport = new ToolStripMenuItem("&Trial Balance", null, this.mnuTrialBalanceReport_Click);
+            this.mnuAccounts.DropDownItems.Add(this.mnuLedgerReport);
+            this.mnuAccounts.DropDownItems.Add(this.mnuTrialBalanceReport);
+            this.menuStrip.Items.Add(this.mnuAccounts);
 
             this.statusStrip.Name = "statusStrip";
             this.statusStrip.Items.Add(new ToolStripStatusLabel());
@@ -82,6 +91,17 @@ namespace ValsaTor
         private void mnuPrinterSetting_Click(object sender, EventArgs e)
         {
             openChild(new PrinterSetting(), "settings");
+        }
+
+        // "main" lets the ledger reload its accounts when the category changes.
+        private void mnuLedgerReport_Click(object sender, EventArgs e)
+        {
+            openChild(new LedgerReport(), "mainmenu");
+        }
+
+        private void mnuTrialBalanceReport_Click(object sender, EventArgs e)
+        {
+            openChild(new TrialBalanceReport(), "menu");
         }
     }
 }

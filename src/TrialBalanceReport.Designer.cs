@@ -26,8 +26,8 @@ namespace ValsaTor
             this.g1 = new System.Windows.Forms.DataGridView();
             this.txtHeading = new System.Windows.Forms.TextBox();
             this.cmbCategory = new System.Windows.Forms.ComboBox();
-            this.dtpTo = new System.Windows.Forms.DateTimePicker();
-            this.dtpFrom = new System.Windows.Forms.DateTimePicker();
+            this.dtpTo = new DateTimePicker();
+            this.dtpFrom = new DateTimePicker();
             this.tabMain = new System.Windows.Forms.TableLayoutPanel();
             this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
             this.button1 = new System.Windows.Forms.Button();
@@ -399,8 +399,8 @@ namespace ValsaTor
         private System.Windows.Forms.DataGridView g1;
         private System.Windows.Forms.TextBox txtHeading;
         private System.Windows.Forms.ComboBox cmbCategory;
-        private System.Windows.Forms.DateTimePicker dtpTo;
-        private System.Windows.Forms.DateTimePicker dtpFrom;
+        private DateTimePicker dtpTo;
+        private DateTimePicker dtpFrom;
         private System.Windows.Forms.TableLayoutPanel tabMain;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel2;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel3;
