@@ -1101,7 +1101,6 @@ namespace ValsaTor {
                         cell = new PdfPCell(new Phrase("", reportTitleFont4));
                         cell.BorderWidth = 0;
                         cell.Colspan = 5;
-                        cell.Rowspan = 2;
                         cell.HorizontalAlignment = 1;
                         reportHeader.AddCell(cell);
                     }
@@ -1114,7 +1113,6 @@ namespace ValsaTor {
                     cell = new PdfPCell(new Phrase("", reportTitleFont4));
                     cell.BorderWidth = 0;
                     cell.Colspan = 5;
-                    cell.Rowspan = 2;
                     cell.HorizontalAlignment = 1;
                     reportHeader.AddCell(cell);
                     cell = new PdfPCell(new Phrase(reportTitle2, headerFieldFont2));
@@ -1126,7 +1124,6 @@ namespace ValsaTor {
                         cell = new PdfPCell(new Phrase("", reportTitleFont4));
                         cell.BorderWidth = 0;
                         cell.Colspan = 5;
-                        cell.Rowspan = 2;
                         cell.HorizontalAlignment = 1;
                         reportHeader.AddCell(cell);
                     }
@@ -1519,7 +1516,7 @@ namespace ValsaTor {
             mainPgbar.Maximum = 200;
             mainPgbar.Visible = true;
             mainPgbar.Value = 100;
-            float dramount = 0, cramount = 0;
+            decimal dramount = 0, cramount = 0;
             int rId = -1, entryCount = 0;            ;
             DataGridViewRow r;
             //this all have relation with many calculation below each one as per need
@@ -1577,16 +1574,17 @@ namespace ValsaTor {
                     // Receipt column and adds to cramount, so the two totals below follow that
                     // split.
                     if (dr["receipt"].ToString() == "Y") {
-                        r.Cells[(int)this.dr].Value = string.Format(fmtStr, float.Parse(dr["amount"].ToString()));
-                        cramount = cramount + float.Parse(dr["amount"].ToString());
+                        r.Cells[(int)this.dr].Value = string.Format(fmtStr, decimal.Parse(dr["amount"].ToString()));
+                        cramount = cramount + decimal.Parse(dr["amount"].ToString());
                         r.Cells[(int)cr].Value = "";
                     } else {
-                        r.Cells[(int)cr].Value = string.Format(fmtStr, float.Parse(dr["amount"].ToString()));
-                        dramount = dramount + float.Parse(dr["amount"].ToString());
+                        r.Cells[(int)cr].Value = string.Format(fmtStr, decimal.Parse(dr["amount"].ToString()));
+                        dramount = dramount + decimal.Parse(dr["amount"].ToString());
                         r.Cells[(int)this.dr].Value = "";
                     }
                     r.Cells[(int)dt].Value = dr["tranDate"].ToString();
                     r.Cells[(int)en].Value = dr["entryNo"].ToString();
+                    r.Cells[(int)eb].Value = dr["usar"].ToString();
                 }
                 dr.Close();
                 g62.Columns[(int)this.dr].HeaderText = cramount.ToString("#,##0.00");
@@ -1637,7 +1635,8 @@ namespace ValsaTor {
                 rowNo = g1.RowCount - 1;
                 colCount = g1.ColumnCount - 1;
                 //Configuration
-                workbook.UserName = ((MainForm)this.ParentForm).statusStrip.Items[0].Text;
+                // The main form, also when the ledger was opened modally (no ParentForm).
+                workbook.UserName = ((MainForm)Application.OpenForms["MainForm"]).statusStrip.Items[0].Text;
                 workbook.CodePage = System.Globalization.CultureInfo.CurrentCulture.TextInfo.ANSICodePage;
                 workbook.ColumnWidth(0, 90);
                 workbook.ColumnWidth(1, 300);
@@ -1688,9 +1687,9 @@ namespace ValsaTor {
                             workbook[x, y].Alignment = ExcelLibrary.Alignment.Right;
                             // Only Debit, Credit and Balance (columns 2-4) are turned back into
                             // numbers; the grid shows them with thousands separators, and
-                            // float.Parse on the current culture reads those.
+                            // decimal.Parse on the current culture reads those.
                             if (!workbook[x, y].Value.ToString().Equals("")) {
-                                workbook[x, y].Value = float.Parse(workbook[x, y].Value.ToString());
+                                workbook[x, y].Value = decimal.Parse(workbook[x, y].Value.ToString());
                             }
                             workbook[x, y].Format = "0.00";
                         }

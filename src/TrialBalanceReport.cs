@@ -439,7 +439,6 @@ namespace ValsaTor
                     cell1 = new PdfPCell(new Phrase("", lilFontB));
                     cell1.BorderWidth = 0;
                     cell1.Colspan = 5;
-                    cell1.Rowspan = 2;
                     cell1.HorizontalAlignment = 1;
                     Ptable1.AddCell(cell1);
                 }
@@ -451,7 +450,6 @@ namespace ValsaTor
                 cell1 = new PdfPCell(new Phrase("", lilFontB));
                 cell1.BorderWidth = 0;
                 cell1.Colspan = 5;
-                cell1.Rowspan = 2;
                 cell1.HorizontalAlignment = 1;
                 Ptable1.AddCell(cell1);
                 cell1 = new PdfPCell(new Phrase(printHeader, btimes));
@@ -464,7 +462,6 @@ namespace ValsaTor
                     cell1 = new PdfPCell(new Phrase("", lilFontB));
                     cell1.BorderWidth = 0;
                     cell1.Colspan = 5;
-                    cell1.Rowspan = 2;
                     cell1.HorizontalAlignment = 1;
                     Ptable1.AddCell(cell1);
                 }

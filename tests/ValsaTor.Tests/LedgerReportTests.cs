@@ -48,5 +48,38 @@ namespace ValsaTor.Tests
                 Assert.Empty(Ui.Messages);
             });
         }
+    
+        [Fact]
+        public void LedgerPdfHoldsTheTitlesAndTheRows()
+        {
+            File.Delete("/tmp/Ledger.pdf");
+            Ui.Run(() =>
+            {
+                Form f = Search("CASH", new DateTime(2024, 5, 1), new DateTime(2024, 6, 30));
+                Ui.Find<Button>(f, "btnPdfMain").PerformClick();
+                string text = Books.PdfText("/tmp/Ledger.pdf");
+                Assert.Contains("(GENERAL LEDGER [A/c Category: GENERAL])", text);
+                Assert.Contains("( A/c: CASH [from 01-05-2024 to 30-06-2024])", text);
+                Assert.Contains("(SALES, [2/24, Gold sale])Tj", text);
+                Assert.Contains("(1,69,956.78)Tj", text);
+            });
+        }
+
+        [Fact]
+        public void LedgerXlsHoldsTheTitlesAndTheAmountsAsNumbers()
+        {
+            File.Delete("/tmp/Cash_Book.xls");
+            Ui.Run(() =>
+            {
+                Form f = Search("CASH", new DateTime(2024, 5, 1), new DateTime(2024, 6, 30));
+                Ui.Find<Button>(f, "btnExel").PerformClick();
+                string[] rows = Books.XlsRows("/tmp/Cash_Book.xls");
+                Assert.Equal("1:||VALSATOR FINANCE||", rows[0]);
+                Assert.Equal("5:|| A/c: CASH [from 01-05-2024 to 30-06-2024]||", rows[4]);
+                Assert.Equal("7:Date|Particulars|Debit Amount|Credit Amount|Balance", rows[5]);
+                Assert.Equal("10:20/05/2024|SALES, [2/24, Gold sale]|123456.78||171956.78", rows[8]);
+                Assert.Equal("14:06/2024|TOTAL|171956.78|2000|169956.78|", rows.Last());
+            });
+        }
     }
 }
