@@ -81,5 +81,79 @@ namespace ValsaTor.Tests
                 Assert.Equal("14:06/2024|TOTAL|171956.78|2000|169956.78|", rows.Last());
             });
         }
+
+        [Theory]
+        [InlineData("", "", "1|1|10/04/24|CAPITAL A/C|NA|50000.00||NA|ADMIN;2|2|05/05/24|RENT|1/24||1500.00|May rent|ADMIN;"
+            + "3|3|20/05/24|SALES|2/24|123456.78||Gold sale|ADMIN;4|4|03/06/24|RENT|3/24||2000.00|NA|ADMIN", "1,73,456.78", "3,500.00")]
+        [InlineData("2/24", "", "3|1|20/05/24|SALES|2/24|123456.78||Gold sale|ADMIN", "1,23,456.78", "0.00")]
+        [InlineData("", "rent", "2|1|05/05/24|RENT|1/24||1500.00|May rent|ADMIN", "0.00", "1,500.00")]
+        public void FullSearchListsEntriesByReferenceAndParticulars(string refNo, string particulars, string rows, string receipts, string payments)
+        {
+            Ui.Run(() =>
+            {
+                MainForm main;
+                Form f = Ui.OpenFromMenu(out main, "Ledger");
+                Ui.Find<TabControl>(f, "tabControl1").SelectedIndex = 1;
+                Ui.Find<DateTimePicker>(f, "dtpFrom6").Value = Books.FinYear;
+                Ui.Find<DateTimePicker>(f, "dtpTo6").Value = Books.FinYear.AddYears(1).AddDays(-1);
+                Ui.Find<TextBox>(f, "txtEntryNo6").Text = refNo;
+                Ui.Find<TextBox>(f, "txtParticulars6").Text = particulars;
+                Ui.Find<Button>(f, "btnSearch6").PerformClick();
+                Assert.Equal(rows.Split(';'), Books.Rows(Ui.Find<DataGridView>(f, "g6"), 9));
+                DataGridView g62 = Ui.Find<DataGridView>(f, "g62");
+                Assert.Equal(receipts + "|" + payments, g62.Columns[5].HeaderText + "|" + g62.Columns[6].HeaderText);
+            });
+        }
+
+        [Fact]
+        public void ChangingTheCategoryListsItsAccountsAndTheLedgerFindsThem()
+        {
+            Scalar("insert into accountCategories (catId, fcategory) values (3, 'BRANCH')");
+            int branchRent = Books.Account("BRANCH RENT", 33, 3);
+            Books.Entry(new DateTime(2024, 5, 9), branchRent, 1, 700m, "4/24", "NA");
+            Ui.Run(() =>
+            {
+                MainForm main;
+                Form f = Ui.OpenFromMenu(out main, "Ledger");
+                ComboBox account = Ui.Find<ComboBox>(f, "cmbAccount");
+                Assert.Contains("CASH", account.Items.Cast<string>());
+                Ui.Find<ComboBox>(f, "cmbCategory").Text = "BRANCH";
+                Assert.Equal(new[] { "BRANCH RENT", "-Select One-" }, account.Items.Cast<string>());
+                account.Text = "BRANCH RENT";
+                Ui.Find<DateTimePicker>(f, "dtpFrom").Value = new DateTime(2024, 5, 1);
+                Ui.Find<DateTimePicker>(f, "dtpTo").Value = new DateTime(2024, 5, 31);
+                Ui.Find<Button>(f, "btnSearch").PerformClick();
+                Assert.Equal("09/05/2024|CASH, [4/24]|700.00||700.00", Books.Rows(Ui.Find<DataGridView>(f, "g1"), 5)[1]);
+                Ui.Find<ComboBox>(f, "cmbCategory").Text = "-Select One-";
+                Assert.False(main.statusStrip.Items[3].Visible);
+            });
+        }
+
+        // The pickers keep From on the 1st of a month inside the financial year and To inside it,
+        // not before From.
+        [Theory]
+        [InlineData("dtpFrom", "2024-07-15", "2024-07-01")]
+        [InlineData("dtpFrom", "2023-05-10", "2024-04-01")]
+        [InlineData("dtpFrom", "2025-06-01", "2025-03-01")]
+        [InlineData("dtpTo", "2025-06-01", "2025-03-31")]
+        [InlineData("dtpTo", "2024-04-20", "2024-05-01")]
+        public void LedgerDatesStayInsideTheFinancialYear(string picker, string value, string kept)
+        {
+            Ui.Run(() =>
+            {
+                MainForm main;
+                Form f = Ui.OpenFromMenu(out main, "Ledger");
+                Ui.Find<DateTimePicker>(f, "dtpFrom").Value = new DateTime(2024, 5, 1);
+                Ui.Find<DateTimePicker>(f, "dtpTo").Value = new DateTime(2024, 6, 30);
+                DateTimePicker p = Ui.Find<DateTimePicker>(f, picker);
+                p.Value = DateTime.Parse(value);
+                Assert.Equal(DateTime.Parse(kept), p.Value.Date);
+            });
+        }
+
+        private static void Scalar(string sql)
+        {
+            Books.Scalar(sql);
+        }
     }
 }
