@@ -185,14 +185,14 @@ namespace ValsaTor
             //counters:
             mainPgbar.Maximum = 200; mainPgbar.Visible = true; mainPgbar.Value = 25;
             int i = 0;
-            string debStr = "0", creStr = "0"; float tmpBalance = 0;
+            string debStr = "0", creStr = "0"; decimal tmpBalance = 0;
             bool errorExists = false;
             //
             string querystr = "";
             SqlDataReader dr = null;
-            float idebitTotal = 0, icreditTotal = 0, subTotaldebitTotal = 0, subTotalcreditTotal = 0;
+            decimal idebitTotal = 0, icreditTotal = 0, subTotaldebitTotal = 0, subTotalcreditTotal = 0;
             string preHead = "NA"; string showHead = "";
-            float debitBalanceTotal = 0, creditBalanceTotal = 0;
+            decimal debitBalanceTotal = 0, creditBalanceTotal = 0;
             // Dates are built as year-month-day without padding, e.g. 2023-4-1, for the SQL
             // between comparison.
             string openingBalanceDate = dtpFrom.Value.Year + "-" + dtpFrom.Value.Month + "-" + dtpFrom.Value.Day;
@@ -258,14 +258,14 @@ namespace ValsaTor
                     // Each amount is rounded through fmtStr and parsed back, so totals add the
                     // displayed values and not raw floats. With two decimals, 12.3456 becomes
                     // 12.35 before it is summed.
-                    debStr = string.Format(fmtStr, float.Parse(dr["debitTotal"].ToString()));
-                    creStr = string.Format(fmtStr, float.Parse(dr["creditTotal"].ToString()));
-                    debitBalanceTotal += float.Parse(debStr); subTotaldebitTotal += float.Parse(debStr);
-                    creditBalanceTotal += float.Parse(creStr); subTotalcreditTotal += float.Parse(creStr);
+                    debStr = string.Format(fmtStr, decimal.Parse(dr["debitTotal"].ToString()));
+                    creStr = string.Format(fmtStr, decimal.Parse(dr["creditTotal"].ToString()));
+                    debitBalanceTotal += decimal.Parse(debStr); subTotaldebitTotal += decimal.Parse(debStr);
+                    creditBalanceTotal += decimal.Parse(creStr); subTotalcreditTotal += decimal.Parse(creStr);
                     // This is the net for the account. For debit 120 and credit 45 it is 75, which
                     // goes under Debit Balance. For debit 30 and credit 100 it is -70, which shows
                     // as 70 under Credit Balance.
-                    tmpBalance = float.Parse(debStr) - float.Parse(creStr);
+                    tmpBalance = decimal.Parse(debStr) - decimal.Parse(creStr);
                     i++;
                     //totals finished..
                     showHead = preHead.Equals(dr["head"].ToString()) ? "" : dr["head"].ToString();
@@ -274,8 +274,8 @@ namespace ValsaTor
                     dgrow.Cells[0].Value = showHead; dgrow.Cells[4].Value = string.Format(fmtStr, 0);
                     dgrow.Cells[1].Value = dr["account"].ToString();
                     dgrow.Cells[5].Value = string.Format(fmtStr, 0);
-                    dgrow.Cells[2].Value = float.Parse(debStr).ToString("#,##0.00");
-                    dgrow.Cells[3].Value = float.Parse(creStr).ToString("#,##0.00");
+                    dgrow.Cells[2].Value = decimal.Parse(debStr).ToString("#,##0.00");
+                    dgrow.Cells[3].Value = decimal.Parse(creStr).ToString("#,##0.00");
                     if (tmpBalance >= 0)
                     {
                         dgrow.Cells[4].Value = tmpBalance.ToString("#,##0.00");
@@ -589,33 +589,34 @@ namespace ValsaTor
                 // each insert taking the next identity value with no other inserts in between.
                 querystr = "declare @pSrcId int;set @pSrcId=(SELECT IDENT_CURRENT('sources'));delete from sources where srcId in(select srcId from tempSrcIds);delete from journal where srcId in(select srcId from tempSrcIds);update accounts set closingBalance=0;";
                 i = 0;
-                // RowCount - 2 skips the grand total row and the trailing row. Subtotal rows are
-                // expected to drop out because isRealAc gets no matching head id for them.
+                // RowCount - 2 skips the grand total row and the trailing row. Subtotal rows carry
+                // no account (or one left from an earlier search) and are skipped.
                 for (; i < g1.RowCount - 2; i++)
                 {
+                    if (g1.Rows[i].Cells[0].Value.ToString().Equals("[Sub Total]")) continue;
                     // Column 7 is the accId, despite the name mHeadId. Column 8 holds the main
                     // head id.
                     dgrow = g1.Rows[i]; mHeadId = dgrow.Cells[7].Value.ToString();
-                    if (float.Parse(dgrow.Cells[4].Value.ToString()) != 0)
+                    if (decimal.Parse(dgrow.Cells[4].Value.ToString()) != 0)
                     {
                         // A debit balance is posted as debit = account, credit = 0. The
                         // stock-in-trade account gets no opening entry, and only accounts whose
                         // main head isRealAc accepts are posted.
                         if (!mHeadId.Equals(btnUpdateOpBalance.Tag.ToString()) && isRealAc(dgrow.Cells[8].Value.ToString()))
-                            querystr = querystr + "INSERT INTO sources(entryNo,fdate,locationId,entryNo2) values('Op. Balance','" + closingBalDate + "'," + DbModule.loginLocationId + ",'NA');set @pSrcId=@pSrcId+1;INSERT INTO journal(debitAccId,creditAccId,srcId,amount,slNo,usarId,locationId,otherAccId,lmyDateId,firmId,subFirmId) values(" + mHeadId + ",0,@pSrcId," + float.Parse(dgrow.Cells[4].Value.ToString()) + ",-1," + DbModule.loginUserId + "," + DbModule.loginLocationId + ",1," + dtStr + "," + financialYear + ",0);";
+                            querystr = querystr + "INSERT INTO sources(entryNo,fdate,locationId,entryNo2) values('Op. Balance','" + closingBalDate + "'," + DbModule.loginLocationId + ",'NA');set @pSrcId=@pSrcId+1;INSERT INTO journal(debitAccId,creditAccId,srcId,amount,slNo,usarId,locationId,otherAccId,lmyDateId,firmId,subFirmId) values(" + mHeadId + ",0,@pSrcId," + decimal.Parse(dgrow.Cells[4].Value.ToString()) + ",-1," + DbModule.loginUserId + "," + DbModule.loginLocationId + ",1," + dtStr + "," + financialYear + ",0);";
                         // For main heads 12, 16 and 18, the account moves to the dual main head
                         // and dual sub head (0 when there is none) and its balance type becomes 1.
                         // The row's closing balance is stored regardless of head.
-                        querystr = querystr + "update a set a.mainHeadId=m.dualHeadId,a.subHeadId=case when s.dualHeadId is null then 0 else s.dualHeadId end,a.balancetype=1 from accounts a join heads m on a.mainHeadId=m.headId and m.headtype='M' left join heads s on a.subHeadId=s.headId and s.headtype='U' where a.mainHeadId in(12,16,18) and accId=" + mHeadId + ";update accounts set closingBalance=" + float.Parse(dgrow.Cells[4].Value.ToString()) + " where accId=" + mHeadId + ";";
+                        querystr = querystr + "update a set a.mainHeadId=m.dualHeadId,a.subHeadId=case when s.dualHeadId is null then 0 else s.dualHeadId end,a.balancetype=1 from accounts a join heads m on a.mainHeadId=m.headId and m.headtype='M' left join heads s on a.subHeadId=s.headId and s.headtype='U' where a.mainHeadId in(12,16,18) and accId=" + mHeadId + ";update accounts set closingBalance=" + decimal.Parse(dgrow.Cells[4].Value.ToString()) + " where accId=" + mHeadId + ";";
                     }
-                    else if (float.Parse(dgrow.Cells[5].Value.ToString()) != 0)
+                    else if (decimal.Parse(dgrow.Cells[5].Value.ToString()) != 0)
                     {
                         // A credit balance is posted as debit = 0, credit = account. The capital
                         // account is skipped here.
                         if (!mHeadId.Equals(btnSearch.Tag.ToString()) && isRealAc(dgrow.Cells[8].Value.ToString()))
-                            querystr = querystr + "INSERT INTO sources(entryNo,fdate,locationId,entryNo2) values('Op. Balance','" + closingBalDate + "'," + DbModule.loginLocationId + ",'NA');set @pSrcId=@pSrcId+1;INSERT INTO journal(debitAccId,creditAccId,srcId,amount,slNo,usarId,locationId,otherAccId,lmyDateId,firmId,subFirmId) values(0," + mHeadId + ",@pSrcId," + float.Parse(dgrow.Cells[5].Value.ToString()) + ",0," + DbModule.loginUserId + "," + DbModule.loginLocationId + ",1," + dtStr + "," + financialYear + ",0);";
+                            querystr = querystr + "INSERT INTO sources(entryNo,fdate,locationId,entryNo2) values('Op. Balance','" + closingBalDate + "'," + DbModule.loginLocationId + ",'NA');set @pSrcId=@pSrcId+1;INSERT INTO journal(debitAccId,creditAccId,srcId,amount,slNo,usarId,locationId,otherAccId,lmyDateId,firmId,subFirmId) values(0," + mHeadId + ",@pSrcId," + decimal.Parse(dgrow.Cells[5].Value.ToString()) + ",0," + DbModule.loginUserId + "," + DbModule.loginLocationId + ",1," + dtStr + "," + financialYear + ",0);";
                         // Heads 11, 13, 15 and 17 move to their dual heads with balance type 2.
-                        querystr = querystr + "update a set a.mainHeadId=m.dualHeadId,a.subHeadId=case when s.dualHeadId is null then 0 else s.dualHeadId end,a.balancetype=2 from accounts a join heads m on a.mainHeadId=m.headId and m.headtype='M' left join heads s on a.subHeadId=s.headId and s.headtype='U' where a.mainHeadId in(11,13,15,17) and accId=" + mHeadId + ";update accounts set closingBalance=" + float.Parse(dgrow.Cells[5].Value.ToString()) + " where accId=" + mHeadId + ";";
+                        querystr = querystr + "update a set a.mainHeadId=m.dualHeadId,a.subHeadId=case when s.dualHeadId is null then 0 else s.dualHeadId end,a.balancetype=2 from accounts a join heads m on a.mainHeadId=m.headId and m.headtype='M' left join heads s on a.subHeadId=s.headId and s.headtype='U' where a.mainHeadId in(11,13,15,17) and accId=" + mHeadId + ";update accounts set closingBalance=" + decimal.Parse(dgrow.Cells[5].Value.ToString()) + " where accId=" + mHeadId + ";";
                     }
                 }
                 cmdT.CommandText = querystr;
@@ -784,7 +785,7 @@ namespace ValsaTor
                 }
                 // The amount columns 2 to 5 are converted from grid text back to numbers so the
                 // spreadsheet can calculate with them. The grid's thousands separators are
-                // accepted by float.Parse, so "1,234.50" becomes 1234.5.
+                // accepted by decimal.Parse, so "1,234.50" becomes 1234.5.
                 for (i = 0; i < i1; i++)
                 {
                     if (i >= 8 && i < i1)
@@ -792,7 +793,7 @@ namespace ValsaTor
                         for (cols = 2; cols <= 5; cols++)
                         {
                             workbook[i, cols].Alignment = ExcelLibrary.Alignment.RightCentered;
-                            workbook[i, cols].Value = float.Parse(workbook[i, cols].Value.ToString());
+                            workbook[i, cols].Value = decimal.Parse(workbook[i, cols].Value.ToString());
                             workbook[i, cols].Format = "0.00";
                         }
                     }
