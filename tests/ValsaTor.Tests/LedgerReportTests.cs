@@ -108,7 +108,7 @@ namespace ValsaTor.Tests
         [Fact]
         public void ChangingTheCategoryListsItsAccountsAndTheLedgerFindsThem()
         {
-            Scalar("insert into accountCategories (catId, fcategory) values (3, 'BRANCH')");
+            Books.Scalar("insert into accountCategories (catId, fcategory) values (3, 'BRANCH')");
             int branchRent = Books.Account("BRANCH RENT", 33, 3);
             Books.Entry(new DateTime(2024, 5, 9), branchRent, 1, 700m, "4/24", "NA");
             Ui.Run(() =>
@@ -151,9 +151,37 @@ namespace ValsaTor.Tests
             });
         }
 
-        private static void Scalar(string sql)
+        // The balance before a date counts the entries of its financial year up to the day before:
+        // debit side positive, credit side negative.
+        [Theory]
+        [InlineData("CASH", "10-04-2024", 0)]
+        [InlineData("CASH", "11-04-2024", 50000)]
+        [InlineData("CASH", "01-06-2024", 171956.78)]
+        [InlineData("SALES", "01-06-2024", -123456.78)]
+        [InlineData("CASH", "01-05-2025", 0)]
+        public void OpeningBalanceIsTheYearsBalanceBeforeTheDate(string account, string date, double balance)
         {
-            Books.Scalar(sql);
+            Assert.Equal((decimal)balance, DbModule.getOpeningBalance(Books.Id(account), date, 1, 0, 0));
+        }
+
+        [Fact]
+        public void PrinterSettingsOpenAndBothCloseButtonsCloseTheLedger()
+        {
+            Ui.Run(() =>
+            {
+                bool shown = false;
+                Ui.OnShown.Add(new System.Collections.Generic.KeyValuePair<Type, Action<Form>>(typeof(PrinterSetting), p => { shown = true; p.Close(); }));
+                MainForm main;
+                Form f = Ui.OpenFromMenu(out main, "Ledger");
+                Ui.Find<Button>(f, "btnPrinterSettings").PerformClick();
+                Assert.True(shown);
+                Ui.Find<Button>(f, "btnClose").PerformClick();
+                Assert.True(f.IsDisposed);
+                f = Ui.OpenFromMenu(out main, "Ledger");
+                Ui.Find<TabControl>(f, "tabControl1").SelectedIndex = 1;
+                Ui.Find<Button>(f, "button20").PerformClick();
+                Assert.True(f.IsDisposed);
+            });
         }
     }
 }
