@@ -994,6 +994,7 @@ namespace ValsaTor {
             //BIZMAN-CODE-END-URBAN2------------------------------------------------------------------
 
             //======================================================USE RUN KEY HERE, ALSO FROM OTHER FORM--------------------------------------------------------
+            formLoaded = true;
             try {
                 // A Tag without "menu" is a run key "category;account;from;to" that fills the
                 // filters and starts the search at once; a short key throws into the empty catch.
@@ -1009,7 +1010,6 @@ namespace ValsaTor {
 
             }
             mainPgbar.Visible = false;
-            formLoaded = true;
 
         }
 
@@ -1101,7 +1101,6 @@ namespace ValsaTor {
                         cell = new PdfPCell(new Phrase("", reportTitleFont4));
                         cell.BorderWidth = 0;
                         cell.Colspan = 5;
-                        cell.Rowspan = 2;
                         cell.HorizontalAlignment = 1;
                         reportHeader.AddCell(cell);
                     }
@@ -1114,7 +1113,6 @@ namespace ValsaTor {
                     cell = new PdfPCell(new Phrase("", reportTitleFont4));
                     cell.BorderWidth = 0;
                     cell.Colspan = 5;
-                    cell.Rowspan = 2;
                     cell.HorizontalAlignment = 1;
                     reportHeader.AddCell(cell);
                     cell = new PdfPCell(new Phrase(reportTitle2, headerFieldFont2));
@@ -1126,7 +1124,6 @@ namespace ValsaTor {
                         cell = new PdfPCell(new Phrase("", reportTitleFont4));
                         cell.BorderWidth = 0;
                         cell.Colspan = 5;
-                        cell.Rowspan = 2;
                         cell.HorizontalAlignment = 1;
                         reportHeader.AddCell(cell);
                     }
@@ -1228,7 +1225,9 @@ namespace ValsaTor {
             decimal drAmount = 0, crAmount = 0, bal = 0;
             string query = "", queryFrom = "", midMonthDate = "NA";      //25/5/2010 5(2) 25 2010
             string mondayTerm = "NA";
-            string firmId = cmbCategory.Tag.ToString(), entriesBase = "0";
+            // Entries carry their category in firmId only under 'charity' (JournalInput); else
+            // "0" takes all.
+            string firmId = DbModule.charityAc ? cmbCategory.Tag.ToString() : "0", entriesBase = "0";
             string startMidMon = (dtpFrom.Value.Year + "-" + dtpFrom.Value.Month + "-" + dtpFrom.Value.Day).ToString(),
                 endMidMon = (dtpTo.Value.Year + "-" + dtpTo.Value.Month + "-" + dtpTo.Value.Day).ToString();
             DateTime fromDate;
@@ -1431,9 +1430,9 @@ namespace ValsaTor {
             mainPgbar.Maximum = 200;
             mainPgbar.Visible = true;
             mainPgbar.Value = 25;
-            // Accounts are reloaded only when the form's Tag contains "main"; otherwise changing
-            // the category keeps the account list from load.
-            if (!cmbCategory.Text.Equals("-Select One-") && (this.Tag.ToString().Contains("main"))) {
+            // After load, accounts are reloaded when the form's Tag contains "main" or is a run key
+            // (no "menu"); otherwise changing the category keeps the account list from load.
+            if (formLoaded && !cmbCategory.Text.Equals("-Select One-") && (this.Tag.ToString().Contains("main") || !this.Tag.ToString().Contains("menu"))) {
                 try {
                     cmbAccount.Items.Clear();
                     cmdR.CommandText = "get_accounts_on_category_specific";
@@ -1453,8 +1452,8 @@ namespace ValsaTor {
                     cmbCategory.Tag = DbModule.getSingleFieldT("accountCategories", "catId", "fcategory='" + cmbCategory.Text.Replace("'", "''") + "'");
                 } catch (Exception) {
                 }
-                mainPgbar.Visible = false;
             }
+            mainPgbar.Visible = false;
         }
 
         private void cmbAccount_SelectedIndexChanged(object sender, EventArgs e) {
@@ -1517,7 +1516,7 @@ namespace ValsaTor {
             mainPgbar.Maximum = 200;
             mainPgbar.Visible = true;
             mainPgbar.Value = 100;
-            float dramount = 0, cramount = 0;
+            decimal dramount = 0, cramount = 0;
             int rId = -1, entryCount = 0;            ;
             DataGridViewRow r;
             //this all have relation with many calculation below each one as per need
@@ -1575,16 +1574,17 @@ namespace ValsaTor {
                     // Receipt column and adds to cramount, so the two totals below follow that
                     // split.
                     if (dr["receipt"].ToString() == "Y") {
-                        r.Cells[(int)this.dr].Value = string.Format(fmtStr, float.Parse(dr["amount"].ToString()));
-                        cramount = cramount + float.Parse(dr["amount"].ToString());
+                        r.Cells[(int)this.dr].Value = string.Format(fmtStr, decimal.Parse(dr["amount"].ToString()));
+                        cramount = cramount + decimal.Parse(dr["amount"].ToString());
                         r.Cells[(int)cr].Value = "";
                     } else {
-                        r.Cells[(int)cr].Value = string.Format(fmtStr, float.Parse(dr["amount"].ToString()));
-                        dramount = dramount + float.Parse(dr["amount"].ToString());
+                        r.Cells[(int)cr].Value = string.Format(fmtStr, decimal.Parse(dr["amount"].ToString()));
+                        dramount = dramount + decimal.Parse(dr["amount"].ToString());
                         r.Cells[(int)this.dr].Value = "";
                     }
                     r.Cells[(int)dt].Value = dr["tranDate"].ToString();
                     r.Cells[(int)en].Value = dr["entryNo"].ToString();
+                    r.Cells[(int)eb].Value = dr["usar"].ToString();
                 }
                 dr.Close();
                 g62.Columns[(int)this.dr].HeaderText = cramount.ToString("#,##0.00");
@@ -1635,7 +1635,8 @@ namespace ValsaTor {
                 rowNo = g1.RowCount - 1;
                 colCount = g1.ColumnCount - 1;
                 //Configuration
-                workbook.UserName = ((MainForm)this.ParentForm).statusStrip.Items[0].Text;
+                // The main form, also when the ledger was opened modally (no ParentForm).
+                workbook.UserName = ((MainForm)Application.OpenForms["MainForm"]).statusStrip.Items[0].Text;
                 workbook.CodePage = System.Globalization.CultureInfo.CurrentCulture.TextInfo.ANSICodePage;
                 workbook.ColumnWidth(0, 90);
                 workbook.ColumnWidth(1, 300);
@@ -1686,9 +1687,9 @@ namespace ValsaTor {
                             workbook[x, y].Alignment = ExcelLibrary.Alignment.Right;
                             // Only Debit, Credit and Balance (columns 2-4) are turned back into
                             // numbers; the grid shows them with thousands separators, and
-                            // float.Parse on the current culture reads those.
+                            // decimal.Parse on the current culture reads those.
                             if (!workbook[x, y].Value.ToString().Equals("")) {
-                                workbook[x, y].Value = float.Parse(workbook[x, y].Value.ToString());
+                                workbook[x, y].Value = decimal.Parse(workbook[x, y].Value.ToString());
                             }
                             workbook[x, y].Format = "0.00";
                         }

@@ -12,14 +12,6 @@ namespace ValsaTor
     {
         public StatusStrip statusStrip;
         private MenuStrip menuStrip;
-        private ToolStripMenuItem mnuSettings;
-        private ToolStripMenuItem mnuGeneralSettings;
-        private ToolStripMenuItem mnuPrinterSetting;
-        private ToolStripMenuItem mnuLoanSchemes;
-        private ToolStripMenuItem mnuReceiptsPayments;
-        private ToolStripMenuItem mnuMasters;
-        private ToolStripMenuItem mnuEmployees;
-        private ToolStripMenuItem mnuDependents;
 
         public MainForm()
         {
@@ -29,30 +21,24 @@ namespace ValsaTor
         private void InitializeComponent()
         {
             this.menuStrip = new MenuStrip();
-            this.mnuSettings = new ToolStripMenuItem("&Settings");
-            this.mnuGeneralSettings = new ToolStripMenuItem("&General Settings");
-            this.mnuPrinterSetting = new ToolStripMenuItem("&Printer Settings");
-            this.mnuLoanSchemes = new ToolStripMenuItem("&Loan schemes");
-            this.mnuReceiptsPayments = new ToolStripMenuItem("&Receipts && payments");
             this.statusStrip = new StatusStrip();
-            this.mnuMasters = new ToolStripMenuItem("&Masters");
-            this.mnuEmployees = new ToolStripMenuItem("&Employees");
-            this.mnuDependents = new ToolStripMenuItem("&Dependents");
 
-            this.mnuGeneralSettings.Click += new EventHandler(this.mnuGeneralSettings_Click);
-            this.mnuSettings.DropDownItems.Add(this.mnuGeneralSettings);
-            this.mnuPrinterSetting.Click += new EventHandler(this.mnuPrinterSetting_Click);
-            this.mnuSettings.DropDownItems.Add(this.mnuPrinterSetting);
-            this.mnuLoanSchemes.Click += new EventHandler(this.mnuLoanSchemes_Click);
-            this.mnuSettings.DropDownItems.Add(this.mnuLoanSchemes);
-            this.menuStrip.Items.Add(this.mnuSettings);
-            this.mnuReceiptsPayments.Click += new EventHandler(this.mnuReceiptsPayments_Click);
-            this.menuStrip.Items.Add(this.mnuReceiptsPayments);
-            this.mnuEmployees.Click += new EventHandler(this.mnuEmployees_Click);
-            this.mnuMasters.DropDownItems.Add(this.mnuEmployees);
-            this.mnuDependents.Click += new EventHandler(this.mnuDependents_Click);
-            this.mnuMasters.DropDownItems.Add(this.mnuDependents);
-            this.menuStrip.Items.Add(this.mnuMasters);
+            // Each item opens its form as a child with the Tag that form's code reads.
+            ToolStripMenuItem settings = menu("&Settings");
+            item(settings, "&General Settings", () => new GeneralSettings(), "settings");
+            item(settings, "&Printer Settings", () => new PrinterSetting(), "settings");
+            item(settings, "&Loan schemes", () => new InterestSchemes(), "mcfin");
+
+            ToolStripMenuItem masters = menu("&Masters");
+            item(masters, "&Employees", () => new EmployeeMaster(), "normal");
+            item(masters, "&Dependents", () => new EmployeeMaster(), "depends");
+
+            ToolStripMenuItem accounts = menu("&Accounts");
+            // "main" lets the ledger reload its accounts when the category changes.
+            item(accounts, "&Ledger", () => new LedgerReport(), "mainmenu");
+            item(accounts, "&Trial Balance", () => new TrialBalanceReport(), "menu");
+            // The Tag is the account category whose accounts the cash counter lists.
+            item(accounts, "&Receipts && payments", () => new ReceiptsPayments(), "Receipt/Payment");
 
             this.statusStrip.Name = "statusStrip";
             this.statusStrip.Items.Add(new ToolStripStatusLabel());
@@ -70,6 +56,18 @@ namespace ValsaTor
             this.ClientSize = new Size(1024, 700);
             this.WindowState = FormWindowState.Maximized;
             this.Load += new EventHandler(this.MainForm_Load);
+        }
+
+        private ToolStripMenuItem menu(string text)
+        {
+            ToolStripMenuItem m = new ToolStripMenuItem(text);
+            this.menuStrip.Items.Add(m);
+            return m;
+        }
+
+        private void item(ToolStripMenuItem parent, string text, Func<Form> make, string tag)
+        {
+            parent.DropDownItems.Add(new ToolStripMenuItem(text, null, (s, e) => openChild(make(), tag)));
         }
 
         private void MainForm_Load(object sender, EventArgs e)
@@ -91,37 +89,6 @@ namespace ValsaTor
             f.Tag = tag;
             f.MdiParent = this;
             f.Show();
-        }
-
-        private void mnuGeneralSettings_Click(object sender, EventArgs e)
-        {
-            openChild(new GeneralSettings(), "settings");
-        }
-
-        private void mnuPrinterSetting_Click(object sender, EventArgs e)
-        {
-            openChild(new PrinterSetting(), "settings");
-        }
-
-        private void mnuLoanSchemes_Click(object sender, EventArgs e)
-        {
-            openChild(new InterestSchemes(), "mcfin");
-        }
-
-        // The Tag is the account category whose accounts the cash counter lists.
-        private void mnuReceiptsPayments_Click(object sender, EventArgs e)
-        {
-            openChild(new ReceiptsPayments(), "Receipt/Payment");
-        }
-
-        private void mnuEmployees_Click(object sender, EventArgs e)
-        {
-            openChild(new EmployeeMaster(), "normal");
-        }
-
-        private void mnuDependents_Click(object sender, EventArgs e)
-        {
-            openChild(new EmployeeMaster(), "depends");
         }
     }
 }

@@ -1,11 +1,12 @@
-// Stand-in for the text parsing of .NET Framework's DateTimePicker, which Mono's WinForms lacks.
-// On .NET, setting Text parses it with DateTime.Parse in the current culture ("01-04-1990 00:00:00",
-// "1 April 1990", "01-4-1990" ...) and an empty text resets the value to now; Mono parses only the
-// picker's own display format. The forms' designer parts create their pickers from this class.
+// Stand-in for the .NET Framework behaviour of DateTimePicker.Text, which Mono's picker lacks:
+// .NET reads the text given as a date of the current culture (the forms give it
+// ToLongDateString() or a DateTime read from the database), while Mono reads it only in the
+// picker's own display format and throws on anything else. The forms of namespace ValsaTor that
+// declare DateTimePicker get this one.
 using System;
 using System.Globalization;
 
-namespace ValsaTor.WinForms
+namespace ValsaTor
 {
     public class DateTimePicker : System.Windows.Forms.DateTimePicker
     {
