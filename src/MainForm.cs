@@ -40,6 +40,9 @@ namespace ValsaTor
             // The Tag is the account category whose accounts the cash counter lists.
             item(accounts, "&Receipts && payments", () => new ReceiptsPayments(), "Receipt/Payment");
 
+            ToolStripMenuItem loans = menu("L&oans");
+            item(loans, "Loan &repayment", () => new MoneyRedemption(), "gold");
+
             this.statusStrip.Name = "statusStrip";
             this.statusStrip.Items.Add(new ToolStripStatusLabel());
             this.statusStrip.Items.Add(new ToolStripStatusLabel());
