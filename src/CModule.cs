@@ -145,8 +145,8 @@ namespace ValsaTor
         /// <summary>
         /// Counts whole months as the days after startDate whose day-of-month equals startDate.Day;
         /// d is the count of days since the last such match. Example: 10 Jan to 20 Mar matches 10
-        /// Feb and 10 Mar, so period = 2 and d = 10. If startDate.Day is 29 to 31, months without
-        /// that day are not counted and their days stay in d until the next match.
+        /// Feb and 10 Mar, so period = 2 and d = 10. If startDate.Day is 29 to 31, a month without
+        /// that day is counted on its last day (31 Jan to 30 Apr is 3 months).
         /// </summary>
         public static float getNoOfMonths(DateTime startDate, DateTime endDate, int policy)
         {
@@ -158,7 +158,7 @@ namespace ValsaTor
             for (DateTime dt = startDate.AddDays(1);
                 dt <= endDate; dt = dt.AddDays(1))
             {
-                if (dt.Day == c)
+                if (dt.Day == c || (dt.Day < c && dt.AddDays(1).Day == 1))
                 {
                     period++;
                     d = 0;
@@ -176,19 +176,19 @@ namespace ValsaTor
                         x = (d <= 7) ? 0 : 1;
                         period = period + x;
                         break;
-                    // In cases 3 and 5, d / 30 is integer division, and d is at most 30 here, so
-                    // the short branch adds 0 in practice. Example: d = 7 gives 7 / 30 = 0.
+                    // In cases 3 and 5 the short part counts by the day, as a part of a 30-day
+                    // month. Example: d = 6 gives 0.2.
                     case 3:
-                        x = (d <= 7) ? d / 30 : 1;
-                        period = period + x;
+                        b = (d <= 7) ? d / 30f : 1;
+                        period = period + b;
                         break;
                     case 4:
                         x = (d <= 15) ? 0 : 1;
                         period = period + x;
                         break;
                     case 5:
-                        x = (d <= 15) ? d / 30 : 1;
-                        period = period + x;
+                        b = (d <= 15) ? d / 30f : 1;
+                        period = period + b;
                         break;
                     case 6:
                         period++;
@@ -225,7 +225,7 @@ namespace ValsaTor
             c = startDate.Day;
             for (DateTime dt = startDate.AddDays(1); dt <= endDate; dt = dt.AddDays(1))
             {
-                if (dt.Day == c)
+                if (dt.Day == c || (dt.Day < c && dt.AddDays(1).Day == 1))
                 {
                     period++;
                     mth++;
@@ -354,11 +354,12 @@ namespace ValsaTor
                     }
                     else
                     {
-                        // The first two tiers and the third up to its end are charged flat, then
-                        // added to the principal before compounding starts after rates[2, 2].
+                        // The first two tiers and the third up to its end (or the due days) are
+                        // charged flat, then added to the principal before compounding starts
+                        // after rates[2, 2].
                         interest1 = principalAmount * (rates[0, 0] / 100) * rates[0, 2] / yDays;
                         interest1 = interest1 + principalAmount * (rates[1, 0] / 100) * (rates[1, 2] - rates[1, 1] + 1) / yDays;
-                        interest1 = interest1 + principalAmount * (rates[2, 0] / 100) * (rates[2, 2] - rates[2, 1] + 1) / yDays;
+                        interest1 = interest1 + principalAmount * (rates[2, 0] / 100) * (Math.Min(dueDays, rates[2, 2]) - rates[2, 1] + 1) / yDays;
                         principalAmount = principalAmount + interest1;
                         total = total + interest1;
 
@@ -370,7 +371,7 @@ namespace ValsaTor
                             total = total + temp;
                             i = i + compoundAfter;
                         }
-                        dueDays = dueDays % compoundAfter;
+                        dueDays = Math.Max(0, dueDays - (int)rates[2, 2]) % compoundAfter;
                         interest1 = principalAmount * (rates[2, 0] / 100) * dueDays / yDays;
                         total = total + interest1;
                     }
@@ -378,14 +379,14 @@ namespace ValsaTor
             }
             else
             {
-                // The monthly branch tests against rates[1, 2] and rates[1, 1], not the columns
-                // the daily branch uses for the same tiers.
-                if (dueMonths <= rates[1, 2]) // not started due
+                // The monthly branch tests the tiers' ends as the daily branch does; a second tier
+                // starting at 0 charges the whole term at its rate.
+                if (dueMonths <= rates[0, 2]) // not started due
                 {
                     interest1 = principalAmount * (rates[0, 0] / 100) * dueMonths / 12;
                     total = total + interest1;
                 }
-                else if (dueMonths <= rates[1, 1])
+                else if (dueMonths <= rates[1, 2])
                 {
 
                     if (rates[1, 1] == 0)
@@ -421,17 +422,16 @@ namespace ValsaTor
                     else
                     {
                         interest1 = principalAmount * (rates[0, 0] / 100) * rates[0, 2] / 12;
-                    }
-                    // These lines run after both branches above, so when rates[2, 1] is 0 the flat
-                    // tier charge and the second compounding pass add to the total already built.
+                    // The first two tiers and the third up to its end (or the due months) are
+                    // charged flat.
                     interest1 = interest1 + principalAmount * (rates[1, 0] / 100) * (rates[1, 2] - rates[1, 1]) / 12;
-                    interest1 = interest1 + principalAmount * (rates[2, 0] / 100) * (rates[2, 2] - rates[2, 1]) / 12;
+                    interest1 = interest1 + principalAmount * (rates[2, 0] / 100) * (Math.Min(dueMonths, rates[2, 2]) - rates[2, 1]) / 12;
                     principalAmount = principalAmount + interest1;
                     total = total + interest1;
 
                     // Compounding restarts after the third tier's end month; the months left over
                     // are charged simply at the end.
-                    days = dueMonths - rates[2, 2]; i = (int)rates[2, 2] + compoundAfter;
+                    days = Math.Max(0, dueMonths - rates[2, 2]); i = (int)rates[2, 2] + compoundAfter;
                     while (i <= dueMonths)
                     {
                         temp = principalAmount * (rates[2, 0] / 100) * compoundAfter / 12;
@@ -442,6 +442,7 @@ namespace ValsaTor
                     }
                     interest1 = principalAmount * (rates[2, 0] / 100) * days / 12;
                     total = total + interest1;
+                    }
                 }
             }
             return total;
@@ -466,9 +467,9 @@ namespace ValsaTor
                     {
                         for (i = 0; i < 5; i++)
                         {
-                            // A row is skipped when its limit is below prevInterestRate, so that
-                            // value acts as a floor on the tier limit, not on the rate.
-                            if ((dueMonths <= rates[i, 3]) && (rates[i, 3] >= prevInterestRate))
+                            // A row whose rate is below prevInterestRate is skipped, so a later
+                            // repayment is not charged less than the rate applied before.
+                            if ((dueMonths <= rates[i, 3]) && (rates[i, 0] >= prevInterestRate))
                             {
                                 // Example: 10000 at 18 % for 3 months gives 10000 * 18 / 100 / 12
                                 // * 3 = 450.
@@ -481,7 +482,7 @@ namespace ValsaTor
                     {
                         for (i = 0; i < 5; i++)
                         {
-                            if ((dueDays <= rates[i, 3]) && (rates[i, 3] >= prevInterestRate))
+                            if ((dueDays <= rates[i, 3]) && (rates[i, 0] >= prevInterestRate))
                             {
                                 interest1 = principalAmount * rates[i, 0] / 100 / daysInYear * dueDays;
                                 break;
@@ -522,7 +523,7 @@ namespace ValsaTor
                 {
                     for (i = 0; i < 5; i++)
                     {
-                        if ((dueMonths <= rates[i, 3]) && (rates[i, 3] >= prevInterestRate))
+                        if ((dueMonths <= rates[i, 3]) && (rates[i, 0] >= prevInterestRate))
                         {
                             interest1 = rates[i, 0];
                             break;
@@ -533,7 +534,7 @@ namespace ValsaTor
                 {
                     for (i = 0; i < 5; i++)
                     {
-                        if ((dueDays <= rates[i, 3]) && (rates[i, 3] >= prevInterestRate))
+                        if ((dueDays <= rates[i, 3]) && (rates[i, 0] >= prevInterestRate))
                         {
                             interest1 = rates[i, 0];
                             break;

@@ -203,6 +203,7 @@ namespace ValsaTor
             this.btnLoanNoSearch.Size = new System.Drawing.Size(90, 25);
             this.btnLoanNoSearch.Text = "&Search";
             this.btnLoanNoSearch.UseVisualStyleBackColor = true;
+            this.btnLoanNoSearch.Click += new System.EventHandler(this.btnLoanNoSearch_Click);
             // lblCustDetails
             this.lblCustDetails.Name = "lblCustDetails";
             this.lblCustDetails.Size = new System.Drawing.Size(900, 48);
@@ -422,6 +423,7 @@ namespace ValsaTor
             this.g13.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
             this.g13.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.g13.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.g13.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.g13_CellClick);
             // g14
             this.g14.Name = "g14";
             this.g14.Size = new System.Drawing.Size(900, 26);
@@ -517,6 +519,7 @@ namespace ValsaTor
             this.g21.AllowUserToDeleteRows = false;
             this.g21.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
             this.g21.AllowUserToAddRows = false;
+            this.g21.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.txtPrincipalPaid2_Leave);
             // g22
             this.g22.Name = "g22";
             this.g22.Size = new System.Drawing.Size(900, 26);
@@ -584,6 +587,7 @@ namespace ValsaTor
             this.txtInterestPaid2.Size = new System.Drawing.Size(90, 20);
             this.txtInterestPaid2.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtInterestPaid2.Text = "0.00";
+            this.txtInterestPaid2.Leave += new System.EventHandler(this.txtPrincipalPaid2_Leave);
             // lblNcDue2
             this.lblNcDue2.Name = "lblNcDue2";
             this.lblNcDue2.Size = new System.Drawing.Size(150, 20);
@@ -600,6 +604,7 @@ namespace ValsaTor
             this.txtNcPaid2.Size = new System.Drawing.Size(90, 20);
             this.txtNcPaid2.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtNcPaid2.Text = "0.00";
+            this.txtNcPaid2.Leave += new System.EventHandler(this.txtPrincipalPaid2_Leave);
             // chkRelease2
             this.chkRelease2.Name = "chkRelease2";
             this.chkRelease2.AutoSize = true;
@@ -635,6 +640,7 @@ namespace ValsaTor
             this.g31.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
             this.g31.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.g31.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.g31.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.g31_CellClick);
             // g32
             this.g32.Name = "g32";
             this.g32.Size = new System.Drawing.Size(900, 26);
