@@ -34,7 +34,7 @@ namespace ValsaTor
                     // A zero fraction such as "00" needs no rounding, so roundedOff stays 0.
                     if (float.Parse(arryNetTotal[1]) > 0)
                     {
-                        if (float.Parse(arryNetTotal[1]) > 0 && float.Parse(arryNetTotal[1]) < 50)
+                        if (float.Parse(arryNetTotal[1]) > 0 && float.Parse("0." + arryNetTotal[1]) < 0.5)
                             roundedOff = -1 * float.Parse("0." + arryNetTotal[1]);
                         else
                             roundedOff = 1 - float.Parse("0." + arryNetTotal[1]);
@@ -103,7 +103,7 @@ namespace ValsaTor
                     // and 50 or more rounds up, as in findTotals.
                     if (float.Parse(arryNetTotal[1]) > 0)
                     {
-                        if (float.Parse(arryNetTotal[1]) > 0 && float.Parse(arryNetTotal[1]) < 50)
+                        if (float.Parse(arryNetTotal[1]) > 0 && float.Parse("0." + arryNetTotal[1]) < 0.5)
                             roundedOff = -1 * float.Parse("0." + arryNetTotal[1]);
                         else
                             roundedOff = 1 - float.Parse("0." + arryNetTotal[1]);
@@ -145,10 +145,8 @@ namespace ValsaTor
                     clearControls2(true, true, false);
                     cmdR.CommandText = "get_PledgeMasterDetails_entryNo";
                     cmdR.Parameters.Clear();
-                    // The size argument here is balanceColumn, the same variable used later as a
-                    // grid column index.
-                    cmdR.Parameters.Add("@pEntryNo", SqlDbType.VarChar, balanceColumn).Value = txtLoanNo2.Text.Trim();
-                    cmdR.Parameters.Add("@pTypeId", SqlDbType.SmallInt).Value = pmId2;
+                    cmdR.Parameters.Add("@pEntryNo", SqlDbType.VarChar, entryNoSize).Value = txtLoanNo2.Text.Trim();
+                    cmdR.Parameters.Add("@pTypeId", SqlDbType.SmallInt).Value = lnSelectedTypeId;
                     dr = cmdR.ExecuteReader();
                     // formLoaded is set to false before the fields are filled.
                     formLoaded = false;
@@ -285,8 +283,8 @@ namespace ValsaTor
                     }
 
                     // Column layout for g13 and g14 runs only when the sender is btnLoanNoSearch,
-                    // a different button from this tab's btnLoanNoSearch2. Their header totals
-                    // below are updated on every call.
+                    // a different button from this tab's btnLoanNoSearch2. The header totals below
+                    // go to this tab's strip g32 on every call.
                     if (sender == btnLoanNoSearch)
                     {
                         g13.RowHeadersWidth = g13.Width * 4 / 100;
@@ -310,9 +308,9 @@ namespace ValsaTor
                         for (int col = 0; col < g14.ColumnCount; col++)
                             g14.Columns[col].Width = g13.Columns[col].Width;
                     }
-                    g14.Columns[4].HeaderText = string.Format(fmtStr, chitDue);
-                    g14.Columns[6].HeaderText = string.Format(fmtStr, bonusPaid);
-                    g14.Columns[pmId2].HeaderText = string.Format(fmtStr, premium);
+                    g32.Columns[4].HeaderText = string.Format(fmtStr, chitDue);
+                    g32.Columns[6].HeaderText = string.Format(fmtStr, bonusPaid);
+                    g32.Columns[pmId2].HeaderText = string.Format(fmtStr, premium);
                     // A pledge already marked Disposed cannot take another repayment.
                     btnAdd2.Enabled = lblStatus2.Text.Equals("Disposed") ? false : true;
                 }
@@ -406,15 +404,15 @@ private void btnAdd2_Click(object sender, System.EventArgs e)
 
                 cmdR.CommandText = "max_slNo_on_tranDate";
                 cmdR.Parameters.Clear();
-                // slNo starts from the highest serial number for the bill date. Each later journal
+                // slNo starts after the highest serial number for the bill date. Each later journal
                 // line in the transaction takes the next number.
                 cmdR.Parameters.Add("@pDate", SqlDbType.SmallDateTime).Value = dtpDate2.Value.ToLongDateString();
                 dr = cmdR.ExecuteReader();
                 if (dr.Read())
-                    slNo = int.Parse(dr["slNo"].ToString());
+                    slNo = int.Parse(dr["slNo"].ToString()) + 1;
                 dr.Close();
 
-                pId = DbModule.getSingleFieldT("pledgeMaster", "srcId", "entryNo='" + txtLoanNo2.Text.Replace("'", "''") + "'");
+                pId = DbModule.getSingleFieldT("pledgeMaster", "srcId", "entryNo='" + txtLoanNo2.Text.Trim().Replace("'", "''") + "'");
 
                 if (vArcId.Equals("0"))
                 {
@@ -482,7 +480,7 @@ private void btnAdd2_Click(object sender, System.EventArgs e)
                 cmdW.Parameters.Add("@pDate", SqlDbType.SmallDateTime).Value = dtpDate2.Value.ToLongDateString();
                 cmdW.Parameters.Add("@pLocationId", SqlDbType.Int).Value = DbModule.loginLocationId;
                 // The returned source id links the payment, the sub-customer lines and the
-                // journals. If a later try runs, it sends this id instead of the original value.
+                // journals. A later try starts again from the original value.
                 vpId = cmdW.ExecuteScalar().ToString();
 
                 // Service charge is recorded only when it is not ticked and the net total is
@@ -639,7 +637,10 @@ private void btnAdd2_Click(object sender, System.EventArgs e)
                 break;
             }
             else
+            {
                 sqlTran.Rollback();
+                vpId = sender.Equals(btnAdd2) ? "0" : g31.Tag.ToString();
+            }
 
         }
     }

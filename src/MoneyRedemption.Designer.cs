@@ -17,9 +17,9 @@ namespace ValsaTor
         private System.Windows.Forms.TextBox txtEntryNo;
         private System.Windows.Forms.CheckBox chkAuto;
         private System.Windows.Forms.Label lblTranDate;
-        private System.Windows.Forms.DateTimePicker dtpTranDate;
+        private DateTimePicker dtpTranDate;
         private System.Windows.Forms.Label lblIntDate;
-        private System.Windows.Forms.DateTimePicker dtpIntDate;
+        private DateTimePicker dtpIntDate;
         private System.Windows.Forms.Label lblPeriod;
         private System.Windows.Forms.Label lblPrincipalDue;
         private System.Windows.Forms.TextBox txtPrincipalDue;
@@ -70,7 +70,7 @@ namespace ValsaTor
         private System.Windows.Forms.TextBox txtEntryNo2;
         private System.Windows.Forms.CheckBox chkAuto2;
         private System.Windows.Forms.Label lblDate2;
-        private System.Windows.Forms.DateTimePicker dtpDate2;
+        private DateTimePicker dtpDate2;
         private System.Windows.Forms.Label lblPrincipalDue2;
         private System.Windows.Forms.TextBox txtPrincipalDue2;
         private System.Windows.Forms.TextBox txtPrincipalPaid2;
@@ -112,9 +112,9 @@ namespace ValsaTor
             this.txtEntryNo = new System.Windows.Forms.TextBox();
             this.chkAuto = new System.Windows.Forms.CheckBox();
             this.lblTranDate = new System.Windows.Forms.Label();
-            this.dtpTranDate = new System.Windows.Forms.DateTimePicker();
+            this.dtpTranDate = new DateTimePicker();
             this.lblIntDate = new System.Windows.Forms.Label();
-            this.dtpIntDate = new System.Windows.Forms.DateTimePicker();
+            this.dtpIntDate = new DateTimePicker();
             this.lblPeriod = new System.Windows.Forms.Label();
             this.lblPrincipalDue = new System.Windows.Forms.Label();
             this.txtPrincipalDue = new System.Windows.Forms.TextBox();
@@ -165,7 +165,7 @@ namespace ValsaTor
             this.txtEntryNo2 = new System.Windows.Forms.TextBox();
             this.chkAuto2 = new System.Windows.Forms.CheckBox();
             this.lblDate2 = new System.Windows.Forms.Label();
-            this.dtpDate2 = new System.Windows.Forms.DateTimePicker();
+            this.dtpDate2 = new DateTimePicker();
             this.lblPrincipalDue2 = new System.Windows.Forms.Label();
             this.txtPrincipalDue2 = new System.Windows.Forms.TextBox();
             this.txtPrincipalPaid2 = new System.Windows.Forms.TextBox();

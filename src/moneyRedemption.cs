@@ -131,14 +131,14 @@ namespace ValsaTor
                         cmdR.CommandText = "max_slNo_on_tranDate";
                         cmdR.Parameters.Clear();
                         // The procedure returns the current highest journal serial for the date.
-                        // Entries below number from it, so it must be read before any journal row
-                        // is written.
+                        // Entries below number on from it, so it must be read before any journal
+                        // row is written.
                         cmdR.Parameters.Add("@pDate", SqlDbType.SmallDateTime).Value =
                                 dtpTranDate.Value.ToLongDateString();
                         dr9 = cmdR.ExecuteReader();
                         if (dr9.Read())
                         {
-                            slNo = int.Parse(dr9["slNo"].ToString());
+                            slNo = int.Parse(dr9["slNo"].ToString()) + 1;
                         }
                         dr9.Close();
                         /////////// Finalizing Loan Source Id
@@ -299,10 +299,10 @@ namespace ValsaTor
                         {
                             cmdW.Parameters[2].Value = sid;
                             cmdW.Parameters[4].Value = txtPrincipalPaid.Text;
-                            // The first row posted takes slNo as read, and each later row adds
-                            // one. For example, with a serial of 7 and all four amounts posted,
-                            // the rows get 7, 8, 9 and 10. With no principal paid, the notice
-                            // charge gets 8.
+                            // The first row posted takes the serial after the day's highest,
+                            // and each later row adds one. For example, with a highest serial of
+                            // 6 and all four amounts posted, the rows get 7, 8, 9 and 10. With no
+                            // principal paid, the notice charge gets 8.
                             cmdW.Parameters[5].Value = slNo;
                             cmdW.ExecuteNonQuery();
                         }
@@ -386,10 +386,10 @@ namespace ValsaTor
                         tn.Commit();
                         MessageBox.Show("OK.." + et, "[Loan Redemption]", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         lblStatus.Text = chkRelease.Checked ? "Disposed" : "Being Repaid";
-                        // When opened for repledging, the form returns the loan tag, source id,
+                        // When opened for repledging, a release returns the loan tag, source id,
                         // net total and "Released" through its Tag, separated by semicolons, and
                         // closes.
-                        if (this.Tag.ToString().Contains("goldrepledge"))
+                        if (this.Tag.ToString().Contains("goldrepledge") && chkRelease.Checked)
                         {
                             this.Tag = txtLoanNo.Tag.ToString() + ";" + oldValuePaid + ";" + lblNetTotal.Text + ";Released";
                             Close();
@@ -405,8 +405,9 @@ namespace ValsaTor
                     else
                     {
                         // The rollback undoes the source row and any journal rows written in the
-                        // failed attempt.
+                        // failed attempt, so a retry starts again from the id the save began with.
                         tn.Rollback();
+                        pk = sender == btnAdd ? "0" : g13.Tag.ToString();
                     }
                     mm++;
                 }
@@ -519,7 +520,23 @@ namespace ValsaTor
                 {
                     streamWriter.WriteLine("");
                 }
-                ///////////
+                /////////// Repayment
+                streamWriter.WriteLine(reset + new string(' ', leftMargin) + CModule.acc(loanName + (chkRelease.Checked ? " - RELEASE" : " - PART PAYMENT"), 46));
+                streamWriter.WriteLine(compressed + new string(' ', leftMargin) + CModule.Ljj("Ref#: " + txtEntryNo.Text.Trim() + "   Date: " + dtpTranDate.Text, 46) +
+                    "Loan#: " + txtLoanNo.Text.Trim());
+                streamWriter.WriteLine(compressed + new string(' ', leftMargin) + CModule.Ljj("Customer: [" + txtLoanNo.Tag.ToString() + "] " + lblCustDetails.Tag.ToString(), 46) +
+                    "Interest Paid Upto: " + dtpIntDate.Text);
+                streamWriter.WriteLine(compressed + new string(' ', leftMargin) + CModule.Ljj("", 30) + CModule.rjj("Due", 15) + CModule.rjj("Paid", 15));
+                string[,] amounts = { { "Principal", txtPrincipalDue.Text, txtPrincipalPaid.Text }, { "Interest", txtInterestDue.Text, txtInterestPaid.Text },
+                    { "Notice Charges", txtNcDue.Text, txtNcPaid.Text }, { "Extra Income", txtXtraNcomeDue.Text, txtXtraNcomePaid.Text },
+                    { "Service Charges", "", chkCollectSvc.Checked ? string.Format(fmtStr, 0) : txtSvcCharges.Text }, { "Rounded Off", "", btnAdd.Tag.ToString() },
+                    { "Net Total", "", lblNetTotal.Text },
+                    { "Principal Balance", "", string.Format(fmtStr, float.Parse(txtPrincipalDue.Text) - float.Parse(txtPrincipalPaid.Text)) } };
+                for (int mm = 0; mm < amounts.GetLength(0); mm++)
+                {
+                    streamWriter.WriteLine(compressed + new string(' ', leftMargin) + CModule.Ljj(amounts[mm, 0], 30) + CModule.rjj(amounts[mm, 1], 15) +
+                        CModule.rjj(amounts[mm, 2], 15));
+                }
                 streamWriter.WriteLine(""); streamWriter.WriteLine("");
                 // When no header is printed, topBottomHeader is still empty here, so these rule
                 // lines come out blank.
@@ -552,7 +569,8 @@ namespace ValsaTor
                 {
                     streamWriter.WriteLine("");
                 }
-                // Send to Printer
+                // Send to Printer, once the file holds every line
+                streamWriter.Flush();
                 Process.Start("pbat.bat");
             }
             catch (Exception ee1)
