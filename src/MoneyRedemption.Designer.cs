@@ -211,7 +211,7 @@ namespace ValsaTor
             this.lblCustDetails.Text = "";
             // g11
             this.g11.Name = "g11";
-            this.g11.Size = new System.Drawing.Size(900, 110);
+            this.g11.Size = new System.Drawing.Size(900, 90);
             this.g11.AllowUserToDeleteRows = false;
             this.g11.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
             this.g11.AllowUserToAddRows = false;
@@ -418,7 +418,7 @@ namespace ValsaTor
             this.btnPrintRepay.Click += new System.EventHandler(this.btnPrintRepay_Click);
             // g13
             this.g13.Name = "g13";
-            this.g13.Size = new System.Drawing.Size(900, 150);
+            this.g13.Size = new System.Drawing.Size(900, 120);
             this.g13.AllowUserToDeleteRows = false;
             this.g13.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
             this.g13.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
@@ -515,7 +515,7 @@ namespace ValsaTor
             this.lblStatus2.Text = "";
             // g21
             this.g21.Name = "g21";
-            this.g21.Size = new System.Drawing.Size(900, 170);
+            this.g21.Size = new System.Drawing.Size(900, 150);
             this.g21.AllowUserToDeleteRows = false;
             this.g21.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
             this.g21.AllowUserToAddRows = false;
@@ -635,7 +635,7 @@ namespace ValsaTor
             this.btnEdit2.Click += new System.EventHandler(this.btnAdd2_Click);
             // g31
             this.g31.Name = "g31";
-            this.g31.Size = new System.Drawing.Size(900, 150);
+            this.g31.Size = new System.Drawing.Size(900, 120);
             this.g31.AllowUserToDeleteRows = false;
             this.g31.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
             this.g31.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
@@ -781,7 +781,7 @@ namespace ValsaTor
             this.tabControl1.SelectedIndex = 0;
             // MoneyRedemption
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-            this.ClientSize = new System.Drawing.Size(940, 700);
+            this.ClientSize = new System.Drawing.Size(940, 640);
             this.Controls.Add(this.tabControl1);
             this.Name = "MoneyRedemption";
             this.Text = "Loan Repayment";
