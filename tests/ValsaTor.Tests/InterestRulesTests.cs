@@ -9,6 +9,11 @@ namespace ValsaTor.Tests
     /// </summary>
     public class InterestRulesTests
     {
+        public InterestRulesTests()
+        {
+            Ui.FreshDatabase("redemption-interestrules");
+        }
+
         private static DateTime d(string s)
         {
             return DateTime.ParseExact(s, "dd-MM-yyyy", null);
