@@ -17,7 +17,6 @@ using iTextSharp.text.xml;
 using iTextSharp.text;
 using System.Timers;
 using iTextSharp.text.xml.xmp;
-using ExcelLibrary.SpreadSheet;
 namespace ValsaTor
 {
     public partial class TransactionSummary : System.Windows.Forms.Form

@@ -17,7 +17,6 @@ namespace ValsaTor
 
     using Microsoft.Win32;
 
-    using WebCam_Capture;
 
     #endregion
 
