@@ -157,7 +157,8 @@ namespace ValsaTor
             // All columns are indexed through the named shorts above; adding a column means
             // raising eb or the count will not cover it.
             g1.ColumnCount = eb + 1;
-            g1.Columns[jih].Width = 0;
+            // .NET raises a width below the minimum to the minimum; Mono throws.
+            g1.Columns[jih].Width = g1.Columns[jih].MinimumWidth;
             g1.Columns[jih].Visible = false;
             g1.Columns[sL].HeaderText = "S#";
             g1.Columns[sL].Width = 40;
@@ -219,7 +220,8 @@ namespace ValsaTor
 
             // The entry date and both search bounds start at the system date from CModule, so the
             // first listing shows that single day.
-            dtpDate.Text = CModule.systemDate.ToLongDateString();
+            // Mono's picker parses Text in its own format only, so the date is given as a value.
+            dtpDate.Value = CModule.systemDate.Date;
             dtpFrom.Text = dtpDate.Text;
             dtpTo.Text = dtpDate.Text;
             try
@@ -400,9 +402,9 @@ namespace ValsaTor
                             //in both insert and edit
                             if ((sender.Equals(btnAdd) && (!entryNos[i].Equals("") || recovery[i])) || (sender.Equals(btnEdit) && !entryNos[i].Equals("")))
                             {
-                                // The transaction is started only when row 1 qualifies; later rows
-                                // join it through cmdW.Transaction.
-                                if (i == 1)
+                                // The transaction is started by the first row that qualifies; later
+                                // rows join it through cmdW.Transaction.
+                                if (MyTran == null)
                                 {
                                     MyTran = DbModule.con.BeginTransaction();
                                     cmdW.Transaction = MyTran;
@@ -586,6 +588,8 @@ namespace ValsaTor
                     rows.Cells[am].Value = string.Format(fmtStr, float.Parse(dr["amount"].ToString()));
                     rows.Cells[dt].Value = dr["tranDate"].ToString();
                     rows.Cells[en].Value = dr["entryNo"].ToString();
+                    rows.Cells[eb].Value = dr["usar"].ToString();
+                    total += float.Parse(dr["amount"].ToString());
                 }
                 dr.Close();
                 g2.Columns[am].HeaderText = total.ToString("#,##0.00");
@@ -1044,16 +1048,23 @@ namespace ValsaTor
                 table.WidthPercentage = 100; iTextSharp.text.pdf.PdfPCell cell = new iTextSharp.text.pdf.PdfPCell();
                 cell = new iTextSharp.text.pdf.PdfPCell(new Phrase(prnLoc, fontker)); cell.BorderWidth = 0; cell.Colspan = 5; cell.HorizontalAlignment = Element.ALIGN_CENTER; table.AddCell(cell);
                 cell = new iTextSharp.text.pdf.PdfPCell(new Phrase(reportHead2, fontker1)); cell.BorderWidth = 0; cell.Colspan = 5; cell.HorizontalAlignment = Element.ALIGN_CENTER; table.AddCell(cell);
-                cell = new iTextSharp.text.pdf.PdfPCell(new Phrase("", fontker1)); cell.BorderWidth = 0; cell.Colspan = 5; cell.Rowspan = 2; cell.HorizontalAlignment = Element.ALIGN_CENTER; table.AddCell(cell);
+                // No Rowspan here: iTextSharp.LGPLv2.Core hides the next full-width cell (the title)
+                // under it.
+                cell = new iTextSharp.text.pdf.PdfPCell(new Phrase("", fontker1)); cell.BorderWidth = 0; cell.Colspan = 5; cell.HorizontalAlignment = Element.ALIGN_CENTER; table.AddCell(cell);
                 cell = new iTextSharp.text.pdf.PdfPCell(new Phrase(reportHead, fontkerb)); cell.BorderWidth = 0; cell.Colspan = 5; cell.HorizontalAlignment = Element.ALIGN_CENTER; table.AddCell(cell);
                 cell = new iTextSharp.text.pdf.PdfPCell(new Phrase(Category, fontker2)); cell.BorderWidth = 0; cell.Colspan = 5; cell.HorizontalAlignment = Element.ALIGN_CENTER; table.AddCell(cell);
                 cell = new iTextSharp.text.pdf.PdfPCell(new Phrase("", fontker1)); cell.BorderWidth = 0; cell.Colspan = 5; cell.Rowspan = 2; cell.HorizontalAlignment = Element.ALIGN_CENTER; table.AddCell(cell);
                 //------------
-                PdfPTable table2 = new PdfPTable(5);
-                table2.WidthPercentage = 100; float[] width = { 1f, 2.25f, 8f, 2.5f, 2.5F };
+                PdfPTable table2 = new PdfPTable(4);
+                table2.WidthPercentage = 100; float[] width = { 1f, 2.25f, 8f, 2.5f };
                 table2.SetWidths(width); table2.SpacingBefore = 4;
                 //******
                 slNo = 1;
+                foreach (short col in new short[] { sL, dt, pr, am })
+                {
+                    cell = new iTextSharp.text.pdf.PdfPCell(new Phrase(g1.Columns[col].HeaderText, fontker1));
+                    cell.BackgroundColor = new iTextSharp.text.BaseColor(204, 204, 204); cell.HorizontalAlignment = Element.ALIGN_CENTER; table2.AddCell(cell);
+                }
                 table2.HeaderRows = 1;
                 string dte = "", dte2 = "";
                 for (i = 0; i < g1.RowCount - 1; i++)
@@ -1090,8 +1101,6 @@ namespace ValsaTor
                 cell.BackgroundColor = myColor; cell.HorizontalAlignment = Element.ALIGN_CENTER; cell.VerticalAlignment = Element.ALIGN_MIDDLE; table2.AddCell(cell);
                 // The footer amount is taken from g2's Amount header text.
                 cell = new iTextSharp.text.pdf.PdfPCell(new Phrase(g2.Columns[am].HeaderText, fontker1));
-                cell.BackgroundColor = myColor; cell.HorizontalAlignment = Element.ALIGN_RIGHT; cell.VerticalAlignment = Element.ALIGN_MIDDLE; table2.AddCell(cell);
-
                 cell.BackgroundColor = myColor; cell.HorizontalAlignment = Element.ALIGN_RIGHT; cell.VerticalAlignment = Element.ALIGN_MIDDLE; table2.AddCell(cell);
                 //*******
                 doc.Add(table); doc.Add(table2);
@@ -1413,6 +1422,8 @@ namespace ValsaTor
             this.txtReceiptNo.Size = new System.Drawing.Size(83, 22);
             this.txtReceiptNo.TabIndex = 235;
             this.txtReceiptNo.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.txtReceiptNo.MouseLeave += new System.EventHandler(this.txtReceiptNo_MouseLeave);
+            this.txtReceiptNo.MouseHover += new System.EventHandler(this.txtReceiptNo_MouseHover);
             // 
             // dtpFrom
             // 
@@ -1423,6 +1434,9 @@ namespace ValsaTor
             this.dtpFrom.Name = "dtpFrom";
             this.dtpFrom.Size = new System.Drawing.Size(94, 20);
             this.dtpFrom.TabIndex = 18;
+            this.dtpFrom.ValueChanged += new System.EventHandler(this.dtpFrom_ValueChanged);
+            this.dtpFrom.MouseLeave += new System.EventHandler(this.txtReceiptNo_MouseLeave);
+            this.dtpFrom.MouseHover += new System.EventHandler(this.txtReceiptNo_MouseHover);
             // 
             // dtpTo
             // 
@@ -1433,6 +1447,9 @@ namespace ValsaTor
             this.dtpTo.Name = "dtpTo";
             this.dtpTo.Size = new System.Drawing.Size(94, 20);
             this.dtpTo.TabIndex = 19;
+            this.dtpTo.ValueChanged += new System.EventHandler(this.dtpFrom_ValueChanged);
+            this.dtpTo.MouseLeave += new System.EventHandler(this.txtReceiptNo_MouseLeave);
+            this.dtpTo.MouseHover += new System.EventHandler(this.txtReceiptNo_MouseHover);
             // 
             // btnSearch
             // 
@@ -2140,7 +2157,7 @@ namespace ValsaTor
             this.btnClear.TabIndex = 24;
             this.btnClear.Text = "&Clear";
             this.btnClear.UseVisualStyleBackColor = true;
-            this.btnClear.Click += new System.EventHandler(this.btClear_Click);
+            this.btnClear.Click += new System.EventHandler(this.btnClear_Click);
             // 
             // btnPrint
             // 
@@ -2301,6 +2318,7 @@ namespace ValsaTor
             this.g1.Size = new System.Drawing.Size(947, 363);
             this.g1.TabIndex = 29;
             this.g1.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.g1_CellClick);
+            this.g1.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.g1_DataError);
             // 
             // tabMain
             // 

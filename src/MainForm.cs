@@ -1,4 +1,5 @@
 using System;
+using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -15,6 +16,8 @@ namespace ValsaTor
         private ToolStripMenuItem mnuSettings;
         private ToolStripMenuItem mnuGeneralSettings;
         private ToolStripMenuItem mnuPrinterSetting;
+        private ToolStripMenuItem mnuVouchers;
+        private ToolStripMenuItem mnuTransactionSummary;
 
         public MainForm()
         {
@@ -34,6 +37,13 @@ namespace ValsaTor
             this.mnuPrinterSetting.Click += new EventHandler(this.mnuPrinterSetting_Click);
             this.mnuSettings.DropDownItems.Add(this.mnuPrinterSetting);
             this.menuStrip.Items.Add(this.mnuSettings);
+            // Voucher Entries: a journal for each account category (added in Load) and the
+            // transactions summary.
+            this.mnuVouchers = new ToolStripMenuItem("&Voucher Entries");
+            this.mnuTransactionSummary = new ToolStripMenuItem("&Transactions Summary");
+            this.mnuTransactionSummary.Click += new EventHandler(this.mnuTransactionSummary_Click);
+            this.mnuVouchers.DropDownItems.Add(this.mnuTransactionSummary);
+            this.menuStrip.Items.Add(this.mnuVouchers);
 
             this.statusStrip.Name = "statusStrip";
             this.statusStrip.Items.Add(new ToolStripStatusLabel());
@@ -63,6 +73,27 @@ namespace ValsaTor
             catch (Exception)
             {
             }
+            try
+            {
+                // JournalInput reads its Tag as the category; 'Receipt/Payment' is the cash
+                // counter's.
+                SqlCommand cmd = new SqlCommand();
+                cmd.Connection = DbModule.con;
+                cmd.CommandText = "select fcategory from accountCategories where fcategory<>'Receipt/Payment' order by catId";
+                SqlDataReader dr = cmd.ExecuteReader();
+                int n = 0;
+                while (dr.Read())
+                {
+                    ToolStripMenuItem item = new ToolStripMenuItem("Journal - " + dr[0].ToString());
+                    item.Tag = dr[0].ToString();
+                    item.Click += new EventHandler(this.mnuJournalInput_Click);
+                    this.mnuVouchers.DropDownItems.Insert(n++, item);
+                }
+                dr.Close();
+            }
+            catch (Exception)
+            {
+            }
             statusStrip.Items[4].Text = CModule.softwareBy;
             statusStrip.Items[4].ForeColor = Color.Black;
         }
@@ -82,6 +113,16 @@ namespace ValsaTor
         private void mnuPrinterSetting_Click(object sender, EventArgs e)
         {
             openChild(new PrinterSetting(), "settings");
+        }
+
+        private void mnuJournalInput_Click(object sender, EventArgs e)
+        {
+            openChild(new JournalInput(), ((ToolStripMenuItem)sender).Tag.ToString());
+        }
+
+        private void mnuTransactionSummary_Click(object sender, EventArgs e)
+        {
+            openChild(new TransactionSummary(), "summary");
         }
     }
 }

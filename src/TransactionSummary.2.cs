@@ -65,10 +65,10 @@ namespace ValsaTor
             dtpFrom2.CustomFormat = "dd-MM-yyyy";
             dtpTo2.Format = DateTimePickerFormat.Custom;
             dtpTo2.CustomFormat = "dd-MM-yyyy";
-            dtpFrom.Text = CModule.systemDate.ToLongDateString();
-            dtpTo.Text = dtpFrom.Text;
-            dtpFrom2.Text = dtpFrom.Text;
-            dtpTo2.Text = dtpFrom.Text;
+            dtpFrom.Value = CModule.systemDate.Date;
+            dtpTo.Value = CModule.systemDate.Date;
+            dtpFrom2.Value = CModule.systemDate.Date;
+            dtpTo2.Value = CModule.systemDate.Date;
             try
             {
                 // The period of the last cash summary, saved by btnSearch2_Click.

@@ -450,7 +450,8 @@ namespace ValsaTor
                 cproot = new iTextSharp.text.pdf.PdfPCell(new Phrase("", subHedFonBold));
                 cproot.BorderWidth = 0;
                 cproot.Colspan = 5;
-                cproot.Rowspan = 2;
+                // No Rowspan here: iTextSharp.LGPLv2.Core hides the next full-width cell (the title)
+                // under it.
                 cproot.HorizontalAlignment = 1;
                 table.AddCell(cproot);
 
