@@ -293,11 +293,15 @@ namespace ValsaTor
             }
         }
 
+        /// <summary>
+        /// Tag is the firm the running opening cash is taken for: the category's id where the
+        /// journal keeps one (charity, JournalInput's firmId), else 0, all entries.
+        /// </summary>
         private void cmbCategory2_SelectedIndexChanged(object sender, EventArgs e)
         {
             try
             {
-                cmbCategory2.Tag = DbModule.getSingleFieldT("accountCategories", "catId", "fcategory='" + cmbCategory2.Text.Replace("'", "''") + "'");
+                cmbCategory2.Tag = !DbModule.charityAc ? "0" : DbModule.getSingleFieldT("accountCategories", "catId", "fcategory='" + cmbCategory2.Text.Replace("'", "''") + "'");
             }
             catch (Exception) { }
         }

@@ -19,7 +19,7 @@ namespace ValsaTor {
             // method is used.
             string cCategory0 = cmbCategory2.Tag.ToString();
 
-            btnPdfSub.Enabled = false;
+            btnPdfSub2.Enabled = false;
             mainPgbar.Maximum = 200; mainPgbar.Visible = true; mainPgbar.Value = 25;
 
             decimal totRcpt = 0, totPmnt = 0;

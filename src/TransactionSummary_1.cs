@@ -51,7 +51,7 @@ namespace ValsaTor
             var sqlP = String.Empty;
             var sqlS = string.Empty;
             this.cmbCategory2.Tag.ToString();
-            this.btnPdfSub.Enabled = false;
+            this.btnPdfSub2.Enabled = false;
 
             this.mainPgbar.Maximum = 200;
             this.mainPgbar.Visible = true;
@@ -322,8 +322,8 @@ namespace ValsaTor
                         }
                     }
 
-                    // Any exception jumps to the empty catch below. The progress bar then stays
-                    // visible and both export buttons stay disabled.
+                    // Any exception (a row with no detail query among them) jumps to the catch
+                    // below, which hides the progress bar; both export buttons stay disabled.
                     this.mainPgbar.Visible = false;
                     this.btnPdfSub2.Enabled = true;
                     this.btnXLSub2.Enabled = true;
@@ -331,6 +331,7 @@ namespace ValsaTor
             }
             catch (Exception)
             {
+                this.mainPgbar.Visible = false;
             }
         }
 
