@@ -142,13 +142,19 @@ namespace ValsaTor
 
             g1.ColumnCount = 6;
             g1.Columns[sL1].HeaderText = "S#";
-            g1.Columns[sL1].Width = 40;
+            g1.Columns[sL1].Width = 35;
             g1.Columns[1].Visible = false;
             g1.Columns[ac].HeaderText = "A/c";
-            g1.Columns[ac].Width = 170;
+            g1.Columns[ac].Width = 150;
             g1.Columns[dr1].HeaderText = "Receipts";
+            g1.Columns[dr1].Width = 85;
             g1.Columns[cr1].HeaderText = "Payments";
+            g1.Columns[cr1].Width = 85;
             g1.Columns[ba].HeaderText = "Balance";
+            g1.Columns[ba].Width = 85;
+            g1.Columns[dr1].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            g1.Columns[cr1].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            g1.Columns[ba].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             g13.ColumnCount = 6;
             g13.Columns[sL2].HeaderText = "S#";
             g13.Columns[sL2].Width = 40;
@@ -159,6 +165,8 @@ namespace ValsaTor
             g13.Columns[dr2].HeaderText = "Receipt";
             g13.Columns[cr2].HeaderText = "Payment";
             g13.Columns[eb].HeaderText = "Entered by";
+            g13.Columns[dr2].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            g13.Columns[cr2].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             g12.ColumnCount = g1.ColumnCount;
             g14.ColumnCount = g13.ColumnCount;
             g2.ColumnCount = 10;
@@ -175,6 +183,8 @@ namespace ValsaTor
             g2.Columns[nt2].HeaderText = "Interest";
             g2.Columns[xt2].HeaderText = "Xtra";
             g2.Columns[nc2].HeaderText = "Notice";
+            for (int k = rp2; k <= nc2; k++)
+                g2.Columns[k].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             g22.ColumnCount = g2.ColumnCount;
             g22.Columns[tp2].Visible = false;
             for (int k = 0; k < g1.ColumnCount; k++)

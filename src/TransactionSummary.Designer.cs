@@ -158,7 +158,7 @@ namespace ValsaTor
             this.tabControl1.Name = "tabControl1";
             this.tabPage1.Controls.Add(this.tabMain);
             this.tabPage1.Name = "tabPage1";
-            this.tabPage1.Text = "Income & Expenditure";
+            this.tabPage1.Text = "Income/Expenditure";
             this.tabPage2.Controls.Add(this.tabMain2);
             this.tabPage2.Name = "tabPage2";
             this.tabPage2.Text = "Transactions Summary";
@@ -263,12 +263,14 @@ namespace ValsaTor
             this.g1.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.g1_CellClick);
             this.g12.Dock = System.Windows.Forms.DockStyle.Fill;
             this.g12.Name = "g12";
+            this.g12.ScrollBars = System.Windows.Forms.ScrollBars.None;
             this.g12.ReadOnly = true;
             this.g13.Dock = System.Windows.Forms.DockStyle.Fill;
             this.g13.Name = "g13";
             this.g13.ReadOnly = true;
             this.g14.Dock = System.Windows.Forms.DockStyle.Fill;
             this.g14.Name = "g14";
+            this.g14.ScrollBars = System.Windows.Forms.ScrollBars.None;
             this.g14.ReadOnly = true;
             // 
             // tab 1 buttons
@@ -411,6 +413,7 @@ namespace ValsaTor
             this.g22.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.g22.Height = 28;
             this.g22.Name = "g22";
+            this.g22.ScrollBars = System.Windows.Forms.ScrollBars.None;
             this.g22.ReadOnly = true;
             this.label9.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.label9.Height = 18;
@@ -423,6 +426,7 @@ namespace ValsaTor
             this.g24.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.g24.Height = 28;
             this.g24.Name = "g24";
+            this.g24.ScrollBars = System.Windows.Forms.ScrollBars.None;
             this.g24.ReadOnly = true;
             // 
             // tab 2 buttons

@@ -286,7 +286,7 @@ namespace ValsaTor.Tests
         }
 
         [Fact]
-        public void HelpTextsShowAndExitCloses()
+        public void HelpTextsShowSummaryOpensAndExitCloses()
         {
             Ui.Run(() =>
             {
@@ -306,10 +306,17 @@ namespace ValsaTor.Tests
                     a.Close();
                 }));
                 Ui.Find<Button>(f, "btnNewAc").PerformClick();
+                Ui.OnShown.Add(new KeyValuePair<Type, Action<Form>>(typeof(TransactionSummary), a =>
+                {
+                    Ui.Find<Button>(a, "btnHelp").PerformClick();
+                    a.Close();
+                }));
+                Ui.Find<Button>(f, "btnSummary").PerformClick();
                 Ui.Find<Button>(f, "btExit").PerformClick();
                 Assert.True(f.IsDisposed);
             });
-            Assert.Equal(4, Ui.Messages.Count(m => m.StartsWith("[Help?]|")));
+            Assert.Equal(5, Ui.Messages.Count(m => m.StartsWith("[Help?]|")));
+            Assert.Contains(Ui.Messages, m => m.StartsWith("[Help?]|Here displays A/cs"));
             Assert.Contains(Ui.Messages, m => m.StartsWith("[Help?]|I.  To Add Reciept/Payments"));
             Assert.Contains(Ui.Messages, m => m.StartsWith("[Help?]|Step 1. Click New A/c"));
         }
