@@ -1,4 +1,5 @@
 using System;
+using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -12,6 +13,7 @@ namespace ValsaTor
     {
         public StatusStrip statusStrip;
         private MenuStrip menuStrip;
+        private ToolStripMenuItem vouchers;
 
         public MainForm()
         {
@@ -32,6 +34,9 @@ namespace ValsaTor
             ToolStripMenuItem masters = menu("&Masters");
             item(masters, "&Employees", () => new EmployeeMaster(), "normal");
             item(masters, "&Dependents", () => new EmployeeMaster(), "depends");
+
+            // Voucher Entries: a journal for each account category and the summary (added in Load).
+            this.vouchers = menu("&Voucher Entries");
 
             ToolStripMenuItem accounts = menu("&Accounts");
             // "main" lets the ledger reload its accounts when the category changes.
@@ -83,6 +88,24 @@ namespace ValsaTor
             catch (Exception)
             {
             }
+            try
+            {
+                // JournalInput reads its Tag as the category; 'Receipt/Payment' is the cash
+                // counter's.
+                SqlCommand cmd = new SqlCommand();
+                cmd.Connection = DbModule.con;
+                cmd.CommandText = "select fcategory from accountCategories where fcategory<>'Receipt/Payment' order by catId";
+                SqlDataReader dr = cmd.ExecuteReader();
+                while (dr.Read())
+                {
+                    item(vouchers, "Journal - " + dr[0].ToString(), () => new JournalInput(), dr[0].ToString());
+                }
+                dr.Close();
+            }
+            catch (Exception)
+            {
+            }
+            item(vouchers, "&Transactions Summary", () => new TransactionSummary(), "summary");
             statusStrip.Items[4].Text = CModule.softwareBy;
             statusStrip.Items[4].ForeColor = Color.Black;
         }
