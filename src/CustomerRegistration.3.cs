@@ -8,7 +8,6 @@ using System.Drawing.Printing;
 using System.Net.NetworkInformation;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using ExcelLibrary.BinaryDrawingFormat;
 
 namespace ValsaTor
 {

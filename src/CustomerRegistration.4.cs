@@ -287,40 +287,40 @@ namespace ValsaTor
         /// </summary>
         private iTextSharp.text.BaseColor getForeColor(int forecolr)
         {
-            BaseColor fcolor = iTextSharp.text.BaseColor.BLACK;
+            BaseColor fcolor = iTextSharp.text.BaseColor.Black;
             try
             {
                 switch (forecolr)
                 {
                     case 1:
-                        fcolor = iTextSharp.text.BaseColor.BLACK;
+                        fcolor = iTextSharp.text.BaseColor.Black;
                         break;
                     case 2:
-                        fcolor = iTextSharp.text.BaseColor.BLUE;
+                        fcolor = iTextSharp.text.BaseColor.Blue;
                         break;
                     case 3:
-                        fcolor = iTextSharp.text.BaseColor.CYAN;
+                        fcolor = iTextSharp.text.BaseColor.Cyan;
                         break;
                     case 4:
-                        fcolor = iTextSharp.text.BaseColor.GRAY;
+                        fcolor = iTextSharp.text.BaseColor.Gray;
                         break;
                     case 5:
-                        fcolor = iTextSharp.text.BaseColor.GREEN;
+                        fcolor = iTextSharp.text.BaseColor.Green;
                         break;
                     case 6:
-                        fcolor = iTextSharp.text.BaseColor.MAGENTA;
+                        fcolor = iTextSharp.text.BaseColor.Magenta;
                         break;
                     case 7:
-                        fcolor = iTextSharp.text.BaseColor.ORANGE;
+                        fcolor = iTextSharp.text.BaseColor.Orange;
                         break;
                     case 8:
-                        fcolor = iTextSharp.text.BaseColor.PINK;
+                        fcolor = iTextSharp.text.BaseColor.Pink;
                         break;
                     case 9:
-                        fcolor = iTextSharp.text.BaseColor.RED;
+                        fcolor = iTextSharp.text.BaseColor.Red;
                         break;
                     case 10:
-                        fcolor = iTextSharp.text.BaseColor.YELLOW;
+                        fcolor = iTextSharp.text.BaseColor.Yellow;
                         break;
                 }
             }

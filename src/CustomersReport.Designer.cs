@@ -39,9 +39,9 @@ namespace ValsaTor
             this.label2 = new System.Windows.Forms.Label();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.chkDate = new System.Windows.Forms.CheckBox();
-            this.dtpFromDate = new System.Windows.Forms.DateTimePicker();
+            this.dtpFromDate = new DateTimePicker();
             this.label13 = new System.Windows.Forms.Label();
-            this.dtpToDate = new System.Windows.Forms.DateTimePicker();
+            this.dtpToDate = new DateTimePicker();
             this.label7 = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
             this.cmbPlace = new System.Windows.Forms.ComboBox();
@@ -327,8 +327,8 @@ namespace ValsaTor
         private System.Windows.Forms.GroupBox gpbControlPanel1;
         private System.Windows.Forms.GroupBox groupBox4;
         private System.Windows.Forms.Label label7;
-        private System.Windows.Forms.DateTimePicker dtpFromDate;
-        private System.Windows.Forms.DateTimePicker dtpToDate;
+        private DateTimePicker dtpFromDate;
+        private DateTimePicker dtpToDate;
         private System.Windows.Forms.Label label13;
         private System.Windows.Forms.ToolTip toolTip1;
         private System.Windows.Forms.Label label28;

@@ -15,6 +15,10 @@ namespace ValsaTor
         private ToolStripMenuItem mnuSettings;
         private ToolStripMenuItem mnuGeneralSettings;
         private ToolStripMenuItem mnuPrinterSetting;
+        private ToolStripMenuItem mnuRegistration;
+        private ToolStripMenuItem mnuCustomers;
+        private ToolStripMenuItem mnuCustomerGroups;
+        private ToolStripMenuItem mnuCustomersReport;
 
         public MainForm()
         {
@@ -34,6 +38,12 @@ namespace ValsaTor
             this.mnuPrinterSetting.Click += new EventHandler(this.mnuPrinterSetting_Click);
             this.mnuSettings.DropDownItems.Add(this.mnuPrinterSetting);
             this.menuStrip.Items.Add(this.mnuSettings);
+            this.mnuRegistration = new ToolStripMenuItem("&Registration");
+            this.mnuCustomers = new ToolStripMenuItem("&Customers", null, this.mnuCustomers_Click);
+            this.mnuCustomerGroups = new ToolStripMenuItem("Customer &groups", null, this.mnuCustomers_Click);
+            this.mnuCustomersReport = new ToolStripMenuItem("Customers &report", null, this.mnuCustomersReport_Click);
+            this.mnuRegistration.DropDownItems.AddRange(new ToolStripItem[] { this.mnuCustomers, this.mnuCustomerGroups, this.mnuCustomersReport });
+            this.menuStrip.Items.Add(this.mnuRegistration);
 
             this.statusStrip.Name = "statusStrip";
             this.statusStrip.Items.Add(new ToolStripStatusLabel());
@@ -77,6 +87,17 @@ namespace ValsaTor
         private void mnuGeneralSettings_Click(object sender, EventArgs e)
         {
             openChild(new GeneralSettings(), "settings");
+        }
+
+        // CustomerRegistration: Tag "gc" for groups, any other for single customers.
+        private void mnuCustomers_Click(object sender, EventArgs e)
+        {
+            openChild(new CustomerRegistration(), sender == mnuCustomerGroups ? "gc" : "NA");
+        }
+
+        private void mnuCustomersReport_Click(object sender, EventArgs e)
+        {
+            openChild(new CustomersReport(), "NA");
         }
 
         private void mnuPrinterSetting_Click(object sender, EventArgs e)
