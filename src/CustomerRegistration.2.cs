@@ -42,9 +42,9 @@ namespace ValsaTor
                 return;
             }
 
-            // A Tag of "1" on the label or combo marks the field as compulsory. Any other value
-            // lets "-Select One-" through.
-            if (lblJob.Tag.ToString().Equals("1") && cmbJob.Text.Equals("-Select One-"))
+            // lblJob.Tag holds true (set in Load from jobMust) when the job is compulsory.
+            // Otherwise "-Select One-" is let through.
+            if (lblJob.Tag.Equals(true) && cmbJob.Text.Equals("-Select One-"))
             {
                 MessageBox.Show("Customer Job/Profession Missing!",
                         "Check * Compulsory Entries", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -521,6 +521,7 @@ namespace ValsaTor
             String lPlace = "-Select One-";
             String lPostOffice = "-Select One-";
             String lPob = "-Select One-";
+            String lCity = "-Select One-";
             String lCustomerNo = "";
 
             // Searching by phone or mobile first clears the number box. It is filled again only if
@@ -593,9 +594,9 @@ namespace ValsaTor
                             cmbNationality.Text = cmdReader["country"].ToString();
                         }
 
-                        // Place, post office, birthplace and state are held back here. They are
-                        // applied only after the nationality handler has refilled the dependent
-                        // lists.
+                        // Place, post office, birthplace, city and state are held back here. They
+                        // are applied only after the nationality handler has refilled the
+                        // dependent lists.
                         if (cmdReader["place"] != DBNull.Value)
                         {
                             lPlace = cmdReader["place"].ToString();
@@ -612,6 +613,10 @@ namespace ValsaTor
                         if (cmdReader["fstate"] != DBNull.Value)
                         {
                             lState = cmdReader["fstate"].ToString();
+                        }
+                        if (cmdReader["city"] != DBNull.Value)
+                        {
+                            lCity = cmdReader["city"].ToString();
                         }
 
                         txtPin.Text = (cmdReader["pin"].ToString().Equals("NA")) ? "" : cmdReader["pin"].ToString();
@@ -658,8 +663,10 @@ namespace ValsaTor
                         cmdReader.Close();
 
                         //..to avoid slow performance of nationality_selectedIndex..second time..
+                        formLoaded = true;
                         cmbNationality_SelectedIndexChanged(sender, e);
                         cmbState.Text = lState;
+                        cmbCity.Text = lCity;
                         cmbPlace.Text = lPlace;
                         cmbPostOffice.Text = lPostOffice;
                         cmbPob.Text = lPob;
@@ -681,6 +688,7 @@ namespace ValsaTor
                         lMsg = "Not a Registered Customer [Group Customer No cannot be Checked/Modified here]";
                         MessageBox.Show(lMsg, "Incorrect Cust#!!",
                                 MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        clearControls(false, true);
                     }
                 }
                 catch (Exception ex)

@@ -245,6 +245,7 @@ namespace ValsaTor
                 try
                 {
                     cmbState.Items.Clear();
+                    cmbState2.Items.Clear();
                     // Clearing formLoaded stops the state and city handlers from firing while
                     // their lists are rebuilt. It is set back to true before the explicit cascade
                     // call below.

@@ -137,9 +137,9 @@ namespace ValsaTor
                     g4.Rows[i].Cells[0].Value = (i + 1).ToString();
                     mainPgbar.Value = i;
                 }
-                // Selects the first row and loads its members only when the grid has more than two
-                // rows.
-                if (g4.RowCount > 2)
+                // Selects the first row and loads its members when a group was found (the grid's
+                // last row is its new-row slot).
+                if (g4.RowCount > 1)
                 {
                     g4.CurrentCell = g4.Rows[0].Cells[0]; g4_CellClick(sender, new DataGridViewCellEventArgs(0, 0));
                 }

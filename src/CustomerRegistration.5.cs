@@ -146,11 +146,11 @@ namespace ValsaTor {
                 line4 = "Know Your Client [KYC]";
                 ph = new Phrase(line4, heading);
 
-                // The title and the header text block each take 3 columns and 4 rows, so together
-                // they fill a 6-wide block four rows tall.
+                // The title and the header text block each take 3 columns, so together they fill
+                // a 6-wide row. (iText 5 spanned them over 4 rows that nothing else fills, which
+                // comes to the same; the LGPL port fails on rows covered wholly by row spans.)
                 cell = new PdfPCell(ph);
                 cell.BorderWidth = 0.1f;
-                cell.Rowspan = 4;
                 cell.Colspan = 3;
                 tk.AddCell(cell);
 
@@ -175,7 +175,6 @@ namespace ValsaTor {
                 cell = new PdfPCell(ph);
 
                 cell.BorderWidth = 0.1f;
-                cell.Rowspan = 4;
                 cell.Colspan = 3;
                 tk.AddCell(cell);
 

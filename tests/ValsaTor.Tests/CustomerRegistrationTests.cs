@@ -94,5 +94,253 @@ namespace ValsaTor.Tests
                 Assert.Equal("1", Scalar("select entryValue from locations where fentry='ucrNo' and locationId=1"));
             });
         }
+
+        // A second state with a city and a place, for the lists that follow the state.
+        internal static void SecondState()
+        {
+            Scalar("insert into states (fstate, countryId) values ('TAMIL NADU', 1); insert into cities (city, stateId) values ('CHENNAI', 2); "
+                + "insert into places (place, stateId) values ('ADYAR', 2)");
+        }
+
+        [Theory]
+        [InlineData("btnSearch", "txtUcrNo", "1")]
+        [InlineData("btnPhoneNo", "txtPhoneNo", "0484222333")]
+        [InlineData("btnMobile", "txtMobileNo", "9847000002")]
+        public void SearchByNumberPhoneOrMobileLoadsTheCustomerForEditing(string button, string box, string value)
+        {
+            Ui.Run(() =>
+            {
+                Register("SITA DEVI", "9847000002", "0484222333");
+                MainForm main;
+                Form f = Ui.OpenFromMenu(out main, "Customers");
+                C<TextBox>(f, box).Text = value;
+                C<Button>(f, button).PerformClick();
+                Assert.Equal("1", C<TextBox>(f, "txtUcrNo").Text);
+                Assert.Equal("SITA DEVI", C<TextBox>(f, "txtName").Text);
+                Assert.Equal("GUARDIAN OF SITA DEVI", C<TextBox>(f, "txtGuardian").Text);
+                Assert.Equal("9847000002|0484222333|ERNAKULAM|KOCHI", C<TextBox>(f, "txtMobileNo").Text + "|" + C<TextBox>(f, "txtPhoneNo").Text
+                    + "|" + C<ComboBox>(f, "cmbCity").Text + "|" + C<ComboBox>(f, "cmbPlace").Text);
+                Assert.True(C<Button>(f, "btnEdit").Enabled && C<Button>(f, "btnRemove").Enabled && !C<Button>(f, "btnAdd").Enabled);
+                Assert.True(C<TextBox>(f, "txtUcrNo").ReadOnly);
+            });
+        }
+
+        [Fact]
+        public void EditSavesTheChangesAndKeepsTheCityOfAnotherState()
+        {
+            Ui.Run(() =>
+            {
+                SecondState();
+                Register("SITA DEVI", "9847000002", "");
+                Form f = Find("1");
+                C<ComboBox>(f, "cmbState").Text = "TAMIL NADU";
+                Assert.Contains("CHENNAI", C<ComboBox>(f, "cmbCity").Items.Cast<string>());
+                C<ComboBox>(f, "cmbCity").Text = "CHENNAI";
+                C<ComboBox>(f, "cmbPlace").Text = "ADYAR";
+                C<ComboBox>(f, "cmbPostOffice").Text = "ADYAR";
+                C<TextBox>(f, "txtName").Text = "SITA LAKSHMI";
+                C<Button>(f, "btnEdit").PerformClick();
+                Assert.Contains("|OK..Customer Details modified..", Ui.Messages);
+
+                // Loaded again, the lists are those of the customer's state, and an edit with no
+                // change keeps the city.
+                f = Find("1");
+                Assert.Equal("CHENNAI", C<ComboBox>(f, "cmbCity").Text);
+                Assert.Contains("ADYAR", C<ComboBox>(f, "cmbPlace").Items.Cast<string>());
+                C<Button>(f, "btnEdit").PerformClick();
+                Assert.Equal("1|SITA LAKSHMI|TAMIL NADU|CHENNAI|ADYAR|ADYAR", Scalar("select count(*) from customerMaster") + "|" + Scalar(
+                    "select fname+'|'+s.fstate+'|'+c.city+'|'+p.place+'|'+po.place from customerMaster cm join states s on cm.stateId=s.stateId "
+                    + "join cities c on cm.cityId=c.cityId join places p on cm.placeId=p.placeId join places po on cm.poId=po.placeId"));
+            });
+        }
+
+        [Theory]
+        [InlineData(false, "[Customer Removal]|OK.. Customer No: 1 deleted..", "0")]
+        [InlineData(true, "Customer No: 1|One/more Loan entries exist[s], Cannot be removed..", "1")]
+        public void RemoveAsksTwiceAndIsRefusedWhileLoansExist(bool loan, string message, string left)
+        {
+            Ui.Run(() =>
+            {
+                Register("SITA DEVI", "9847000002", "");
+                if (loan)
+                {
+                    Scalar("insert into pledgeMaster (custId) select custId from customerMaster");
+                }
+                Form f = Find("1");
+                C<Button>(f, "btnRemove").PerformClick();
+                Assert.Equal(new[] { "Customer No: 1|Delete Customer Details?", "Customer No: 1|Are you Sure?", message }, Ui.Messages.Skip(Ui.Messages.Count - 3));
+                Assert.Equal(left, Scalar("select count(*) from customerMaster"));
+            });
+        }
+
+        [Fact]
+        public void AgeAndDateOfBirthFollowEachOtherAndTheListsFollowTheState()
+        {
+            Ui.Run(() =>
+            {
+                SecondState();
+                MainForm main;
+                Form f = Ui.OpenFromMenu(out main, "Customers");
+                DateTimePicker dob = C<DateTimePicker>(f, "dtpDOB");
+                Assert.Equal(18, (int)C<NumericUpDown>(f, "nudAgeYear").Value);
+                C<NumericUpDown>(f, "nudAgeDays").Value = 0;
+                C<NumericUpDown>(f, "nudAgeYear").Value = 30;
+                C<NumericUpDown>(f, "nudAgeMonth").Value = 2;
+                Assert.Equal(CModule.systemDate.Date.AddYears(-30).AddMonths(-2), dob.Value.Date);
+                dob.Value = CModule.systemDate.Date.AddDays(-400);
+                Assert.Equal("1 1 5", C<NumericUpDown>(f, "nudAgeYear").Value + " " + C<NumericUpDown>(f, "nudAgeMonth").Value + " " + C<NumericUpDown>(f, "nudAgeDays").Value);
+
+                C<ComboBox>(f, "cmbState").Text = "TAMIL NADU";
+                Assert.Equal(new[] { "CHENNAI", "-Select One-" }, C<ComboBox>(f, "cmbCity").Items.Cast<string>());
+                foreach (string list in new[] { "cmbPlace", "cmbPostOffice", "cmbPob" })
+                {
+                    Assert.Equal(new[] { "ADYAR", "-Select One-" }, C<ComboBox>(f, list).Items.Cast<string>());
+                }
+                C<ComboBox>(f, "cmbState").Text = "KERALA";
+                Assert.Equal("ERNAKULAM|KOCHI|KOCHI", C<ComboBox>(f, "cmbCity").Text + "|" + C<ComboBox>(f, "cmbPlace").Text + "|" + C<ComboBox>(f, "cmbPostOffice").Text);
+                C<ComboBox>(f, "cmbState2").Text = "TAMIL NADU";
+                Assert.Equal(new[] { "CHENNAI", "-Select One-" }, C<ComboBox>(f, "cmbCity2").Items.Cast<string>());
+                Assert.Equal(new[] { "ADYAR", "-Select One-" }, C<ComboBox>(f, "cmbPostOffice2").Items.Cast<string>());
+            });
+        }
+
+        [Theory]
+        [InlineData("btnState", "KERALA", "GOA", "cmbState")]
+        [InlineData("linkLabel2", "KERALA", "ALUVA", "cmbPlace,cmbPob,cmbPostOffice")]
+        [InlineData("lnkIdProof", null, "PASSPORT", "cmbProof")]
+        public void ANameAddedInTheMasterDialogJoinsItsLists(string opener, string parent, string name, string lists)
+        {
+            Ui.Run(() =>
+            {
+                MainForm main;
+                Form f = Ui.OpenFromMenu(out main, "Customers");
+                Ui.OnShown.Add(new KeyValuePair<Type, Action<Form>>(parent == null ? typeof(Miscellaneous) : typeof(Master2FieldFrn), d =>
+                {
+                    if (parent != null)
+                    {
+                        C<ComboBox>(d, "cmbParent").Text = parent == "KERALA" && name == "GOA" ? "INDIA" : parent;
+                    }
+                    C<TextBox>(d, "txtName").Text = name;
+                    C<Button>(d, "btnOk").PerformClick();
+                    C<Button>(d, "btnClose").PerformClick();
+                }));
+                Control c = C<Control>(f, opener);
+                if (c is Button)
+                {
+                    ((Button)c).PerformClick();
+                }
+                else
+                {
+                    Raise(c, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(null));
+                }
+                foreach (string list in lists.Split(','))
+                {
+                    Assert.Contains(name, C<ComboBox>(f, list).Items.Cast<string>());
+                }
+            });
+        }
+
+        [Fact]
+        public void APhotoCapturedOnTheWebcamPageIsSavedWithTheCustomer()
+        {
+            Ui.Run(() =>
+            {
+                MainForm main;
+                Form f = Ui.OpenFromMenu(out main, "Customers");
+                TabControl tabs = C<TabControl>(f, "tabControl1");
+                tabs.SelectedTab = (TabPage)C<Control>(f, "tabPage5");
+                C<Button>(f, "btnStart5").PerformClick();
+                C<Button>(f, "btnStop5").PerformClick();
+                C<Button>(f, "bntCapture5").PerformClick();
+                PictureBox shot = C<PictureBox>(f, "imgCapture");
+                Assert.NotNull(shot.Image);
+                Raise(shot, "OnClick", EventArgs.Empty);
+                Assert.Same(shot.Image, C<PictureBox>(f, "picPhoto").Image);
+                Assert.Equal(0, tabs.SelectedIndex);
+                C<TextBox>(f, "txtName").Text = "RAMAN NAIR";
+                C<TextBox>(f, "txtMobileNo").Text = "9847000001";
+                C<Button>(f, "btnAdd").PerformClick();
+
+                DbCommand cmd = DbModule.con.CreateCommand();
+                cmd.CommandText = "select photofile from customerPhotoSub";
+                using (Image saved = Image.FromStream(new MemoryStream((byte[])cmd.ExecuteScalar())))
+                {
+                    Assert.Equal(new Size(320, 240), saved.Size);
+                }
+            });
+        }
+
+        [Fact]
+        public void TheKycFormPdfHoldsTheCustomerOnScreen()
+        {
+            string pdf = Path.Combine(Path.GetTempPath(), "KYCform.pdf");
+            File.Delete(pdf);
+            Ui.Run(() =>
+            {
+                Register("SITA DEVI", "9847000002", "");
+                Form f = Find("1");
+                C<TextBox>(f, "txtPan").Text = "ABCDE1234F";
+                C<Button>(f, "btnPdfPrint").PerformClick();
+            });
+            string text = PdfText(pdf);
+            foreach (string s in new[] { "(Client/Customer No:1)", "(SITA DEVI)", "(Guardian Of Sita Devi)", "(ABCDE1234F)", "(Mb:9847000002)", "(Kochi, POST: Kochi)", "(India)" })
+            {
+                Assert.Contains(s, text);
+            }
+        }
+
+        // The text drawing operators of every page of a PDF the program wrote.
+        internal static string PdfText(string path)
+        {
+            Assert.Equal("%PDF", System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(path), 0, 4));
+            iTextSharp.text.pdf.PdfReader reader = new iTextSharp.text.pdf.PdfReader(path);
+            string text = "";
+            for (int page = 1; page <= reader.NumberOfPages; page++)
+            {
+                text += System.Text.Encoding.GetEncoding("ISO-8859-1").GetString(reader.GetPageContent(page));
+            }
+            reader.Close();
+            return text;
+        }
+
+        [Theory]
+        [InlineData("txtName2", "SI", "2")]
+        [InlineData("cmbState2", "TAMIL NADU", "2")]
+        [InlineData("cmbCity2", "ERNAKULAM", "1")]
+        [InlineData("cmbPostOffice2", "ADYAR", "2")]
+        [InlineData("dtpFromDate", "tomorrow", "")]
+        public void TheCustomerListIsSearchedByDateNameStateCityAndPostOffice(string filter, string value, string found)
+        {
+            Ui.Run(() =>
+            {
+                SecondState();
+                Register("RAMAN NAIR", "9847000001", "");
+                Register("SITA DEVI", "9847000002", "");
+                Scalar("update customerMaster set stateId=2, cityId=2, placeId=2, poId=2 where ucrNo='2'");
+                MainForm main;
+                Form f = Ui.OpenFromMenu(out main, "Customers");
+                C<TabControl>(f, "tabControl1").SelectedTab = (TabPage)C<Control>(f, "tabPage2");
+                if (filter == "dtpFromDate")
+                {
+                    C<DateTimePicker>(f, filter).Value = CModule.systemDate.AddDays(1);
+                }
+                else
+                {
+                    if (filter == "cmbCity2" || filter == "cmbPostOffice2")
+                    {
+                        C<ComboBox>(f, "cmbState2").Text = found == "1" ? "KERALA" : "TAMIL NADU";
+                    }
+                    C<Control>(f, filter).Text = value;
+                }
+                C<Button>(f, "btnSearch2").PerformClick();
+                DataGridView g2 = C<DataGridView>(f, "g2");
+                Assert.Equal(found, string.Join(",", g2.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[2].Value)));
+                if (found == "2")
+                {
+                    Assert.Equal("1|SITA DEVI, W/o GUARDIAN OF SITA DEVI|NA,ADYAR,ADYAR PO Dist:CHENNAI, Pin:682001",
+                        g2.Rows[0].Cells[0].Value + "|" + g2.Rows[0].Cells[3].Value + "|" + g2.Rows[0].Cells[8].Value);
+                }
+            });
+        }
     }
 }
