@@ -115,8 +115,9 @@ INSERT INTO idProofs (proof) VALUES ('Driving Licence')
 INSERT INTO customerJobs (job) VALUES ('BUSINESS')
 INSERT INTO customerJobs (job) VALUES ('SALARIED')
 INSERT INTO customerJobs (job) VALUES ('FARMER')
--- Customer numbers 1, 2 ...; group numbers G1, G2 ...
-INSERT INTO locations (fentry, locationId, entryValue, slNoStartAt) VALUES ('ucrNo', 1, '0', 1)
+-- Customer numbers 1001, 1002 ... (a group takes as members only numbers of 3 characters or
+-- more); group numbers G1, G2 ...
+INSERT INTO locations (fentry, locationId, entryValue, slNoStartAt) VALUES ('ucrNo', 1, '0', 1001)
 INSERT INTO locations (fentry, locationId, entryValue, slNoStartAt) VALUES ('ucrNog', 1, 'G0', 1)
 -- The registration settings (ImUserSettings2) and the defaults of a new customer, by id.
 INSERT INTO registryTable (fentry, entryValue) VALUES ('dfMedicalDeptId', '0')
@@ -337,9 +338,9 @@ BEGIN
     END
     ELSE
     BEGIN
-        UPDATE customerMaster SET fname = l.fname, guardian = l.guardian, careOf = l.careOf, dob = l.dob, sex = l.sex, cityId = l.cityId,
-            stateId = l.stateId, countryId = l.countryId, placeId = l.placeId, poId = l.poId, pobId = l.pobId, pin = l.pin, phoneNo = l.phoneNo,
-            mobileNo = l.mobileNo FROM customerMaster g JOIN customerMaster l ON l.custId = @pSubCustId WHERE g.custId = @pCustId
+        UPDATE g SET g.fname = l.fname, g.guardian = l.guardian, g.careOf = l.careOf, g.dob = l.dob, g.sex = l.sex, g.cityId = l.cityId,
+            g.stateId = l.stateId, g.countryId = l.countryId, g.placeId = l.placeId, g.poId = l.poId, g.pobId = l.pobId, g.pin = l.pin,
+            g.phoneNo = l.phoneNo, g.mobileNo = l.mobileNo FROM customerMaster g JOIN customerMaster l ON l.custId = @pSubCustId WHERE g.custId = @pCustId
         DELETE FROM customerGroup WHERE custId = @pCustId
     END
     UPDATE customerMaster SET ucrNo = @pUcrNo, ucrNoF = @pUcrNoF, ucrNoN = @pUcrNoN, ucrNoC = @pUcrNoC, regDate = @pRegDate, adress = @pAdress,

@@ -72,7 +72,7 @@ namespace ValsaTor.Tests
             {
                 MainForm main;
                 Form f = Ui.OpenFromMenu(out main, "Customers");
-                Assert.Equal("1", C<TextBox>(f, "txtUcrNo").Text);
+                Assert.Equal("1001", C<TextBox>(f, "txtUcrNo").Text);
                 C<TextBox>(f, "txtName").Text = "RAMAN NAIR";
                 C<TextBox>(f, "txtGuardian").Text = "KRISHNAN NAIR";
                 C<TextBox>(f, "txtMobileNo").Text = "9847000001";
@@ -82,16 +82,16 @@ namespace ValsaTor.Tests
                 C<PictureBox>(f, "picPhoto").Image = Image.FromFile(jpg);
                 C<Button>(f, "btnAdd").PerformClick();
 
-                Assert.Contains("|OK..[Note down Ref#: 1]", Ui.Messages);
+                Assert.Contains("|OK..[Note down Ref#: 1001]", Ui.Messages);
                 Assert.True(f.IsDisposed);
                 Assert.Equal("RAMAN NAIR|KRISHNAN NAIR|9847000001|NA|KOCHUVEETTIL|ERNAKULAM|KOCHI|KOCHI|KERALA|INDIA|Regd Only|M",
                     Scalar("select fname+'|'+guardian+'|'+mobileNo+'|'+phoneNo+'|'+adress+'|'+c.city+'|'+p.place+'|'+po.place+'|'+s.fstate+'|'+co.country+'|'+st.fstatus+'|'+sex "
                     + "from customerMaster cm join cities c on cm.cityId=c.cityId join places p on cm.placeId=p.placeId join places po on cm.poId=po.placeId "
-                    + "join states s on cm.stateId=s.stateId join countries co on cm.countryId=co.countryId join customerStatus st on cm.statusId=st.statusId where ucrNo='1'"));
+                    + "join states s on cm.stateId=s.stateId join countries co on cm.countryId=co.countryId join customerStatus st on cm.statusId=st.statusId where ucrNo='1001'"));
                 DbCommand cmd = DbModule.con.CreateCommand();
-                cmd.CommandText = "select photofile from customerPhotoSub p join customerMaster cm on p.custId=cm.custId where cm.ucrNo='1'";
+                cmd.CommandText = "select photofile from customerPhotoSub p join customerMaster cm on p.custId=cm.custId where cm.ucrNo='1001'";
                 Assert.Equal(File.ReadAllBytes(jpg), (byte[])cmd.ExecuteScalar());
-                Assert.Equal("1", Scalar("select entryValue from locations where fentry='ucrNo' and locationId=1"));
+                Assert.Equal("1001", Scalar("select entryValue from locations where fentry='ucrNo' and locationId=1"));
             });
         }
 
@@ -103,7 +103,7 @@ namespace ValsaTor.Tests
         }
 
         [Theory]
-        [InlineData("btnSearch", "txtUcrNo", "1")]
+        [InlineData("btnSearch", "txtUcrNo", "1001")]
         [InlineData("btnPhoneNo", "txtPhoneNo", "0484222333")]
         [InlineData("btnMobile", "txtMobileNo", "9847000002")]
         public void SearchByNumberPhoneOrMobileLoadsTheCustomerForEditing(string button, string box, string value)
@@ -115,7 +115,7 @@ namespace ValsaTor.Tests
                 Form f = Ui.OpenFromMenu(out main, "Customers");
                 C<TextBox>(f, box).Text = value;
                 C<Button>(f, button).PerformClick();
-                Assert.Equal("1", C<TextBox>(f, "txtUcrNo").Text);
+                Assert.Equal("1001", C<TextBox>(f, "txtUcrNo").Text);
                 Assert.Equal("SITA DEVI", C<TextBox>(f, "txtName").Text);
                 Assert.Equal("GUARDIAN OF SITA DEVI", C<TextBox>(f, "txtGuardian").Text);
                 Assert.Equal("9847000002|0484222333|ERNAKULAM|KOCHI", C<TextBox>(f, "txtMobileNo").Text + "|" + C<TextBox>(f, "txtPhoneNo").Text
@@ -132,7 +132,7 @@ namespace ValsaTor.Tests
             {
                 SecondState();
                 Register("SITA DEVI", "9847000002", "");
-                Form f = Find("1");
+                Form f = Find("1001");
                 C<ComboBox>(f, "cmbState").Text = "TAMIL NADU";
                 Assert.Contains("CHENNAI", C<ComboBox>(f, "cmbCity").Items.Cast<string>());
                 C<ComboBox>(f, "cmbCity").Text = "CHENNAI";
@@ -144,7 +144,7 @@ namespace ValsaTor.Tests
 
                 // Loaded again, the lists are those of the customer's state, and an edit with no
                 // change keeps the city.
-                f = Find("1");
+                f = Find("1001");
                 Assert.Equal("CHENNAI", C<ComboBox>(f, "cmbCity").Text);
                 Assert.Contains("ADYAR", C<ComboBox>(f, "cmbPlace").Items.Cast<string>());
                 C<Button>(f, "btnEdit").PerformClick();
@@ -155,8 +155,8 @@ namespace ValsaTor.Tests
         }
 
         [Theory]
-        [InlineData(false, "[Customer Removal]|OK.. Customer No: 1 deleted..", "0")]
-        [InlineData(true, "Customer No: 1|One/more Loan entries exist[s], Cannot be removed..", "1")]
+        [InlineData(false, "[Customer Removal]|OK.. Customer No: 1001 deleted..", "0")]
+        [InlineData(true, "Customer No: 1001|One/more Loan entries exist[s], Cannot be removed..", "1")]
         public void RemoveAsksTwiceAndIsRefusedWhileLoansExist(bool loan, string message, string left)
         {
             Ui.Run(() =>
@@ -166,9 +166,9 @@ namespace ValsaTor.Tests
                 {
                     Scalar("insert into pledgeMaster (custId) select custId from customerMaster");
                 }
-                Form f = Find("1");
+                Form f = Find("1001");
                 C<Button>(f, "btnRemove").PerformClick();
-                Assert.Equal(new[] { "Customer No: 1|Delete Customer Details?", "Customer No: 1|Are you Sure?", message }, Ui.Messages.Skip(Ui.Messages.Count - 3));
+                Assert.Equal(new[] { "Customer No: 1001|Delete Customer Details?", "Customer No: 1001|Are you Sure?", message }, Ui.Messages.Skip(Ui.Messages.Count - 3));
                 Assert.Equal(left, Scalar("select count(*) from customerMaster"));
             });
         }
@@ -278,12 +278,12 @@ namespace ValsaTor.Tests
             Ui.Run(() =>
             {
                 Register("SITA DEVI", "9847000002", "");
-                Form f = Find("1");
+                Form f = Find("1001");
                 C<TextBox>(f, "txtPan").Text = "ABCDE1234F";
                 C<Button>(f, "btnPdfPrint").PerformClick();
             });
             string text = PdfText(pdf);
-            foreach (string s in new[] { "(Client/Customer No:1)", "(SITA DEVI)", "(Guardian Of Sita Devi)", "(ABCDE1234F)", "(Mb:9847000002)", "(Kochi, POST: Kochi)", "(India)" })
+            foreach (string s in new[] { "(Client/Customer No:1001)", "(SITA DEVI)", "(Guardian Of Sita Devi)", "(ABCDE1234F)", "(Mb:9847000002)", "(Kochi, POST: Kochi)", "(India)" })
             {
                 Assert.Contains(s, text);
             }
@@ -304,10 +304,10 @@ namespace ValsaTor.Tests
         }
 
         [Theory]
-        [InlineData("txtName2", "SI", "2")]
-        [InlineData("cmbState2", "TAMIL NADU", "2")]
-        [InlineData("cmbCity2", "ERNAKULAM", "1")]
-        [InlineData("cmbPostOffice2", "ADYAR", "2")]
+        [InlineData("txtName2", "SI", "1002")]
+        [InlineData("cmbState2", "TAMIL NADU", "1002")]
+        [InlineData("cmbCity2", "ERNAKULAM", "1001")]
+        [InlineData("cmbPostOffice2", "ADYAR", "1002")]
         [InlineData("dtpFromDate", "tomorrow", "")]
         public void TheCustomerListIsSearchedByDateNameStateCityAndPostOffice(string filter, string value, string found)
         {
@@ -316,7 +316,7 @@ namespace ValsaTor.Tests
                 SecondState();
                 Register("RAMAN NAIR", "9847000001", "");
                 Register("SITA DEVI", "9847000002", "");
-                Scalar("update customerMaster set stateId=2, cityId=2, placeId=2, poId=2 where ucrNo='2'");
+                Scalar("update customerMaster set stateId=2, cityId=2, placeId=2, poId=2 where ucrNo='1002'");
                 MainForm main;
                 Form f = Ui.OpenFromMenu(out main, "Customers");
                 C<TabControl>(f, "tabControl1").SelectedTab = (TabPage)C<Control>(f, "tabPage2");
@@ -328,18 +328,74 @@ namespace ValsaTor.Tests
                 {
                     if (filter == "cmbCity2" || filter == "cmbPostOffice2")
                     {
-                        C<ComboBox>(f, "cmbState2").Text = found == "1" ? "KERALA" : "TAMIL NADU";
+                        C<ComboBox>(f, "cmbState2").Text = found == "1001" ? "KERALA" : "TAMIL NADU";
                     }
                     C<Control>(f, filter).Text = value;
                 }
                 C<Button>(f, "btnSearch2").PerformClick();
                 DataGridView g2 = C<DataGridView>(f, "g2");
                 Assert.Equal(found, string.Join(",", g2.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[2].Value)));
-                if (found == "2")
+                if (found == "1002")
                 {
                     Assert.Equal("1|SITA DEVI, W/o GUARDIAN OF SITA DEVI|NA,ADYAR,ADYAR PO Dist:CHENNAI, Pin:682001",
                         g2.Rows[0].Cells[0].Value + "|" + g2.Rows[0].Cells[3].Value + "|" + g2.Rows[0].Cells[8].Value);
                 }
+            });
+        }
+
+        internal static string Rows(DataGridView g, params int[] columns)
+        {
+            return string.Join(";", g.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow && !("" + r.Cells[columns[0]].Value).Equals(""))
+                .Select(r => string.Join(",", columns.Select(c => r.Cells[c].Value))));
+        }
+
+        [Fact]
+        public void AGroupIsPickedFromTheListSavedLoadedEditedAndListed()
+        {
+            Ui.Run(() =>
+            {
+                Register("RAMAN NAIR", "9847000001", "");
+                Register("SITA DEVI", "9847000002", "");
+                Register("GOPI KUMAR", "9847000003", "");
+                MainForm main;
+                Form f = Ui.OpenFromMenu(out main, "Customer groups");
+                TabControl tabs = C<TabControl>(f, "tabControl1");
+                Assert.Equal(new[] { "tabPage2", "tabPage3", "tabPage4", "tabPage5" }, tabs.TabPages.Cast<TabPage>().Select(t => t.Name));
+                DataGridView g2 = C<DataGridView>(f, "g2"), g3 = C<DataGridView>(f, "g3");
+                Action<int> pick = i =>
+                {
+                    g2.CurrentCell = g2.Rows[i].Cells[2];
+                    Raise(g2, "OnCellClick", new DataGridViewCellEventArgs(2, i));
+                };
+                // Mono shows no page after the first is removed: the user clicks the list's tab.
+                tabs.SelectedTab = (TabPage)C<Control>(f, "tabPage3");
+                tabs.SelectedTab = (TabPage)C<Control>(f, "tabPage2");
+                C<Button>(f, "btnSearch2").PerformClick();
+                pick(0);
+                pick(2);
+                tabs.SelectedTab = (TabPage)C<Control>(f, "tabPage3");
+                Assert.Equal("1,1001,RAMAN NAIR, W/o GUARDIAN OF RAMAN NAIR;2,1003,GOPI KUMAR, W/o GUARDIAN OF GOPI KUMAR", Rows(g3, 0, 2, 3));
+                Assert.Equal("G1", C<TextBox>(f, "txtUcrNo3").Text);
+                C<TextBox>(f, "txtRemarks3").Text = "SELF HELP";
+                C<Button>(f, "btnAdd3").PerformClick();
+                Assert.Contains("|OK..[Note down Ref#: G1]", Ui.Messages);
+                Assert.Equal("G2", C<TextBox>(f, "txtUcrNo3").Text);
+                Assert.Equal("RAMAN NAIR|SELF HELP|G1", Scalar("select fname+'|'+remarks+'|'+(select entryValue from locations where fentry='ucrNog') from customerMaster where ucrNo='G1' and gc='Y'"));
+
+                C<TextBox>(f, "txtUcrNo3").Text = "G1";
+                C<Button>(f, "btnSearch3").PerformClick();
+                Assert.Equal("1,1001;2,1003", Rows(g3, 0, 2));
+                Assert.True(C<Button>(f, "btnEdit3").Enabled && !C<Button>(f, "btnAdd3").Enabled);
+                tabs.SelectedTab = (TabPage)C<Control>(f, "tabPage2");
+                pick(1);
+                tabs.SelectedTab = (TabPage)C<Control>(f, "tabPage3");
+                C<Button>(f, "btnEdit3").PerformClick();
+                Assert.Contains("|OK..Customer Details modified..", Ui.Messages);
+
+                tabs.SelectedTab = (TabPage)C<Control>(f, "tabPage4");
+                C<Button>(f, "btnSearch4").PerformClick();
+                Assert.Equal("1,G1,RAMAN NAIR, W/o GUARDIAN OF RAMAN NAIR", Rows(C<DataGridView>(f, "g4"), 0, 2, 3));
+                Assert.Equal("1,1001;2,1003;3,1002", Rows(C<DataGridView>(f, "g42"), 0, 2));
             });
         }
     }
