@@ -398,5 +398,61 @@ namespace ValsaTor.Tests
                 Assert.Equal("1,1001;2,1003;3,1002", Rows(C<DataGridView>(f, "g42"), 0, 2));
             });
         }
+
+        [Fact]
+        public void RegistrationSettingsShowTheNextTimeTheFormOpens()
+        {
+            Ui.Run(() =>
+            {
+                SecondState();
+                MainForm main;
+                Form f = Ui.OpenFromMenu(out main, "Customers");
+                Ui.OnShown.Add(new KeyValuePair<Type, Action<Form>>(typeof(ImUserSettings2), d =>
+                {
+                    Assert.Equal("18", C<TextBox>(d, "txtDfCustomerAge").Text);
+                    Assert.Equal("KERALA", C<ComboBox>(d, "cmbState").Text);
+                    C<CheckBox>(d, "chkIdProofMust").Checked = true;
+                    C<CheckBox>(d, "chkJobMust").Checked = true;
+                    C<CheckBox>(d, "chkMaleCustomers").Checked = false;
+                    C<TextBox>(d, "txtDfCustomerAge").Text = "30";
+                    C<TextBox>(d, "txtShowPinOrPbNo").Text = "PO Box";
+                    C<ComboBox>(d, "cmbState").Text = "TAMIL NADU";
+                    C<ComboBox>(d, "cmbCity").Text = "CHENNAI";
+                    C<ComboBox>(d, "cmbPlace").Text = "ADYAR";
+                    C<ComboBox>(d, "cmbJob").Text = "FARMER";
+                    C<Button>(d, "btnOk").PerformClick();
+                    C<Button>(d, "btnClose").PerformClick();
+                }));
+                Raise(C<LinkLabel>(f, "linkLabel1"), "OnLinkClicked", new LinkLabelLinkClickedEventArgs(null));
+                Assert.Contains("|OK..[Effective from the next opening of Customer Registration]", Ui.Messages);
+
+                f = Ui.OpenFromMenu(out main, "Customers");
+                Assert.Equal("*ID Proof|*Number in ID|*Job/Profession|PO Box", C<Label>(f, "lblProof").Text + "|" + C<Label>(f, "lblProofNo").Text
+                    + "|" + C<Label>(f, "lblJob").Text + "|" + C<Label>(f, "lblPin").Text);
+                Assert.Equal(30, (int)C<NumericUpDown>(f, "nudAgeYear").Value);
+                Assert.True(C<RadioButton>(f, "optFemale").Checked);
+                Assert.Equal("TAMIL NADU|CHENNAI|ADYAR|FARMER", C<ComboBox>(f, "cmbState").Text + "|" + C<ComboBox>(f, "cmbCity").Text + "|"
+                    + C<ComboBox>(f, "cmbPlace").Text + "|" + C<ComboBox>(f, "cmbJob").Text);
+            });
+        }
+
+        [Fact]
+        public void HelpClearAndClose()
+        {
+            Ui.Run(() =>
+            {
+                MainForm main;
+                Form f = Ui.OpenFromMenu(out main, "Customers");
+                C<Button>(f, "btnHelp").PerformClick();
+                Assert.StartsWith("Help?|I.   How to Register", Ui.Messages.Last());
+                C<TextBox>(f, "txtName").Text = "RAMAN NAIR";
+                C<TextBox>(f, "txtUcrNo").Text = "77";
+                C<Button>(f, "cmdClear").PerformClick();
+                Assert.Equal("|1001", C<TextBox>(f, "txtName").Text + "|" + C<TextBox>(f, "txtUcrNo").Text);
+                Assert.True(C<Button>(f, "btnAdd").Enabled && !C<Button>(f, "btnEdit").Enabled);
+                C<Button>(f, "btnClose").PerformClick();
+                Assert.True(f.IsDisposed);
+            });
+        }
     }
 }
