@@ -454,5 +454,48 @@ namespace ValsaTor.Tests
                 Assert.True(f.IsDisposed);
             });
         }
+
+        [Theory]
+        [InlineData("9847000001", "", "9847000001", "", "Mobile No 9847000001 exists for Customer No 1001")]
+        [InlineData("", "0484222333", "9847000002", "0484222333", "Phone No 0484222333 exists for Customer No 1001")]
+        [InlineData("", "0484222333", "0484222333", "", null)]
+        public void APhoneOrMobileNumberOfAnotherCustomerIsRefused(string mobile1, string phone1, string mobile2, string phone2, string clash)
+        {
+            Ui.Run(() =>
+            {
+                Register("RAMAN NAIR", mobile1, phone1);
+                Register("SITA DEVI", mobile2, phone2);
+                Assert.Equal(clash == null ? "2" : "1", Scalar("select count(*) from customerMaster"));
+                Assert.Equal(clash != null, Ui.Messages.Contains(clash + "|[Solution] If same Phone/Mobile# is to be given for 2 Customers, type this No in Phone# of 1st Customer & Mobile# of 2nd Customer"));
+            });
+        }
+
+        [Theory]
+        [InlineData("", "RAM", "9847000001", "Check * Compulsory Entries|Customer Name Missing! [Min $ Characters]")]
+        [InlineData("jobMust", "RAMAN NAIR", "9847000001", "Check * Compulsory Entries|Customer Job/Profession Missing!")]
+        [InlineData("idProofMust", "RAMAN NAIR", "9847000001", "Check * Compulsory Entries|ID Proof/Number in ID [Ex., Driving Lic.No/Election ID No] Missing!")]
+        [InlineData("dfPlaceId", "RAMAN NAIR", "9847000001", "Check * Compulsory Entries|Place/Post Office Missing!")]
+        [InlineData("", "RAMAN NAIR", "98470", "[Invalid Mobile/Phone No]|Have Typed Mobile No Min Length 10/Phone No Min Lenth 6? [Solution: avoid one/both]")]
+        public void AddRefusesAMissingCompulsoryEntry(string setting, string name, string mobile, string message)
+        {
+            Ui.Run(() =>
+            {
+                Scalar("update registryTable set entryValue=case when fentry='dfPlaceId' then '0' else '1' end where fentry='" + setting + "'");
+                Register(name, mobile, "");
+                Assert.Equal(message, Ui.Messages.Last());
+                Assert.Equal("0", Scalar("select count(*) from customerMaster"));
+            });
+        }
+
+        [Fact]
+        public void ANumberNotFoundLeavesTheFormForAdding()
+        {
+            Ui.Run(() =>
+            {
+                Form f = Find("999");
+                Assert.Equal("Incorrect Cust#!!|Not a Registered Customer [Group Customer No cannot be Checked/Modified here]", Ui.Messages.Last());
+                Assert.True(C<Button>(f, "btnAdd").Enabled && !C<Button>(f, "btnEdit").Enabled && !C<Button>(f, "btnRemove").Enabled);
+            });
+        }
     }
 }
