@@ -16,6 +16,7 @@ namespace ValsaTor.Tests
         public CustomerRegistrationTests()
         {
             Ui.FreshDatabase("customers-registration");
+            DbModule.loginLocationId = "1";
         }
 
         internal static T C<T>(Control f, string name) where T : Control

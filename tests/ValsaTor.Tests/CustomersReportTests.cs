@@ -10,6 +10,7 @@ namespace ValsaTor.Tests
         public CustomersReportTests()
         {
             Ui.FreshDatabase("customers-report");
+            DbModule.loginLocationId = "1";
             CustomerRegistrationTests.Scalar("insert into places (place, stateId) values ('ALUVA', 1); "
                 + "insert into customers (accId, custNo, customer, phone, adress, placeId, csb) values (1, '0', 'CASH', 'NA', 'NA', 1, 'B'); "
                 + "insert into customers (accId, custNo, customer, phone, adress, placeId, csb) values (2, 'C1', 'RAJAN TRADERS', '0484111', 'MARKET ROAD', 1, 'C'); "
