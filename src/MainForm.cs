@@ -31,6 +31,12 @@ namespace ValsaTor
             item(settings, "&Printer Settings", () => new PrinterSetting(), "settings");
             item(settings, "&Loan schemes", () => new InterestSchemes(), "mcfin");
 
+            ToolStripMenuItem registration = menu("&Registration");
+            // CustomerRegistration: Tag "gc" for groups, any other for single customers.
+            item(registration, "&Customers", () => new CustomerRegistration(), "NA");
+            item(registration, "Customer &groups", () => new CustomerRegistration(), "gc");
+            item(registration, "Customers &report", () => new CustomersReport(), "NA");
+
             ToolStripMenuItem masters = menu("&Masters");
             item(masters, "&Employees", () => new EmployeeMaster(), "normal");
             item(masters, "&Dependents", () => new EmployeeMaster(), "depends");

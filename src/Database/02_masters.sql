@@ -86,6 +86,8 @@ CREATE TABLE relations (
 GO
 
 INSERT INTO countries (country) VALUES ('INDIA')
+-- The country customers and employees get unless another is chosen.
+INSERT INTO registryTable (fentry, entryValue) VALUES ('dfNationalityId', '1')
 INSERT INTO states (fstate, countryId) VALUES ('KERALA', 1)
 INSERT INTO loanTypes (typeId, ftype) VALUES (1, 'GOLD LOAN')
 INSERT INTO loanTypes (typeId, ftype) VALUES (11, 'WORKING CAPITAL')

@@ -204,20 +204,8 @@ BEGIN
 END
 GO
 
--- Read by TransactionSummary (the cash summary, tab 2) and AccountInCategory ([Show All]); owned by
--- later areas (loans, redemptions, re-pledges, customers), created here empty with the columns
--- these queries read.
-CREATE TABLE customerMaster (
-    custId int NOT NULL CONSTRAINT PK_customerMaster PRIMARY KEY,
-    ucrNo varchar(25) NOT NULL,
-    fname varchar(100) NOT NULL
-)
-GO
-CREATE TABLE customers (
-    accId int NOT NULL CONSTRAINT PK_customers PRIMARY KEY,
-    csb char(1) NOT NULL
-)
-GO
+-- Read by TransactionSummary (the cash summary, tab 2); owned by later areas (loans, redemptions,
+-- re-pledges), created here empty with the columns these queries read.
 CREATE TABLE pledgeMaster (
     srcId int NOT NULL CONSTRAINT PK_pledgeMaster PRIMARY KEY,
     entryNo varchar(25) NOT NULL,
