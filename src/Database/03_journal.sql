@@ -204,41 +204,8 @@ BEGIN
 END
 GO
 
--- Read by TransactionSummary (the cash summary, tab 2); owned by later areas (loans, redemptions,
--- re-pledges), created here empty with the columns these queries read.
-CREATE TABLE pledgeMaster (
-    srcId int NOT NULL CONSTRAINT PK_pledgeMaster PRIMARY KEY,
-    entryNo varchar(25) NOT NULL,
-    pledgeDate smalldatetime NOT NULL,
-    amount float NOT NULL,
-    svcCollected char(1) NULL,
-    svcCharges float NOT NULL DEFAULT 0,
-    lmyUserId smallint NOT NULL,
-    custId int NOT NULL,
-    closed char(1) NULL,
-    closeddate smalldatetime NULL
-)
-GO
-CREATE TABLE pledgesub (
-    srcId int NOT NULL,
-    qty int NOT NULL,
-    weight float NOT NULL
-)
-GO
-CREATE TABLE pledgePayment (
-    srcId int NOT NULL CONSTRAINT PK_pledgePayment PRIMARY KEY,
-    entryNo varchar(25) NOT NULL,
-    tranDate smalldatetime NOT NULL,
-    principalDue float NOT NULL DEFAULT 0,
-    principalPaid float NOT NULL DEFAULT 0,
-    interestpaid float NOT NULL DEFAULT 0,
-    expensePaid float NOT NULL DEFAULT 0,
-    svcCharges float NOT NULL DEFAULT 0,
-    xtraIncPaid float NOT NULL DEFAULT 0,
-    lmyUserId smallint NOT NULL,
-    loanSrcId int NOT NULL
-)
-GO
+-- Read by TransactionSummary (the cash summary, tab 2): the banks where gold is re-pledged and those
+-- re-pledges, which no form of the program writes.
 CREATE TABLE localbanks (
     bankId smallint NOT NULL CONSTRAINT PK_localbanks PRIMARY KEY,
     bank varchar(75) NOT NULL

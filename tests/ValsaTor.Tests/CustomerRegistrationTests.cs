@@ -165,7 +165,7 @@ namespace ValsaTor.Tests
                 Register("SITA DEVI", "9847000002", "");
                 if (loan)
                 {
-                    Scalar("insert into pledgeMaster (srcId, entryNo, pledgeDate, amount, lmyUserId, custId) select 1, 'GL1', '2026-04-01', 100, 1, custId from customerMaster");
+                    Scalar("insert into pledgeMaster (srcId, entryNo, typeId, pledgeDate, amount, lmyUserId, locationId, custId) select 1, 'GL1', 1, '2026-04-01', 100, 1, 1, custId from customerMaster");
                 }
                 Form f = Find("1001");
                 C<Button>(f, "btnRemove").PerformClick();
