@@ -204,20 +204,8 @@ BEGIN
 END
 GO
 
--- Read by TransactionSummary (the cash summary, tab 2) and AccountInCategory ([Show All]); owned by
--- later areas (re-pledges, customers), created here empty with the columns these queries read. The
--- loans and repayments it reads are in 10_loans.sql and 11_redemption.sql.
-CREATE TABLE customerMaster (
-    custId int NOT NULL CONSTRAINT PK_customerMaster PRIMARY KEY,
-    ucrNo varchar(25) NOT NULL,
-    fname varchar(100) NOT NULL
-)
-GO
-CREATE TABLE customers (
-    accId int NOT NULL CONSTRAINT PK_customers PRIMARY KEY,
-    csb char(1) NOT NULL
-)
-GO
+-- Read by TransactionSummary (the cash summary, tab 2): the banks where gold is re-pledged and those
+-- re-pledges, which no form of the program writes.
 CREATE TABLE localbanks (
     bankId smallint NOT NULL CONSTRAINT PK_localbanks PRIMARY KEY,
     bank varchar(75) NOT NULL

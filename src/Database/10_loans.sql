@@ -8,7 +8,7 @@
 CREATE TABLE pledgeMaster (
     srcId int NOT NULL CONSTRAINT PK_pledgeMaster PRIMARY KEY,
     entryNo varchar(25) NOT NULL CONSTRAINT UQ_pledgeMaster_entryNo UNIQUE,
-    typeId smallint NOT NULL DEFAULT 1,
+    typeId smallint NOT NULL,
     custId int NOT NULL,
     amount float NOT NULL,
     pledgeDate datetime NOT NULL,
@@ -17,7 +17,7 @@ CREATE TABLE pledgeMaster (
     lmyUserId smallint NOT NULL,
     svcCharges float NOT NULL DEFAULT 0,
     svcCollected char(1) NOT NULL DEFAULT 'N',
-    locationId int NOT NULL DEFAULT 1,
+    locationId int NOT NULL,
     remarks varchar(200) NOT NULL DEFAULT 'NA',
     schemeId smallint NULL,
     gmRate float NOT NULL DEFAULT 0,

@@ -129,7 +129,7 @@ namespace ValsaTor.Tests
             Vouchers.Entry(today.AddDays(-1), 1, donations, 200, "A1", "J");
             Vouchers.Entry(today, rent, 1, 300, "B2", "J");
             Vouchers.Entry(today, rent, 1, 999, "A9", "R");
-            string folder = Path.Combine(Path.GetTempPath(), "valsator-journal") + Path.DirectorySeparatorChar;
+            string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "valsator-journal") + Path.DirectorySeparatorChar;
             Directory.CreateDirectory(folder);
             File.Delete(folder + "IncExpSub.pdf");
             Vouchers.Proc("update_entryValue", "@pFEntry", "printingMedia", "@pEntryValue", folder).ExecuteNonQuery();

@@ -26,7 +26,7 @@ namespace ValsaTor.Tests
         // A run with the reports written into a folder of this test's own.
         private static void Run(Action<string> body)
         {
-            string folder = Path.Combine(Path.GetTempPath(), "valsator-summary") + Path.DirectorySeparatorChar;
+            string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "valsator-summary") + Path.DirectorySeparatorChar;
             Directory.CreateDirectory(folder);
             string old = ConfigurationManager.AppSettings["printingMedia"];
             DbModule.UpdateAppSettings("printingMedia", folder);
