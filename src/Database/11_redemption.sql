@@ -113,7 +113,7 @@ CREATE PROCEDURE get_pledge_repaymentDetails_on_srcId @pSrcId int, @pDc tinyint
 AS
 BEGIN
     SET NOCOUNT ON
-    SELECT srcId, entryNo + '-' + convert(varchar, tranDate, 3) AS 'Ref# & Date', convert(varchar, paymentDate, 3) AS 'Interest Upto',
+    SELECT srcId, entryNo + '-' + convert(varchar, tranDate, 3) AS 'Ref# / Date', convert(varchar, paymentDate, 3) AS 'Interest Upto',
         CASE WHEN @pDc = 2 THEN convert(varchar, CAST(principalDue AS DECIMAL(12,2))) ELSE convert(varchar, CAST(principalDue AS DECIMAL(12,3))) END AS 'Principal Due',
         CASE WHEN @pDc = 2 THEN convert(varchar, CAST(principalPaid AS DECIMAL(12,2))) ELSE convert(varchar, CAST(principalPaid AS DECIMAL(12,3))) END AS 'Principal Paid',
         CASE WHEN @pDc = 2 THEN convert(varchar, CAST(interestDue AS DECIMAL(12,2))) ELSE convert(varchar, CAST(interestDue AS DECIMAL(12,3))) END AS 'Interest Due',
