@@ -39,6 +39,9 @@ namespace ValsaTor
             item(accounts, "&Trial Balance", () => new TrialBalanceReport(), "menu");
             // The Tag is the account category whose accounts the cash counter lists.
             item(accounts, "&Receipts && payments", () => new ReceiptsPayments(), "Receipt/Payment");
+            item(accounts, "&Supplier payment", () => new SuppliersPayment(), "sup");
+            item(accounts, "C&ustomer receipt", () => new SuppliersPayment(), "cust");
+            item(accounts, "Te&am payment", () => new SuppliersPayment(), "Teams");
 
             this.statusStrip.Name = "statusStrip";
             this.statusStrip.Items.Add(new ToolStripStatusLabel());

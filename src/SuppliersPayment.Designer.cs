@@ -43,8 +43,8 @@ namespace ValsaTor
             this.lblVoucherSearch = new System.Windows.Forms.Label();
             this.chkAuto = new System.Windows.Forms.CheckBox();
             this.label3 = new System.Windows.Forms.Label();
-            this.dtpChequeDate = new System.Windows.Forms.DateTimePicker();
-            this.dtpApprovedUpto = new System.Windows.Forms.DateTimePicker();
+            this.dtpChequeDate = new DateTimePicker();
+            this.dtpApprovedUpto = new DateTimePicker();
             this.lblApprovedUpto = new System.Windows.Forms.Label();
             this.lblDetails = new System.Windows.Forms.Label();
             this.txtPartyCharges = new System.Windows.Forms.TextBox();
@@ -65,10 +65,10 @@ namespace ValsaTor
             this.cmbParty = new System.Windows.Forms.ComboBox();
             this.lblSupplier = new System.Windows.Forms.Label();
             this.label7 = new System.Windows.Forms.Label();
-            this.dtpFromDate = new System.Windows.Forms.DateTimePicker();
+            this.dtpFromDate = new DateTimePicker();
             this.txtEntryNo = new System.Windows.Forms.TextBox();
             this.lblEntryNo = new System.Windows.Forms.Label();
-            this.dtpDate = new System.Windows.Forms.DateTimePicker();
+            this.dtpDate = new DateTimePicker();
             this.lblDate = new System.Windows.Forms.Label();
             this.btnVoucherSearch = new System.Windows.Forms.Button();
             this.gpbControlPanel1 = new System.Windows.Forms.GroupBox();
@@ -780,10 +780,10 @@ namespace ValsaTor
         private System.Windows.Forms.Button btnAddIssue;
         private System.Windows.Forms.GroupBox groupBox4;
         private System.Windows.Forms.Label label7;
-        private System.Windows.Forms.DateTimePicker dtpFromDate;
+        private DateTimePicker dtpFromDate;
         private System.Windows.Forms.TextBox txtEntryNo;
         private System.Windows.Forms.Label lblEntryNo;
-        private System.Windows.Forms.DateTimePicker dtpDate;
+        private DateTimePicker dtpDate;
         private System.Windows.Forms.Label lblDate;
 
         private System.Windows.Forms.ToolTip toolTip1;
@@ -809,12 +809,12 @@ namespace ValsaTor
         private System.Windows.Forms.DataGridView g2;
         private System.Windows.Forms.Label lblHelp;
         private System.Windows.Forms.Label lblApproved;
-        private System.Windows.Forms.DateTimePicker dtpApprovedUpto;
+        private DateTimePicker dtpApprovedUpto;
         private System.Windows.Forms.Label lblApprovedUpto;
         private System.Windows.Forms.Button btnPdf;
         private System.Windows.Forms.DataGridView g3;
         private System.Windows.Forms.Label label3;
-        private System.Windows.Forms.DateTimePicker dtpChequeDate;
+        private DateTimePicker dtpChequeDate;
         private System.Windows.Forms.CheckBox chk1;
         private System.Windows.Forms.Button button2;
         private System.Windows.Forms.CheckBox chkAuto;

@@ -240,11 +240,13 @@ namespace ValsaTor
             // g1 layout: 0 is the hidden srcId, 1 the date, 2 the particulars, 3 the debit, 4 the
             // credit and 5 the balance. Hidden column 6 holds a contra flag of 1 or 0. The PDF and
             // the loader use these indices.
-            g1.ColumnCount = 7;
+            // The sentinel party above already cleared g1 to one row, which gave it a column;
+            // Mono keeps that row's single cell when more columns come, so the columns start anew.
+            g1.ColumnCount = 0; g1.ColumnCount = 7;
             g1.Columns[0].HeaderText = "srcId"; g1.Columns[1].HeaderText = "Date"; g1.Columns[2].HeaderText = "Particulars"; g1.Columns[3].HeaderText = deb;
             g1.Columns[4].HeaderText = cre; g1.Columns[5].HeaderText = "Balance";
             g1.Columns[0].Visible = false; g1.Columns[6].Visible = false;
-            g1.Columns[0].Width = 0; g1.Columns[1].Width = 75; g1.Columns[2].Width = 330;
+            g1.Columns[0].Width = g1.Columns[0].MinimumWidth; g1.Columns[1].Width = 75; g1.Columns[2].Width = 330;
             g1.Columns[3].Width = 100; g1.Columns[4].Width = 100; g1.Columns[5].Width = 100;
             g1.ReadOnly = true;
             g1.ColumnHeadersDefaultCellStyle.Font = new System.Drawing.Font("Microsoft Sans Serif", 8, FontStyle.Bold);
@@ -1156,15 +1158,15 @@ namespace ValsaTor
             string reportContentBold = "0"; int reportContentSize = 0;
             Document document = new Document(PageSize.A4, 50, 50, 50, 35);
             string gFonts = "Courier-Bold";
-            Font h1 = FontFactory.GetFont(gFonts, 20, Font.BOLD);
+            Font h1 = FontFactory.GetFont(gFonts, 20, iTextSharp.text.Font.BOLD);
             Font h1Border = FontFactory.GetFont(gFonts, 0);
 
-            Font h2 = FontFactory.GetFont(gFonts, 15, Font.BOLD);
-            Font h2H = FontFactory.GetFont(gFonts, 10, Font.NORMAL);
+            Font h2 = FontFactory.GetFont(gFonts, 15, iTextSharp.text.Font.BOLD);
+            Font h2H = FontFactory.GetFont(gFonts, 10, iTextSharp.text.Font.NORMAL);
 
-            Font h3 = FontFactory.GetFont(gFonts, 10, Font.BOLD);
-            Font h4 = FontFactory.GetFont(gFonts, 12, Font.BOLD);
-            Font h5 = FontFactory.GetFont(gFonts, 9, Font.NORMAL);
+            Font h3 = FontFactory.GetFont(gFonts, 10, iTextSharp.text.Font.BOLD);
+            Font h4 = FontFactory.GetFont(gFonts, 12, iTextSharp.text.Font.BOLD);
+            Font h5 = FontFactory.GetFont(gFonts, 9, iTextSharp.text.Font.NORMAL);
 
             try
             {
@@ -1174,9 +1176,9 @@ namespace ValsaTor
                 reportContentBold = DbModule.getSingleFieldT("registryTable", "entryValue", "fentry='reportContentBold'");
                 reportContentSize = Int32.Parse(DbModule.getSingleFieldT("registryTable", "entryValue", "fentry='reportContentSize'"));
                 if (reportContentBold.Equals("1"))
-                    h5 = FontFactory.GetFont(gFonts, reportContentSize, Font.BOLD);
+                    h5 = FontFactory.GetFont(gFonts, reportContentSize, iTextSharp.text.Font.BOLD);
                 else
-                    h5 = FontFactory.GetFont(gFonts, reportContentSize, Font.NORMAL);
+                    h5 = FontFactory.GetFont(gFonts, reportContentSize, iTextSharp.text.Font.NORMAL);
 
                 try
                 {
@@ -1452,14 +1454,14 @@ namespace ValsaTor
             string reportContentBold = "0"; int reportContentSize = 0;
             Document document = new Document(PageSize.A4, 50, 50, 50, 35);
             string gFonts="Courier-Bold";
-            Font h1 = FontFactory.GetFont(gFonts, 20, Font.BOLD);
+            Font h1 = FontFactory.GetFont(gFonts, 20, iTextSharp.text.Font.BOLD);
             Font h1Border = FontFactory.GetFont(gFonts, 0);
-            Font h2 = FontFactory.GetFont(gFonts, 15, Font.BOLD);
-            Font h2H = FontFactory.GetFont(gFonts, 10, Font.NORMAL);
-            Font h3 = FontFactory.GetFont(gFonts, 10, Font.BOLD);
-            Font h4 = FontFactory.GetFont(gFonts, 12, Font.BOLD);
+            Font h2 = FontFactory.GetFont(gFonts, 15, iTextSharp.text.Font.BOLD);
+            Font h2H = FontFactory.GetFont(gFonts, 10, iTextSharp.text.Font.NORMAL);
+            Font h3 = FontFactory.GetFont(gFonts, 10, iTextSharp.text.Font.BOLD);
+            Font h4 = FontFactory.GetFont(gFonts, 12, iTextSharp.text.Font.BOLD);
            
-            Font h5 = FontFactory.GetFont(gFonts, 9, Font.NORMAL);
+            Font h5 = FontFactory.GetFont(gFonts, 9, iTextSharp.text.Font.NORMAL);
 
             try
             {
@@ -1469,9 +1471,9 @@ namespace ValsaTor
                 reportContentBold = DbModule.getSingleFieldT("registryTable", "entryValue", "fentry='reportContentBold'");
                 reportContentSize = Int32.Parse(DbModule.getSingleFieldT("registryTable", "entryValue", "fentry='reportContentSize'"));
                 if (reportContentBold.Equals("1"))
-                    h5 = FontFactory.GetFont(gFonts, reportContentSize, Font.BOLD);
+                    h5 = FontFactory.GetFont(gFonts, reportContentSize, iTextSharp.text.Font.BOLD);
                 else
-                    h5 = FontFactory.GetFont(gFonts, reportContentSize, Font.NORMAL);
+                    h5 = FontFactory.GetFont(gFonts, reportContentSize, iTextSharp.text.Font.NORMAL);
 
                 try
                 {
@@ -1603,15 +1605,15 @@ namespace ValsaTor
             string reportContentBold = "0"; int reportContentSize = 0;
             Document document = new Document(PageSize.A4, 50, 50, 50, 35);
             string gFonts = "Courier-Bold";
-            Font h1 = FontFactory.GetFont(gFonts, 20, Font.BOLD);
+            Font h1 = FontFactory.GetFont(gFonts, 20, iTextSharp.text.Font.BOLD);
             Font h1Border = FontFactory.GetFont(gFonts, 0);
 
-            Font h2 = FontFactory.GetFont(gFonts, 15, Font.BOLD);
-            Font h2H = FontFactory.GetFont(gFonts, 10, Font.NORMAL);
-            Font h22 = FontFactory.GetFont(gFonts, 12, Font.BOLD);
-            Font h3 = FontFactory.GetFont(gFonts, 10, Font.BOLD);
+            Font h2 = FontFactory.GetFont(gFonts, 15, iTextSharp.text.Font.BOLD);
+            Font h2H = FontFactory.GetFont(gFonts, 10, iTextSharp.text.Font.NORMAL);
+            Font h22 = FontFactory.GetFont(gFonts, 12, iTextSharp.text.Font.BOLD);
+            Font h3 = FontFactory.GetFont(gFonts, 10, iTextSharp.text.Font.BOLD);
 
-            Font h5 = FontFactory.GetFont(gFonts, 9, Font.NORMAL);
+            Font h5 = FontFactory.GetFont(gFonts, 9, iTextSharp.text.Font.NORMAL);
 
             try
             {
@@ -1621,9 +1623,9 @@ namespace ValsaTor
                 reportContentBold = DbModule.getSingleFieldT("registryTable", "entryValue", "fentry='reportContentBold'");
                 reportContentSize = Int32.Parse(DbModule.getSingleFieldT("registryTable", "entryValue", "fentry='reportContentSize'"));
                 if (reportContentBold.Equals("1"))
-                    h5 = FontFactory.GetFont(gFonts, reportContentSize, Font.BOLD);
+                    h5 = FontFactory.GetFont(gFonts, reportContentSize, iTextSharp.text.Font.BOLD);
                 else
-                    h5 = FontFactory.GetFont(gFonts, reportContentSize, Font.NORMAL);
+                    h5 = FontFactory.GetFont(gFonts, reportContentSize, iTextSharp.text.Font.NORMAL);
 
                 try
                 {
@@ -1646,12 +1648,14 @@ namespace ValsaTor
 
                 string imagepath =System.Windows.Forms. Application.StartupPath + "\\LOGO100x60.jpg";
                 System.Drawing.Image img = System.Drawing.Image.FromFile(imagepath);
-                iTextSharp.text.Image gif = iTextSharp.text.Image.GetInstance(img, System.Drawing.Imaging.ImageFormat.Jpeg);
+                MemoryStream logoStream = new MemoryStream();
+                img.Save(logoStream, System.Drawing.Imaging.ImageFormat.Jpeg);
+                iTextSharp.text.Image gif = iTextSharp.text.Image.GetInstance(logoStream.ToArray());
                 // The logo is scaled to 100 by 61 points and spans five header rows beside the
                 // company lines.
                 gif.ScaleAbsolute(100f, 61f);
                 gif.Border = 15;
-                gif.BorderColor = iTextSharp.text.BaseColor.BLACK;
+                gif.BorderColor = iTextSharp.text.BaseColor.Black;
                 gif.BorderWidth =1;
                 cell = new PdfPCell(gif);
                 cell.Rowspan = 5;
