@@ -721,6 +721,7 @@ namespace ValsaTor
             this.btnReceiptRemove.Size = new System.Drawing.Size(86, 28);
             this.btnReceiptRemove.TabIndex = 221;
             this.btnReceiptRemove.Text = "&Remove[R]";
+            this.btnReceiptRemove.Click += new System.EventHandler(this.btnRemove_Click);
             this.btnReceiptRemove.UseVisualStyleBackColor = true;
             // 
             // btnAddIssue

@@ -34,6 +34,8 @@ namespace ValsaTor
         /// search only when the number changes.
         /// </summary>
         string oldEntryNo = "",TeamCode="";
+        // The srcId of the entry the last search found, which Remove deletes.
+        int srcIdFound = 0;
         public SuppliersPayment()
         {
             InitializeComponent();
@@ -789,7 +791,7 @@ namespace ValsaTor
                 if (clearPaymentDetails == true)
                 {
                     
-                    txtCashDiscount.Text = "0.00";txtAmount.Text = "0.00";txtTransactionNo.Text = "0.00";txtOwnCharges.Text = "0.00";
+                    txtCashDiscount.Text = "0.00";txtAmount.Text = "0.00";txtTransactionNo.Text = "";txtOwnCharges.Text = "0.00";
                     txtPartyCharges.Text = "0.00"; txtGrandTotal.Text = "0.00";
                     g1.RowCount = 1;
                     cmbPaymentMode.Text = "CASH"; txtRemarks.Text = "";
@@ -835,7 +837,7 @@ namespace ValsaTor
         /// </summary>
         private void btnRemove_Click(object sender, EventArgs e)
         {
-            Int32 srId = 0;
+            Int32 srId = srcIdFound;
             
             try
             {
@@ -1647,7 +1649,9 @@ namespace ValsaTor
                 PdfPCell cell = new PdfPCell();
 
                 string imagepath =System.Windows.Forms. Application.StartupPath + "\\LOGO100x60.jpg";
-                System.Drawing.Image img = System.Drawing.Image.FromFile(imagepath);
+                // Read through a FileStream: Mono's GDI+ opens a named file itself, without
+                // MONO_IOMAP's mapping of the backslash.
+                System.Drawing.Image img = System.Drawing.Image.FromStream(new FileStream(imagepath, FileMode.Open, FileAccess.Read));
                 MemoryStream logoStream = new MemoryStream();
                 img.Save(logoStream, System.Drawing.Imaging.ImageFormat.Jpeg);
                 iTextSharp.text.Image gif = iTextSharp.text.Image.GetInstance(logoStream.ToArray());
@@ -1677,14 +1681,14 @@ namespace ValsaTor
                     cell.HorizontalAlignment = 1; //0=Left, 1=Centre, 2=Right
                     table.AddCell(cell);
                 }
-                cell = new PdfPCell(new Phrase("PAYMENT VOUCHER", h2));
+                cell = new PdfPCell(new Phrase(Tag.ToString().Contains("cust") ? "RECEIPT" : "PAYMENT VOUCHER", h2));
                 cell.BorderWidth = 0f; cell.Colspan = 5;
                 cell.HorizontalAlignment = 1; //0=Left, 1=Centre, 2=Right
                 table.AddCell(cell);
                 for (i = 0; i < 5; i++)
                 {
                     cell = new PdfPCell(new Phrase("", h3));
-                    cell.BorderWidth = 0f; cell.Colspan =5; cell.Rowspan = 2;
+                    cell.BorderWidth = 0f; cell.Colspan =5;
                     cell.HorizontalAlignment = 1; //0=Left, 1=Centre, 2=Right
                     table.AddCell(cell);
                 }
@@ -1905,14 +1909,15 @@ namespace ValsaTor
                     }
                 }
    
+                srcIdFound = srcId;
                 if (srcId > 0)
                 {
-                    // Non-cash details are looked up by parent srcId with "T" for teams and "U"
-                    // otherwise. Customer receipts are saved with "C".
+                    // Non-cash details are looked up by parent srcId with the letter they are saved
+                    // with: "T" for teams, "C" for customer receipts and "U" otherwise.
                     cmdR.CommandText = "get_nonCashSources_on_SrcId";
                     cmdR.Parameters.Clear();
                     cmdR.Parameters.Add("@pParentSrcId", SqlDbType.Int).Value = srcId;
-                    cmdR.Parameters.Add("@pType", SqlDbType.Char).Value = Tag.ToString().Contains("Teams") ? "T" : "U";
+                    cmdR.Parameters.Add("@pType", SqlDbType.Char).Value = Tag.ToString().Contains("Teams") ? "T" : Tag.ToString().Contains("cust") ? "C" : "U";
                     dr = cmdR.ExecuteReader();
                     if (dr.Read())
                     {
@@ -2292,9 +2297,9 @@ namespace ValsaTor
             try
             {
                 LedgerReport lr = new LedgerReport();
-                // The ledger window is told the caller and the bank account as
-                // "supplierPayment;account".
-                lr.Tag = "supplierPayment;" + cmbBank.Text;
+                // The ledger window gets a run key "category;account;from;to": the caller, the bank
+                // account and this form's period.
+                lr.Tag = "supplierPayment;" + cmbBank.Text + ";" + dtpFromDate.Text + ";" + dtpDate.Text;
                 lr.ShowDialog();
             }
             catch (Exception ex) { }

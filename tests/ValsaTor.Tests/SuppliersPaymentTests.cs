@@ -198,5 +198,205 @@ namespace ValsaTor.Tests
                 Assert.Contains("To Cash [Vr No: 1]|3000.00", Books.Rows(Ui.Find<DataGridView>(f, "g1"), 4).Last());
             });
         }
+    
+        [Theory]
+        [InlineData("Supplier payment", "ACME TRADERS", "btnAddIssue", "btnEditIssue")]
+        [InlineData("Customer receipt", "RAVI KUMAR", "btnReceiptAdd", "btnReceiptEdit")]
+        [InlineData("Team payment", "MASON TEAM", "btnAddIssue", "btnEditIssue")]
+        public void FindingASavedEntryByNumberLoadsItsAmountAndChequeDetails(string item, string party, string add, string edit)
+        {
+            Ui.Run(() =>
+            {
+                Form f = Open(item, party);
+                Fill(f, "750", "0", "DD", "DD77", "STATE BANK");
+                Ui.Find<TextBox>(f, "txtRemarks").Text = "by post";
+                Click(f, add);
+                Fill(f, "0.00", "0.00");
+                Assert.False(Ui.Find<Button>(f, edit).Enabled);
+                Find(f, "1");
+                Assert.Equal("750|DD|STATE BANK|DD77|by post", string.Join("|", new[] { "txtAmount", "cmbPaymentMode", "cmbBank", "txtTransactionNo", "txtRemarks" }.Select(c => Text(f, c))));
+                Assert.True(Ui.Find<Button>(f, edit).Enabled && Ui.Find<Button>(f, "btnPrint").Enabled);
+            });
+        }
+
+        [Theory]
+        [InlineData("Supplier payment", "ACME TRADERS", "btnAddIssue", "btnRemoveIssue")]
+        [InlineData("Customer receipt", "RAVI KUMAR", "btnReceiptAdd", "btnReceiptRemove")]
+        public void RemovingAFoundEntryDeletesItsLinesAndChequeRecord(string item, string party, string add, string remove)
+        {
+            Ui.Run(() =>
+            {
+                Form f = Open(item, party);
+                Fill(f, "750", "0", "CHEQUE", "Q9", "STATE BANK");
+                Click(f, add);
+                Fill(f, "400", "0");
+                Click(f, add);
+                Find(f, "1");
+                Click(f, remove);
+                Assert.Equal("|Ok, deleted", Ui.Messages.Last());
+                Assert.Equal(new[] { "NA", item.StartsWith("S") ? "Vr No: 2" : "Rt No: 2" }, Query("select entryNo from sources order by srcId"));
+                Assert.Equal(new[] { "400" }, Query("select amount from journal"));
+                Assert.Empty(Query("select entryNo from nonCashSources"));
+            });
+        }
+
+        [Fact]
+        public void LedgerPdfHoldsThePartysRowsAndBalance()
+        {
+            File.Delete("/tmp/PersonalLedger.pdf");
+            Ui.Run(() =>
+            {
+                Form f = Open("Supplier payment", "ACME TRADERS");
+                Fill(f, "1000", "0");
+                Click(f, "btnAddIssue");
+                Click(f, "btnPdf");
+                string text = Books.PdfText("/tmp/PersonalLedger.pdf");
+                Assert.Contains("(Supplier/Creditor - ACME TRADERS)", text);
+                Assert.Contains("([Personal Ledger])", text);
+                Assert.Contains("(To Cash [Vr No: 1])Tj", text);
+                Assert.Contains("(Balance Receivable as on [" + Text(f, "dtpDate") + "] Rs 1,000.00/-)", text);
+            });
+        }
+
+        [Fact]
+        public void WorkInProgressPdfListsTheTeamsJobs()
+        {
+            File.Delete("/tmp/WorkInProgress.pdf");
+            Books.Scalar("insert into workInProgress (accId, jobRefNo, jobDate, amount, particulars) values (@p0, 'JOB-7', @p1, 4500, 'Wall plastering')",
+                Books.Id("MASON TEAM"), DateTime.Today);
+            Ui.Run(() =>
+            {
+                Form f = Open("Team payment", "MASON TEAM");
+                Click(f, "btnWorkInProgress");
+                string text = Books.PdfText("/tmp/WorkInProgress.pdf");
+                Assert.Contains("(Team:MASON TEAM)", text);
+                Assert.Contains("(JOB-7)Tj", text);
+                Assert.Contains("(Wall plastering)Tj", text);
+            });
+        }
+
+        [Theory]
+        [InlineData("Supplier payment", "ACME TRADERS", "btnAddIssue", "PAYMENT VOUCHER")]
+        [InlineData("Customer receipt", "RAVI KUMAR", "btnReceiptAdd", "RECEIPT")]
+        public void TickingPrintWritesTheVoucherOrReceiptOfTheSave(string item, string party, string add, string title)
+        {
+            File.Delete("/tmp/Voucher.pdf");
+            using (System.Drawing.Bitmap logo = new System.Drawing.Bitmap(100, 60))
+            {
+                logo.Save(Path.Combine(Application.StartupPath, "LOGO100x60.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
+            }
+            Ui.Run(() =>
+            {
+                Form f = Open(item, party);
+                Ui.Find<CheckBox>(f, "chk1").Checked = true;
+                Fill(f, "640", "0");
+                ReceiptsPaymentsTests.Raise(Ui.Find<TextBox>(f, "txtAmount"), "OnLeave", EventArgs.Empty);
+                Click(f, add);
+                string text = Books.PdfText("/tmp/Voucher.pdf");
+                Assert.Contains("(" + title + ")Tj", text);
+                Assert.Contains("(Payee       : " + party + ")Tj", text);
+                Assert.Contains("(Amount for Payment : 640.00)Tj", text);
+                Assert.Contains("(GRAND TOTAL)Tj", text);
+                Assert.Contains("(640.00)Tj", text);
+            });
+        }
+
+        [Fact]
+        public void ShowBankAccountOpensTheLedgerOfTheBank()
+        {
+            string[] rows = null;
+            string account = null;
+            Ui.OnShown.Add(new System.Collections.Generic.KeyValuePair<Type, Action<Form>>(typeof(LedgerReport), l =>
+            {
+                account = Text(l, "cmbAccount");
+                rows = Books.Rows(Ui.Find<DataGridView>(l, "g1"), 5);
+                l.Close();
+            }));
+            Ui.Run(() =>
+            {
+                Form f = Open("Supplier payment", "ACME TRADERS");
+                Fill(f, "1000", "0", "CHEQUE", "Q1", "STATE BANK", "10.00");
+                Click(f, "btnAddIssue");
+                Ui.Find<ComboBox>(f, "cmbBank").Text = "STATE BANK";
+                Click(f, "btnBankAcc");
+            });
+            Assert.Equal("STATE BANK", account);
+            Assert.Contains(rows, r => r.EndsWith("|CASH, [Vr No: 1]||10.00|10.00"));
+        }
+
+        [Theory]
+        [InlineData("Supplier payment", "[Help?]|(1) How to make Payment In Cash to a Supplier/Creditor ?")]
+        [InlineData("Customer receipt", "[Help?]|(1) How to receive Payment from Customer/Debitor ?")]
+        public void HelpExplainsTheRoleAndCloseRestoresTheMainWindow(string item, string help)
+        {
+            Ui.Run(() =>
+            {
+                MainForm main;
+                Form f = Ui.OpenFromMenu(out main, item);
+                Click(f, "button2");
+                Assert.StartsWith(help, Ui.Messages.Last());
+                main.Text = "";
+                Click(f, "btnClose");
+                Assert.True(f.IsDisposed);
+                Assert.Equal(DbModule.mainCaption, main.Text);
+            });
+        }
+
+        [Theory]
+        [InlineData("Supplier payment", "ACME TRADERS", "btnAddIssue", "Vr No: 1", "BANK CHARGES|CASH|5|ACME TRADERS;CASH|ACME TRADERS|5|BANK CHARGES", "U")]
+        [InlineData("Customer receipt", "RAVI KUMAR", "btnReceiptAdd", "Rt No: 1", "RAVI KUMAR|CASH|5|BANK CHARGES COLLECTED;CASH|BANK CHARGES COLLECTED|5|RAVI KUMAR", "C")]
+        [InlineData("Team payment", "MASON TEAM", "btnAddIssue", "Vr No: 1", "BANK CHARGES|CASH|5|MASON TEAM;CASH|MASON TEAM|5|BANK CHARGES", "T")]
+        public void AChequeSavesItsChargesAndRecordUnderThePartysLetterAndAnEditReplacesThem(string item, string party, string add, string entry, string partyCharges, string type)
+        {
+            Ui.Run(() =>
+            {
+                Form f = Open(item, party);
+                Fill(f, "1000", "0", "CHEQUE", "CQ5", "STATE BANK", "10", "5");
+                Click(f, add);
+                string main = add == "btnAddIssue" ? party + "|CASH|1000|CASH" : "CASH|" + party + "|1000|CASH";
+                string[] lines = new[] { main, "BANK CHARGES|CASH|10|STATE BANK", "CASH|STATE BANK|10|BANK CHARGES" }.Concat(partyCharges.Split(';')).ToArray();
+                Assert.Equal(lines, Lines(entry));
+                Assert.Equal(new[] { "CQ5|CHEQUE|STATE BANK|1000|10|5|" + type }, NonCash(entry));
+                Find(f, "1");
+                Ui.Find<TextBox>(f, "txtTransactionNo").Text = "CQ6";
+                Click(f, add.Replace("Add", "Edit").Replace("btnAddIssue", "btnEditIssue"));
+                Assert.Equal(lines, Lines(entry));
+                Assert.Equal(new[] { "CQ6|CHEQUE|STATE BANK|1000|10|5|" + type }, NonCash(entry));
+            });
+        }
+
+        [Theory]
+        [InlineData("Supplier payment", "btnAddIssue", "0", "CASH", "", "STATE BANK", "|No Amount Given..?")]
+        [InlineData("Supplier payment", "btnAddIssue", "100", "CHEQUE", null, "STATE BANK", "| Chq/DD/Ref# Missing?")]
+        [InlineData("Customer receipt", "btnReceiptAdd", "100", "CHEQUE", "Q1", "-Select One-", "| Chq/DD/Ref#/Business Bank Missing")]
+        public void ASaveWithoutAmountNumberOrBankIsRefused(string item, string add, string amount, string mode, string number, string bank, string message)
+        {
+            Ui.Run(() =>
+            {
+                Form f = Open(item, item.StartsWith("S") ? "ACME TRADERS" : "RAVI KUMAR");
+                // A cash save first: clearing after it leaves no number behind.
+                Fill(f, "50", "0");
+                Click(f, add);
+                Fill(f, amount, "0.00", mode, number ?? Text(f, "txtTransactionNo"), bank);
+                Click(f, add);
+                Assert.Equal(message, Ui.Messages.Last());
+                Assert.Equal(new[] { "2" }, Query("select count(*) from sources"));
+            });
+        }
+
+        [Fact]
+        public void WithApprovalsOnlyTheApprovedAmountIsOfferedAndThePaymentAvailsTheRequests()
+        {
+            Setting("paymentOnApprovalOnly", 1);
+            Books.Scalar("insert into paymentRequestMaster (entryNo, accId, amount, fstatus, approvedDate) values ('PR-1', @p0, 700, 'GM Approved', @p1)", Books.Id("ACME TRADERS"), DateTime.Today.AddDays(-1));
+            Ui.Run(() =>
+            {
+                Form f = Open("Supplier payment", "ACME TRADERS");
+                Assert.Equal("700|Approved Amount:  700/-|1. PR-1  700    ", Text(f, "txtAmount") + "|" + Text(f, "lblApproved") + "|" + Text(f, "lblDetails"));
+                Click(f, "btnAddIssue");
+                Assert.Equal(new[] { "ACME TRADERS|CASH|700|CASH" }, Lines("Vr No: 1"));
+                Assert.Equal(new[] { "Availed|" + Query("select srcId from sources where entryNo='Vr No: 1'")[0] }, Query("select fstatus, journalSrcId from paymentRequestMaster"));
+            });
+        }
     }
 }
