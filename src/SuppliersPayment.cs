@@ -1057,6 +1057,7 @@ namespace ValsaTor
                         g2.Columns[3].HeaderText = drAmt.ToString("#,##0.00");
                         g2.Columns[4].HeaderText = crAmt.ToString("#,##0.00");
                         g2.Columns[5].HeaderText = Math.Abs(srcAmt).ToString("#,##0.00");
+                        g2.Invalidate(); // Mono repaints changed header texts only when told
 
                         if (Tag.ToString().Contains("Teams"))
                         {
