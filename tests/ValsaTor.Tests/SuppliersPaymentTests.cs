@@ -102,10 +102,7 @@ namespace ValsaTor.Tests
         {
             MainForm main;
             Form f = Ui.OpenFromMenu(out main, item);
-            if (party != null)
-            {
-                Ui.Find<ComboBox>(f, "cmbParty").Text = party;
-            }
+            Ui.Find<ComboBox>(f, "cmbParty").Text = party;
             return f;
         }
 
