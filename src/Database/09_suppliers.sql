@@ -2,18 +2,6 @@
 -- team payments, their cheque / DD / transfer details, payment modes, teams and their work in
 -- progress, approved payment requests, and the registry keys and procedures the form reads.
 
--- Customers, suppliers (csb 'S') and both ('B'); the customers area (04_customers.sql) owns this
--- table: kept here, as that file defines it, until that area lands.
-CREATE TABLE customers (
-    accId smallint NOT NULL CONSTRAINT PK_customers PRIMARY KEY,
-    custNo varchar(25) NOT NULL,
-    customer varchar(100) NOT NULL,
-    phone varchar(30) NOT NULL DEFAULT 'NA',
-    adress varchar(250) NOT NULL DEFAULT 'NA',
-    placeId int NULL REFERENCES places(placeId),
-    csb char(1) NOT NULL DEFAULT 'C'
-)
-GO
 -- Teams paid for their work; teamName is also the name of the team's account (accId).
 CREATE TABLE teams (
     accId smallint NOT NULL CONSTRAINT PK_teams PRIMARY KEY,
