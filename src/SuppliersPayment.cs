@@ -34,6 +34,8 @@ namespace ValsaTor
         /// search only when the number changes.
         /// </summary>
         string oldEntryNo = "",TeamCode="";
+        // The srcId of the entry the last search found, which Remove deletes.
+        int srcIdFound = 0;
         public SuppliersPayment()
         {
             InitializeComponent();
@@ -240,11 +242,13 @@ namespace ValsaTor
             // g1 layout: 0 is the hidden srcId, 1 the date, 2 the particulars, 3 the debit, 4 the
             // credit and 5 the balance. Hidden column 6 holds a contra flag of 1 or 0. The PDF and
             // the loader use these indices.
-            g1.ColumnCount = 7;
+            // The sentinel party above already cleared g1 to one row, which gave it a column;
+            // Mono keeps that row's single cell when more columns come, so the columns start anew.
+            g1.ColumnCount = 0; g1.ColumnCount = 7;
             g1.Columns[0].HeaderText = "srcId"; g1.Columns[1].HeaderText = "Date"; g1.Columns[2].HeaderText = "Particulars"; g1.Columns[3].HeaderText = deb;
             g1.Columns[4].HeaderText = cre; g1.Columns[5].HeaderText = "Balance";
             g1.Columns[0].Visible = false; g1.Columns[6].Visible = false;
-            g1.Columns[0].Width = 0; g1.Columns[1].Width = 75; g1.Columns[2].Width = 330;
+            g1.Columns[0].Width = g1.Columns[0].MinimumWidth; g1.Columns[1].Width = 75; g1.Columns[2].Width = 330;
             g1.Columns[3].Width = 100; g1.Columns[4].Width = 100; g1.Columns[5].Width = 100;
             g1.ReadOnly = true;
             g1.ColumnHeadersDefaultCellStyle.Font = new System.Drawing.Font("Microsoft Sans Serif", 8, FontStyle.Bold);
@@ -787,7 +791,7 @@ namespace ValsaTor
                 if (clearPaymentDetails == true)
                 {
                     
-                    txtCashDiscount.Text = "0.00";txtAmount.Text = "0.00";txtTransactionNo.Text = "0.00";txtOwnCharges.Text = "0.00";
+                    txtCashDiscount.Text = "0.00";txtAmount.Text = "0.00";txtTransactionNo.Text = "";txtOwnCharges.Text = "0.00";
                     txtPartyCharges.Text = "0.00"; txtGrandTotal.Text = "0.00";
                     g1.RowCount = 1;
                     cmbPaymentMode.Text = "CASH"; txtRemarks.Text = "";
@@ -833,7 +837,7 @@ namespace ValsaTor
         /// </summary>
         private void btnRemove_Click(object sender, EventArgs e)
         {
-            Int32 srId = 0;
+            Int32 srId = srcIdFound;
             
             try
             {
@@ -1053,6 +1057,7 @@ namespace ValsaTor
                         g2.Columns[3].HeaderText = drAmt.ToString("#,##0.00");
                         g2.Columns[4].HeaderText = crAmt.ToString("#,##0.00");
                         g2.Columns[5].HeaderText = Math.Abs(srcAmt).ToString("#,##0.00");
+                        g2.Invalidate(); // Mono repaints changed header texts only when told
 
                         if (Tag.ToString().Contains("Teams"))
                         {
@@ -1156,15 +1161,15 @@ namespace ValsaTor
             string reportContentBold = "0"; int reportContentSize = 0;
             Document document = new Document(PageSize.A4, 50, 50, 50, 35);
             string gFonts = "Courier-Bold";
-            Font h1 = FontFactory.GetFont(gFonts, 20, Font.BOLD);
+            Font h1 = FontFactory.GetFont(gFonts, 20, iTextSharp.text.Font.BOLD);
             Font h1Border = FontFactory.GetFont(gFonts, 0);
 
-            Font h2 = FontFactory.GetFont(gFonts, 15, Font.BOLD);
-            Font h2H = FontFactory.GetFont(gFonts, 10, Font.NORMAL);
+            Font h2 = FontFactory.GetFont(gFonts, 15, iTextSharp.text.Font.BOLD);
+            Font h2H = FontFactory.GetFont(gFonts, 10, iTextSharp.text.Font.NORMAL);
 
-            Font h3 = FontFactory.GetFont(gFonts, 10, Font.BOLD);
-            Font h4 = FontFactory.GetFont(gFonts, 12, Font.BOLD);
-            Font h5 = FontFactory.GetFont(gFonts, 9, Font.NORMAL);
+            Font h3 = FontFactory.GetFont(gFonts, 10, iTextSharp.text.Font.BOLD);
+            Font h4 = FontFactory.GetFont(gFonts, 12, iTextSharp.text.Font.BOLD);
+            Font h5 = FontFactory.GetFont(gFonts, 9, iTextSharp.text.Font.NORMAL);
 
             try
             {
@@ -1174,9 +1179,9 @@ namespace ValsaTor
                 reportContentBold = DbModule.getSingleFieldT("registryTable", "entryValue", "fentry='reportContentBold'");
                 reportContentSize = Int32.Parse(DbModule.getSingleFieldT("registryTable", "entryValue", "fentry='reportContentSize'"));
                 if (reportContentBold.Equals("1"))
-                    h5 = FontFactory.GetFont(gFonts, reportContentSize, Font.BOLD);
+                    h5 = FontFactory.GetFont(gFonts, reportContentSize, iTextSharp.text.Font.BOLD);
                 else
-                    h5 = FontFactory.GetFont(gFonts, reportContentSize, Font.NORMAL);
+                    h5 = FontFactory.GetFont(gFonts, reportContentSize, iTextSharp.text.Font.NORMAL);
 
                 try
                 {
@@ -1452,14 +1457,14 @@ namespace ValsaTor
             string reportContentBold = "0"; int reportContentSize = 0;
             Document document = new Document(PageSize.A4, 50, 50, 50, 35);
             string gFonts="Courier-Bold";
-            Font h1 = FontFactory.GetFont(gFonts, 20, Font.BOLD);
+            Font h1 = FontFactory.GetFont(gFonts, 20, iTextSharp.text.Font.BOLD);
             Font h1Border = FontFactory.GetFont(gFonts, 0);
-            Font h2 = FontFactory.GetFont(gFonts, 15, Font.BOLD);
-            Font h2H = FontFactory.GetFont(gFonts, 10, Font.NORMAL);
-            Font h3 = FontFactory.GetFont(gFonts, 10, Font.BOLD);
-            Font h4 = FontFactory.GetFont(gFonts, 12, Font.BOLD);
+            Font h2 = FontFactory.GetFont(gFonts, 15, iTextSharp.text.Font.BOLD);
+            Font h2H = FontFactory.GetFont(gFonts, 10, iTextSharp.text.Font.NORMAL);
+            Font h3 = FontFactory.GetFont(gFonts, 10, iTextSharp.text.Font.BOLD);
+            Font h4 = FontFactory.GetFont(gFonts, 12, iTextSharp.text.Font.BOLD);
            
-            Font h5 = FontFactory.GetFont(gFonts, 9, Font.NORMAL);
+            Font h5 = FontFactory.GetFont(gFonts, 9, iTextSharp.text.Font.NORMAL);
 
             try
             {
@@ -1469,9 +1474,9 @@ namespace ValsaTor
                 reportContentBold = DbModule.getSingleFieldT("registryTable", "entryValue", "fentry='reportContentBold'");
                 reportContentSize = Int32.Parse(DbModule.getSingleFieldT("registryTable", "entryValue", "fentry='reportContentSize'"));
                 if (reportContentBold.Equals("1"))
-                    h5 = FontFactory.GetFont(gFonts, reportContentSize, Font.BOLD);
+                    h5 = FontFactory.GetFont(gFonts, reportContentSize, iTextSharp.text.Font.BOLD);
                 else
-                    h5 = FontFactory.GetFont(gFonts, reportContentSize, Font.NORMAL);
+                    h5 = FontFactory.GetFont(gFonts, reportContentSize, iTextSharp.text.Font.NORMAL);
 
                 try
                 {
@@ -1603,15 +1608,15 @@ namespace ValsaTor
             string reportContentBold = "0"; int reportContentSize = 0;
             Document document = new Document(PageSize.A4, 50, 50, 50, 35);
             string gFonts = "Courier-Bold";
-            Font h1 = FontFactory.GetFont(gFonts, 20, Font.BOLD);
+            Font h1 = FontFactory.GetFont(gFonts, 20, iTextSharp.text.Font.BOLD);
             Font h1Border = FontFactory.GetFont(gFonts, 0);
 
-            Font h2 = FontFactory.GetFont(gFonts, 15, Font.BOLD);
-            Font h2H = FontFactory.GetFont(gFonts, 10, Font.NORMAL);
-            Font h22 = FontFactory.GetFont(gFonts, 12, Font.BOLD);
-            Font h3 = FontFactory.GetFont(gFonts, 10, Font.BOLD);
+            Font h2 = FontFactory.GetFont(gFonts, 15, iTextSharp.text.Font.BOLD);
+            Font h2H = FontFactory.GetFont(gFonts, 10, iTextSharp.text.Font.NORMAL);
+            Font h22 = FontFactory.GetFont(gFonts, 12, iTextSharp.text.Font.BOLD);
+            Font h3 = FontFactory.GetFont(gFonts, 10, iTextSharp.text.Font.BOLD);
 
-            Font h5 = FontFactory.GetFont(gFonts, 9, Font.NORMAL);
+            Font h5 = FontFactory.GetFont(gFonts, 9, iTextSharp.text.Font.NORMAL);
 
             try
             {
@@ -1621,9 +1626,9 @@ namespace ValsaTor
                 reportContentBold = DbModule.getSingleFieldT("registryTable", "entryValue", "fentry='reportContentBold'");
                 reportContentSize = Int32.Parse(DbModule.getSingleFieldT("registryTable", "entryValue", "fentry='reportContentSize'"));
                 if (reportContentBold.Equals("1"))
-                    h5 = FontFactory.GetFont(gFonts, reportContentSize, Font.BOLD);
+                    h5 = FontFactory.GetFont(gFonts, reportContentSize, iTextSharp.text.Font.BOLD);
                 else
-                    h5 = FontFactory.GetFont(gFonts, reportContentSize, Font.NORMAL);
+                    h5 = FontFactory.GetFont(gFonts, reportContentSize, iTextSharp.text.Font.NORMAL);
 
                 try
                 {
@@ -1645,13 +1650,17 @@ namespace ValsaTor
                 PdfPCell cell = new PdfPCell();
 
                 string imagepath =System.Windows.Forms. Application.StartupPath + "\\LOGO100x60.jpg";
-                System.Drawing.Image img = System.Drawing.Image.FromFile(imagepath);
-                iTextSharp.text.Image gif = iTextSharp.text.Image.GetInstance(img, System.Drawing.Imaging.ImageFormat.Jpeg);
+                // Read through a FileStream: Mono's GDI+ opens a named file itself, without
+                // MONO_IOMAP's mapping of the backslash.
+                System.Drawing.Image img = System.Drawing.Image.FromStream(new FileStream(imagepath, FileMode.Open, FileAccess.Read));
+                MemoryStream logoStream = new MemoryStream();
+                img.Save(logoStream, System.Drawing.Imaging.ImageFormat.Jpeg);
+                iTextSharp.text.Image gif = iTextSharp.text.Image.GetInstance(logoStream.ToArray());
                 // The logo is scaled to 100 by 61 points and spans five header rows beside the
                 // company lines.
                 gif.ScaleAbsolute(100f, 61f);
                 gif.Border = 15;
-                gif.BorderColor = iTextSharp.text.BaseColor.BLACK;
+                gif.BorderColor = iTextSharp.text.BaseColor.Black;
                 gif.BorderWidth =1;
                 cell = new PdfPCell(gif);
                 cell.Rowspan = 5;
@@ -1673,14 +1682,14 @@ namespace ValsaTor
                     cell.HorizontalAlignment = 1; //0=Left, 1=Centre, 2=Right
                     table.AddCell(cell);
                 }
-                cell = new PdfPCell(new Phrase("PAYMENT VOUCHER", h2));
+                cell = new PdfPCell(new Phrase(Tag.ToString().Contains("cust") ? "RECEIPT" : "PAYMENT VOUCHER", h2));
                 cell.BorderWidth = 0f; cell.Colspan = 5;
                 cell.HorizontalAlignment = 1; //0=Left, 1=Centre, 2=Right
                 table.AddCell(cell);
                 for (i = 0; i < 5; i++)
                 {
                     cell = new PdfPCell(new Phrase("", h3));
-                    cell.BorderWidth = 0f; cell.Colspan =5; cell.Rowspan = 2;
+                    cell.BorderWidth = 0f; cell.Colspan =5;
                     cell.HorizontalAlignment = 1; //0=Left, 1=Centre, 2=Right
                     table.AddCell(cell);
                 }
@@ -1901,14 +1910,15 @@ namespace ValsaTor
                     }
                 }
    
+                srcIdFound = srcId;
                 if (srcId > 0)
                 {
-                    // Non-cash details are looked up by parent srcId with "T" for teams and "U"
-                    // otherwise. Customer receipts are saved with "C".
+                    // Non-cash details are looked up by parent srcId with the letter they are saved
+                    // with: "T" for teams, "C" for customer receipts and "U" otherwise.
                     cmdR.CommandText = "get_nonCashSources_on_SrcId";
                     cmdR.Parameters.Clear();
                     cmdR.Parameters.Add("@pParentSrcId", SqlDbType.Int).Value = srcId;
-                    cmdR.Parameters.Add("@pType", SqlDbType.Char).Value = Tag.ToString().Contains("Teams") ? "T" : "U";
+                    cmdR.Parameters.Add("@pType", SqlDbType.Char).Value = Tag.ToString().Contains("Teams") ? "T" : Tag.ToString().Contains("cust") ? "C" : "U";
                     dr = cmdR.ExecuteReader();
                     if (dr.Read())
                     {
@@ -2288,9 +2298,9 @@ namespace ValsaTor
             try
             {
                 LedgerReport lr = new LedgerReport();
-                // The ledger window is told the caller and the bank account as
-                // "supplierPayment;account".
-                lr.Tag = "supplierPayment;" + cmbBank.Text;
+                // The ledger window gets a run key "category;account;from;to": the caller, the bank
+                // account and this form's period.
+                lr.Tag = "supplierPayment;" + cmbBank.Text + ";" + dtpFromDate.Text + ";" + dtpDate.Text;
                 lr.ShowDialog();
             }
             catch (Exception ex) { }

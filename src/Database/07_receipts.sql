@@ -52,10 +52,6 @@ INSERT INTO registryTable (fentry, entryValue) SELECT 'todaysClCashBalance', '0'
 INSERT INTO registryTable (fentry, entryValue) SELECT 'todaysOpBankBalance', '0' WHERE NOT EXISTS (SELECT fentry FROM registryTable WHERE fentry = 'todaysOpBankBalance')
 INSERT INTO registryTable (fentry, entryValue) SELECT 'todaysClBankBalance', '0' WHERE NOT EXISTS (SELECT fentry FROM registryTable WHERE fentry = 'todaysClBankBalance')
 INSERT INTO registryTable (fentry, entryValue) SELECT 'cLCashBalanceDate', '01-04-2015' WHERE NOT EXISTS (SELECT fentry FROM registryTable WHERE fentry = 'cLCashBalanceDate')
-INSERT INTO registryTable (fentry, entryValue) SELECT 'discountRcvdId', '0' WHERE NOT EXISTS (SELECT fentry FROM registryTable WHERE fentry = 'discountRcvdId')
-INSERT INTO registryTable (fentry, entryValue) SELECT 'discountAllowedId', '0' WHERE NOT EXISTS (SELECT fentry FROM registryTable WHERE fentry = 'discountAllowedId')
-INSERT INTO registryTable (fentry, entryValue) SELECT 'bankChargesPaidId', '0' WHERE NOT EXISTS (SELECT fentry FROM registryTable WHERE fentry = 'bankChargesPaidId')
-INSERT INTO registryTable (fentry, entryValue) SELECT 'bankChargesCollectedId', '0' WHERE NOT EXISTS (SELECT fentry FROM registryTable WHERE fentry = 'bankChargesCollectedId')
 -- The saves number their journal lines from IDENT_CURRENT('sources') + 1, which is right only
 -- once sources has held a row (on an unused table it gives the seed, the first row's own id).
 INSERT INTO sources (entryNo, fdate, locationId, entryNo2) SELECT 'NA', '2015-04-01', 1, 'NA' WHERE NOT EXISTS (SELECT srcId FROM sources)
