@@ -53,6 +53,13 @@ namespace ValsaTor.Tests
             return rows.Where(r => mine.Contains(r.Split('|')[0])).ToList();
         }
 
+        // The cash summary's period is today's (the form starts with the last one searched).
+        private static void Today(Form f)
+        {
+            Ui.Find<DateTimePicker>(f, "dtpFrom2").Value = DateTime.Today;
+            Ui.Find<DateTimePicker>(f, "dtpTo2").Value = DateTime.Today;
+        }
+
         private static int Row(DataGridView g, string account)
         {
             return g.Rows.Cast<DataGridViewRow>().First(r => account.Equals(r.Cells[2].Value)).Index;
@@ -135,6 +142,7 @@ namespace ValsaTor.Tests
                 Form f = Ui.OpenFromMenu(out main, "Transactions Summary");
                 DataGridView g2 = Ui.Find<DataGridView>(f, "g2"), g22 = Ui.Find<DataGridView>(f, "g22");
                 Ui.Find<TabControl>(f, "tabControl1").SelectedIndex = 1;
+                Today(f);
                 Ui.Find<TextBox>(f, "txtOpCashBalance").Text = "200";
                 Ui.Find<Button>(f, "btnSearch2").PerformClick();
                 Assert.Equal("OPENING BALANCE, CASH|200.00|0.00", Rows(g2, 2, 3, 4)[0]);
@@ -189,6 +197,7 @@ namespace ValsaTor.Tests
                 MainForm main;
                 Form f = Ui.OpenFromMenu(out main, "Transactions Summary");
                 Ui.Find<TabControl>(f, "tabControl1").SelectedIndex = 1;
+                Today(f);
                 Ui.Find<TextBox>(f, "txtOpCashBalance").Text = "0";
                 Ui.Find<Button>(f, "btnSearch2").PerformClick();
                 Assert.Equal("GRAND TOTAL|" + receipt + "|" + payment, Headers(Ui.Find<DataGridView>(f, "g22"), 2, 3, 4));
