@@ -53,6 +53,11 @@ namespace ValsaTor
 
             ToolStripMenuItem loans = menu("L&oans");
             item(loans, "Loan &repayment", () => new MoneyRedemption(), "gold");
+            // MoneyLending: a Tag with "gold" keeps the gold loan page ("goldrepledge" also
+            // releases the old loan first); any other Tag the micro-finance and personal loan pages.
+            item(loans, "&Gold loan", () => new MoneyLending(), "gold");
+            item(loans, "Gold re&pledge", () => new MoneyLending(), "goldrepledge");
+            item(loans, "&Micro / personal loans", () => new MoneyLending(), "mcfin");
 
             this.statusStrip.Name = "statusStrip";
             this.statusStrip.Items.Add(new ToolStripStatusLabel());

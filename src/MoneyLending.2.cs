@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 
 using System.Drawing.Printing;
-using MassCompiler;
 using System.Net.NetworkInformation;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
@@ -56,14 +55,14 @@ namespace ValsaTor
                 // Set after the reader is closed; a scheme change handler that runs its own
                 // command on the shared connection would otherwise meet an open reader. An empty
                 // name is assigned when nothing is found.
-                cmbScheme.Text = subScheme;
+                cmbScheme2.Text = subScheme;
 
-                // A tag of "0" means no pledge was found, so the edit buttons stay as they were.
-                // It is reset at the start so a failed search never leaves the previous pledge's
-                // id behind.
+                // The handlers are on again. A tag of "0" means no pledge was found, so the edit
+                // buttons stay as they were. It is reset at the start so a failed search never
+                // leaves the previous pledge's id behind.
+                formLoaded = true;
                 if (!txtEntryNo2.Tag.ToString().Equals("0"))
                 {
-                    formLoaded = true;
                     cmbUcrNo2.Text = ucrNo;
                     btnAdd2.Enabled = false;
                     btnEdit2.Enabled = true;
@@ -144,41 +143,41 @@ namespace ValsaTor
             /// </summary>
             private BaseColor getForeColor(int i)
             {
-                BaseColor c = BaseColor.BLACK;
+                BaseColor c = BaseColor.Black;
 
                 try
                 {
                     switch (i)
                     {
                         case 1:
-                            c = BaseColor.BLACK;
+                            c = BaseColor.Black;
                             break;
                         case 2:
-                            c = BaseColor.BLUE;
+                            c = BaseColor.Blue;
                             break;
                         case 3:
-                            c = BaseColor.CYAN;
+                            c = BaseColor.Cyan;
                             break;
                         case 4:
-                            c = BaseColor.GRAY;
+                            c = BaseColor.Gray;
                             break;
                         case 5:
-                            c = BaseColor.GREEN;
+                            c = BaseColor.Green;
                             break;
                         case 6:
-                            c = BaseColor.MAGENTA;
+                            c = BaseColor.Magenta;
                             break;
                         case 7:
-                            c = BaseColor.ORANGE;
+                            c = BaseColor.Orange;
                             break;
                         case 8:
-                            c = BaseColor.PINK;
+                            c = BaseColor.Pink;
                             break;
                         case 9:
-                            c = BaseColor.RED;
+                            c = BaseColor.Red;
                             break;
                         case 10:
-                            c = BaseColor.YELLOW;
+                            c = BaseColor.Yellow;
                             break;
                         default: break;
                     }

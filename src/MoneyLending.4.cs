@@ -402,10 +402,10 @@ namespace ValsaTor
                             cell.BorderWidthLeft = .1f;
                             kycTable.AddCell(cell);
 
-                            // The weight is printed only when the print button's Tag is "1".
+                            // The weight is printed only when g1's Tag (eachWtInPawnTiket) is "1".
                             // Otherwise the cell stays empty but keeps its borders, so the column
                             // structure holds.
-                            cell = new PdfPCell(new Phrase(btnPrintPawn.Tag.ToString().Equals("1") ? dgRow.Cells[3].Value.ToString() : "", font_clientDetails));
+                            cell = new PdfPCell(new Phrase(g1.Tag.ToString().Equals("1") ? dgRow.Cells[3].Value.ToString() : "", font_clientDetails));
                             cell.BorderWidth = .0f;
                             cell.HorizontalAlignment = 2;
                             cell.BorderWidthLeft = .1f;
@@ -524,7 +524,7 @@ namespace ValsaTor
                             cell.BorderWidthLeft = .1f;
                             kycTable.AddCell(cell);
 
-                            cell = new PdfPCell(new Phrase(btnPrintPawn.Tag.ToString().Equals("1") ? dgRow.Cells[3].Value.ToString() : "", font_clientDetails));
+                            cell = new PdfPCell(new Phrase(g1.Tag.ToString().Equals("1") ? dgRow.Cells[3].Value.ToString() : "", font_clientDetails));
                             cell.BorderWidth = .0f;
                             cell.HorizontalAlignment = 2;
                             cell.BorderWidthLeft = .1f;
@@ -602,10 +602,9 @@ namespace ValsaTor
                 cell.Colspan = 2;
                 kycTable.AddCell(cell);
 
-                // The Tag is parsed as a whole number and sets how many blank full-width rows
-                // separate the two copies. A Tag of "1" adds one spacer row and also turns on the
-                // weight column. A non-numeric Tag throws here and ends the print in the outer
-                // catch.
+                // The Tag (linesBetweenTikets) is parsed as a whole number and sets how many blank
+                // full-width rows separate the two copies. A non-numeric Tag throws here and ends
+                // the print in the outer catch.
                 escross = 0;
                 while (escross < Int32.Parse(btnPrintPawn.Tag.ToString()))
                 {
@@ -829,7 +828,7 @@ namespace ValsaTor
                             cell.BorderWidthLeft = .1f;
                             kycTable.AddCell(cell);
 
-                            cell = new PdfPCell(new Phrase(btnPrintPawn.Tag.ToString().Equals("1") ? dgRow.Cells[3].Value.ToString() : "", font_clientDetails));
+                            cell = new PdfPCell(new Phrase(g1.Tag.ToString().Equals("1") ? dgRow.Cells[3].Value.ToString() : "", font_clientDetails));
                             cell.BorderWidth = .0f;
                             cell.HorizontalAlignment = 2;
                             cell.BorderWidthLeft = .1f;
@@ -929,7 +928,7 @@ namespace ValsaTor
                             cell.BorderWidthLeft = .1f;
                             kycTable.AddCell(cell);
 
-                            cell = new PdfPCell(new Phrase(btnPrintPawn.Tag.ToString().Equals("1") ? dgRow.Cells[3].Value.ToString() : "", font_clientDetails));
+                            cell = new PdfPCell(new Phrase(g1.Tag.ToString().Equals("1") ? dgRow.Cells[3].Value.ToString() : "", font_clientDetails));
                             cell.BorderWidth = .0f;
                             cell.HorizontalAlignment = 2;
                             cell.BorderWidthLeft = .1f;

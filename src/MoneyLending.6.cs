@@ -170,11 +170,10 @@ namespace ValsaTor
                     MessageBox.Show("Are You Absolutely Sure?", "[Change Loan No]", 
                         MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    // Both statements run in one batch: pledgeMaster takes the new number, while
-                    // sources stores the current number, prefixed with "Loan No:", under the same
-                    // srcId.
+                    // Both statements run in one batch: pledgeMaster takes the new number, and
+                    // sources the same number, prefixed with "Loan No:", under the same srcId.
                     cmd = "update pledgeMaster set entryNo=@pNewEntryNo where srcId=@pSrcId;"
-                               + "update sources set entryNo='Loan No:' + @pEntryNo where srcId=@pSrcId;";
+                               + "update sources set entryNo='Loan No:' + @pNewEntryNo where srcId=@pSrcId;";
                     cmdT.CommandText = cmd;
                     cmdT.Parameters.Clear();
                     cmdT.Parameters.Add("@pNewEntryNo", SqlDbType.NVarChar).Value = txtEntryNo6.Text.Trim();

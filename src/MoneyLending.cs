@@ -416,13 +416,15 @@ namespace ValsaTor {
                         chkPrintContinously.Checked = (dr1[1].ToString().Equals("1") ? true : false);
                     } else if (dr1[0].ToString().Equals("eachWtInPawnTiket"))
                     {
-                        btnPrintPawn.Tag = dr1[1].ToString();                        
+                        // The items' grid keeps whether the ticket prints each item's weight.
+                        g1.Tag = dr1[1].ToString();
                     } else if (dr1[0].ToString().Equals("grandTotalFont"))
                     {
                         lblNetTotal.Tag = dr1[1].ToString();
                     }else if (dr1[0].ToString().Equals("loanSvcChgEditable"))
                     {
-                        txtSvcCharges.Tag = dr1[1].ToString();
+                        // "0" locks the service charge box; the Tag keeps the charge's account.
+                        txtSvcCharges.ReadOnly = dr1[1].ToString().Equals("0");
                     }
                     else if (dr1[0].ToString().Equals("seperateWeightReqd"))
                     {
@@ -441,12 +443,10 @@ namespace ValsaTor {
                 }
                 dr1.Close();
                 cmdT.Parameters.Clear();
-                // These Tag reads need the collectSvcWithGoldLoan and svc-charge keys to be
-                // present. A missing key leaves Tag null, the outer catch then skips the rest of
-                // this block, and the lookup lists stay unfilled.
+                // This Tag read needs the collectSvcWithGoldLoan key to be present. A missing key
+                // leaves Tag null, the outer catch then skips the rest of this block, and the
+                // lookup lists stay unfilled.
                 chkCollectSvcNow.Checked = (chkCollectSvcNow.Tag.ToString().Equals("1") ? true : false);
-                // A tag of "0" locks the service charge box. Any other value leaves it editable.
-                txtSvcCharges.ReadOnly = (txtSvcCharges.Tag.ToString().Equals("0") ? true : false);
 
                 cmbUcrNo2.Items.Add("-Select One-"); cmbUcrNo2.Text = "-Select One-";
                 cmbUcrNo3.Items.Add("-Select One-"); cmbUcrNo3.Text = "-Select One-";
@@ -629,6 +629,8 @@ namespace ValsaTor {
                 } else
                 {
                     tabControl2.TabPages.Remove(tabPage1);
+                    // Mono leaves the page that takes the removed page's place hidden.
+                    tabPage2.Show();
                 }
                 cmbCity2.Items.Add("-Select One-"); cmbCity2.Text = "-Select One-";
                 cmbPostOffice2.Items.Add("-Select One-"); cmbPostOffice2.Text = "-Select One-";

@@ -275,7 +275,7 @@ namespace ValsaTor
                         if (dr1["mgStatus"] != DBNull.Value) mgStatus = dr1["mgStatus"].ToString();
                         if (dr1["country"] != DBNull.Value) country = dr1["country"].ToString();
                         if (dr1["fstate"] != DBNull.Value) fstate = dr1["fstate"].ToString();
-                        if (dr1["city"] != DBNull.Value) city = dr1["fstate"].ToString();
+                        if (dr1["city"] != DBNull.Value) city = dr1["city"].ToString();
 
                         // The KYC string is a fixed, semicolon-separated list of fields read by
                         // position, and the field order must stay stable. Missing marital status,
@@ -341,11 +341,11 @@ namespace ValsaTor
                 }
                 dr1.Close();
                 cmbScheme3.Text = scheme;
-                // A Tag other than "0" means a loan was found. Only then is the customer lookup
-                // turned back on and the form switched into edit mode.
+                // The customer lookup is turned back on. A Tag other than "0" means a loan was
+                // found; only then is the form switched into edit mode.
+                formLoaded = true;
                 if (!txtEntryNo3.Tag.ToString().Equals("0"))
                 {
-                    formLoaded = true;
                     cmbUcrNo3.Text = ucrNo;
                     btnAdd3.Enabled = false;
                     btnEdit3.Enabled = true;
@@ -596,11 +596,11 @@ namespace ValsaTor
                     lblCustDetails.Text = kyc;
                     btnPrintKYC.Tag = kyc;
                     txtMobileNo.Text = g4.CurrentRow.Cells[6].Value.ToString();
-                    // formLoaded is set briefly around the assignment so the customer number
-                    // change handler runs once for this row and not for later edits.
+                    // The customer number handler then loads the customer for this row, which
+                    // also gives the prints the full record.
                     formLoaded = true;
                     txtUcrNo.Text = g4.CurrentRow.Cells[2].Value.ToString();
-                    formLoaded = false;
+                    cmbUcrNo_SelectedIndexChanged(txtUcrNo, e);
                     cmdR.CommandText = "get_customerPhotoSub_on_custId";
                     cmdR.Parameters.Clear();
                     cmdR.Parameters.Add("@pCustId", SqlDbType.Int).Value = g4.CurrentRow.Cells[1].Value.ToString();

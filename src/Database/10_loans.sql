@@ -50,11 +50,36 @@ INSERT INTO registryTable (fentry, entryValue) SELECT 'loanSvcChgAccId', convert
 INSERT INTO registryTable (fentry, entryValue) VALUES ('loanNoPrefix', 'GL')
 INSERT INTO locations (fentry, locationId, entryValue, slNoStartAt) VALUES ('loanNo', 1, 'GL0', 1)
 INSERT INTO locations (fentry, locationId, entryValue, slNoStartAt) VALUES ('loanNoMf', 1, 'MF0', 1)
+-- The other settings MoneyLending's Load reads: eligible amount as a % of the items' value, the
+-- pawn ticket's layout, the gold scheme chosen first, the net total's font.
+INSERT INTO registryTable (fentry, entryValue) VALUES ('loanAmntInPercentage', '75')
+INSERT INTO registryTable (fentry, entryValue) VALUES ('showCustNoInPawnTiket', '1')
+INSERT INTO registryTable (fentry, entryValue) VALUES ('showDeclarationInBox', '0')
+INSERT INTO registryTable (fentry, entryValue) VALUES ('showGrossWeightInPawnTiket', '0')
+INSERT INTO registryTable (fentry, entryValue) VALUES ('eachWtInPawnTiket', '1')
+INSERT INTO registryTable (fentry, entryValue) VALUES ('printContinously', '0')
+INSERT INTO registryTable (fentry, entryValue) VALUES ('loanSvcChgEditable', '1')
+INSERT INTO registryTable (fentry, entryValue) VALUES ('seperateWeightReqd', '0')
+INSERT INTO registryTable (fentry, entryValue) VALUES ('grandTotalFont', 'Microsoft Sans Serif')
+INSERT INTO registryTable (fentry, entryValue) SELECT 'dfSchemeId', convert(varchar, schemeId) FROM interestSchemes WHERE fscheme = 'GENERAL'
+-- A micro-finance (group) scheme and a personal loan scheme: MoneyLending's tabs start on the
+-- first scheme of each.
+INSERT INTO microSchemes (fscheme, amount, members, dwm, installments, premium, interest, cc, svc, typeId)
+    VALUES ('WEEKLY GROUP 10 X 5000', 5000, 10, 'W', 50, 110, 10, 0, 100, 11)
+INSERT INTO microSchemes (fscheme, amount, members, dwm, installments, premium, interest, cc, svc, typeId)
+    VALUES ('WEEKLY PERSONAL 20000', 20000, 1, 'W', 50, 440, 40, 0, 200, 12)
+-- The gold loan's service charge: svc for a loan up to the amount loan (the last band beyond).
+INSERT INTO loanSvcTarif (typeId, loan, svc) VALUES (1, 10000, 50)
+INSERT INTO loanSvcTarif (typeId, loan, svc) VALUES (1, 50000, 150)
+INSERT INTO loanSvcTarif (typeId, loan, svc) VALUES (1, 100000, 250)
+INSERT INTO ornamentMaster (ornament, groupId) SELECT 'CHAIN', groupId FROM ornamentGroups WHERE ornamentGroup = 'GOLD'
+INSERT INTO ornamentMaster (ornament, groupId) SELECT 'RING', groupId FROM ornamentGroups WHERE ornamentGroup = 'GOLD'
+INSERT INTO ornamentMaster (ornament, groupId) SELECT 'EAR RING', groupId FROM ornamentGroups WHERE ornamentGroup = 'GOLD'
 GO
 
 -- Adds (@pAdd 'Y') or changes a loan: the customer by number, the scheme by name (a gold scheme
--- for gold loans, a micro scheme otherwise). A changed loan loses its journal rows, which the
--- caller writes again. Returns the journal serial the loan's first row takes on its date.
+-- for gold loans, a micro scheme otherwise). A changed loan loses its journal rows and items, which
+-- the caller writes again. Returns the journal serial the loan's first row takes on its date.
 CREATE PROCEDURE add_edit_pledgeMaster @pSrcId int, @pEntryNo varchar(25), @pAmount float, @pPledgeDate smalldatetime,
     @pPledgeTime float, @pUcrNo varchar(25), @pLmyDateId int, @pLmyUserId smallint, @pSvcCharges float, @pSvcCollected char(1),
     @pLocationId int, @pRemarks varchar(200), @pScheme varchar(50), @pTypeId smallint, @pGmRate float, @pGc char(1),
@@ -80,11 +105,12 @@ BEGIN
             svcCollected = @pSvcCollected, locationId = @pLocationId, remarks = @pRemarks, schemeId = @pSchemeId, gmRate = @pGmRate,
             gc = @pGc, colnStartDate = @pColnStartDate, colnDay = @pColnDay WHERE srcId = @pSrcId
         DELETE FROM journal WHERE srcId = @pSrcId
+        DELETE FROM pledgeSub WHERE srcId = @pSrcId
     END
     SELECT ISNULL(MAX(j.slNo), 0) + 1 FROM journal j JOIN sources s ON j.srcId = s.srcId WHERE s.fdate = @pPledgeDate
 END
 GO
--- A loan of the type by its number, with its customer number, scheme, collection day, the date
+-- A loan of the type by its number, with its customer number, scheme, gram rate, collection day, the date
 -- its interest was last paid up to and the rate then applied (none before a repayment).
 CREATE PROCEDURE get_PledgeMasterDetails_entryNo @pEntryNo varchar(25), @pTypeId smallint
 AS
@@ -95,7 +121,7 @@ BEGIN
         (SELECT convert(varchar, MAX(paymentDate), 103) FROM pledgePayment WHERE loanSrcId = pm.srcId) AS lastPaymentDate,
         ISNULL((SELECT interestRate FROM pledgePayment WHERE srcId = (SELECT MAX(srcId) FROM pledgePayment WHERE loanSrcId = pm.srcId)), 0)
             AS lastInterestRate,
-        pm.fstatus, convert(varchar, pm.colnStartDate, 103) AS colnStartDate, d.fday
+        pm.fstatus, convert(varchar, pm.colnStartDate, 103) AS colnStartDate, d.fday, pm.gmRate
         FROM pledgeMaster pm LEFT JOIN customerMaster cm ON pm.custId = cm.custId
         LEFT JOIN interestSchemes gs ON pm.schemeId = gs.schemeId
         LEFT JOIN microSchemes ms ON pm.schemeId = ms.schemeId
@@ -113,5 +139,13 @@ BEGIN
         CASE WHEN @pDc = 2 THEN convert(varchar, CAST(weight * @pGmRate AS DECIMAL(12,2)))
             ELSE convert(varchar, CAST(weight * @pGmRate AS DECIMAL(12,3))) END AS 'Value'
         FROM pledgeSub WHERE srcId = @pSrcId ORDER BY slNo
+END
+GO
+-- One pledged item of a gold loan (MoneyLending's save writes them in the grid's order).
+CREATE PROCEDURE add_pledgeSub @pSrcId int, @pSlNo smallint, @pOrnament varchar(100), @pQty int, @pWeight float, @pValue float
+AS
+BEGIN
+    SET NOCOUNT ON
+    INSERT INTO pledgeSub (srcId, slNo, ornament, qty, weight, value) VALUES (@pSrcId, @pSlNo, @pOrnament, @pQty, @pWeight, @pValue)
 END
 GO

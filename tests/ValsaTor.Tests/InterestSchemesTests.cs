@@ -84,7 +84,8 @@ namespace ValsaTor.Tests
                 fillScheme(f, "weekly 5200", "1000", "30");
                 Ui.Find<Button>(f, "btnOk4").PerformClick();
                 Assert.Contains("[Duplicate Entry]|weekly 5200 is Deplicate Entry..", Ui.Messages);
-                Assert.Equal(2, g4.RowCount);
+                // The scheme, the two schemes MoneyLending's pages start on (10_loans.sql), the new row.
+                Assert.Equal(4, g4.RowCount);
             });
         }
 
