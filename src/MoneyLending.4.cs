@@ -135,10 +135,11 @@ namespace ValsaTor
                 // This inner try exists so a file that cannot be created ends the method with a
                 // drive hint, before any layout work is done.
                 PdfWriter writer = null;
+                FileStream pdfFile = null;
                 try
                 {
                     //Specify File and Open Document
-                    writer = PdfWriter.GetInstance(document1, new FileStream(printingMedia + "KYCform.pdf", FileMode.Create));
+                    writer = PdfWriter.GetInstance(document1, pdfFile = new FileStream(printingMedia + "KYCform.pdf", FileMode.Create));
                     TwoColumnHeaderFooter PageEventHandler = new TwoColumnHeaderFooter();
                     // The page event handler must be attached before Open so that it applies from
                     // the first page.
@@ -1005,6 +1006,8 @@ namespace ValsaTor
                 // The document must be closed before the viewer starts, so the file is complete
                 // and no longer held by the writer.
                 document1.Close();
+                // iTextSharp.LGPLv2.Core leaves the file open under Mono.
+                pdfFile.Close();
                 mainPgbar.Value = 199;
 
                 Process proc = new Process();

@@ -57,9 +57,10 @@ namespace ValsaTor
                 var zeroLine = DbModule.zeroLine;
                 var printMedia = System.Configuration.ConfigurationManager.AppSettings["printingMedia"];
                 iTextSharp.text.pdf.PdfWriter writer = null;
+                System.IO.FileStream pdfFile = null;
                 try
                 {
-                    writer = iTextSharp.text.pdf.PdfWriter.GetInstance(docu, new System.IO.FileStream(printMedia + "KYCform.pdf", System.IO.FileMode.Create));
+                    writer = iTextSharp.text.pdf.PdfWriter.GetInstance(docu, pdfFile = new System.IO.FileStream(printMedia + "KYCform.pdf", System.IO.FileMode.Create));
                     TwoColumnHeaderFooter headerFooterPage;
                     headerFooterPage = new TwoColumnHeaderFooter();
                     writer.PageEvent = headerFooterPage;
@@ -89,9 +90,10 @@ namespace ValsaTor
                 cell.Colspan = 6;
                 cell.HorizontalAlignment = 1; //0=Left, 1=Centre, 2=Right
                 table1.AddCell(cell);
+                // No Rowspan on these two cells: iTextSharp.LGPLv2.Core fails on rows spanned past
+                // the full-width rows that follow.
                 cell = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase("Know Your Client [KYC]", titLik));
                 cell.BorderWidth = 0.1f;
-                cell.Rowspan = 4;
                 cell.Colspan = 3;
                 table1.AddCell(cell);
                 IdName1 = secondLine;
@@ -106,7 +108,6 @@ namespace ValsaTor
                 IdName1 += "\n" + IdName2 + ":" + IdValue1;
                 cell = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(IdName1, cFont2));
                 cell.BorderWidth = 0.1f;
-                cell.Rowspan = 4;
                 cell.Colspan = 3;
                 table1.AddCell(cell);
                 IdName1 = "Identity Details [Please see guidelines given overleaf]";
@@ -437,6 +438,8 @@ namespace ValsaTor
 
                 docu.Add(table1);
                 docu.Close();
+                // iTextSharp.LGPLv2.Core leaves the file open under Mono.
+                pdfFile.Close();
 
                 mainPgbar.Value = 199;
                 System.Diagnostics.Process prc = new System.Diagnostics.Process();
