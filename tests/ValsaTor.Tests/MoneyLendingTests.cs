@@ -221,5 +221,235 @@ namespace ValsaTor.Tests
                 Assert.Contains(s, kyc);
             }
         }
+
+        [Fact]
+        public void ARepledgeReleasesTheOldLoanAndCarriesItsItemsIntoANewOne()
+        {
+            Ui.Run(() =>
+            {
+                CustomerRegistrationTests.Register("SITA DEVI", "9847000002", "");
+                Form f = GoldLoanPage();
+                C<TextBox>(f, "txtAdvance").Text = "20000";
+                C<Button>(f, "btnAdd").PerformClick();
+                f.Close();
+
+                f = Open("Gold repledge");
+                Assert.Empty(f.Controls.Find("btnCustomer", true));
+                // The loan to release is typed as the loan number; the redemption page loads it.
+                C<TextBox>(f, "txtEntryNo").Text = "GL1";
+                Ui.OnShown.Add(new KeyValuePair<Type, Action<Form>>(typeof(MoneyRedemption), d =>
+                {
+                    Assert.Equal("20000.00", C<TextBox>(d, "txtPrincipalDue").Text);
+                    C<CheckBox>(d, "chkRelease").Checked = true;
+                    Leave(d, "txtPrincipalPaid", "20000");
+                    C<Button>(d, "btnAdd").PerformClick();
+                }));
+                C<Button>(f, "btnRedemption").PerformClick();
+                Assert.Equal("Disposed|Y", Scalar("select fstatus||'|'||closed from pledgeMaster where entryNo='GL1'"));
+                DataGridView g1 = C<DataGridView>(f, "g1");
+                Assert.Equal("1001|CHAIN|RING|20000.00|True|False", C<TextBox>(f, "txtUcrNo").Text + "|" + g1.Rows[0].Cells[1].Value + "|" + g1.Rows[1].Cells[1].Value
+                    + "|" + string.Format("{0:0.00}", float.Parse(C<TextBox>(f, "txtAdvance").Text)) + "|" + C<CheckBox>(f, "chkAuto").Checked + "|" + C<CheckBox>(f, "chkAuto").Enabled);
+
+                C<Button>(f, "btnAdd").PerformClick();
+                Assert.Equal("1|1001|20000.0|150.0|Y|2000.0|N|Loan No:GL2|Cust#:1001,SITA DEVI", Loan("GL2"));
+                Assert.Equal("1,CHAIN,1,10.0,20000.0;2,RING,2,4.5,9000.0", Items("GL2"));
+            });
+        }
+
+        // The gold rate link opens the loan settings on the gram rate, which comes back typed; the
+        // schemes button opens the gold schemes and leaves the rate.
+        [Theory]
+        [InlineData("linkLabel1", "tabPage2", "2450.50", "24505.00")]
+        [InlineData("btnFinsettings", "tabPage1", "2000.00", "20000.00")]
+        public void TheGramRateComesBackFromTheLoanSettings(string opener, string page, string rate, string value)
+        {
+            Ui.Run(() =>
+            {
+                Form f = Open("Gold loan");
+                Ui.OnShown.Add(new KeyValuePair<Type, Action<Form>>(typeof(InterestSchemes), d =>
+                {
+                    Assert.Equal(page, C<TabControl>(d, "tabControl1").SelectedTab.Name);
+                    C<TextBox>(d, "txtGoldGmRate").Text = "2450.5";
+                    d.Close();
+                }));
+                if (opener == "linkLabel1")
+                    CustomerRegistrationTests.Raise(C<LinkLabel>(f, opener), "OnLinkClicked", new LinkLabelLinkClickedEventArgs(null));
+                else
+                    C<Button>(f, opener).PerformClick();
+                Assert.Equal(rate, C<TextBox>(f, "txtGmRate").Text);
+                Item(f, "CHAIN", "1", "10");
+                Assert.Equal(value, C<DataGridView>(f, "g1").Rows[0].Cells[4].Value);
+            });
+        }
+
+        // Group G1 of customers 1001 (its leader) and 1002, as the customer groups page saves it.
+        private static void Group()
+        {
+            CustomerRegistrationTests.Register("RAMAN NAIR", "9847000001", "");
+            CustomerRegistrationTests.Register("SITA DEVI", "9847000002", "");
+            string g = Vouchers.Proc("add_Edit_customerGroup_main", "@pCustId", 0, "@pSubCustId", 1, "@pUcrNo", "G1", "@pRegDate", CModule.systemDate.Date,
+                "@pAdress", "NA", "@pLmyUserId", 1, "@pLmyDateId", 1, "@pRemarks", "NA", "@pStatus", "Regd Only", "@pUcrNoF", "G", "@pUcrNoN", 1, "@pUcrNoC", "")
+                .ExecuteScalar().ToString();
+            Vouchers.Proc("add_Edit_customerGroup", "@pCustId", g, "@pSubCustId", 1, "@pSlNo", 1).ExecuteNonQuery();
+            Vouchers.Proc("add_Edit_customerGroup", "@pCustId", g, "@pSubCustId", 2, "@pSlNo", 2).ExecuteNonQuery();
+        }
+
+        [Fact]
+        public void AMicroFinanceLoanOfAGroupIsSavedFoundEditedAndCleared()
+        {
+            Ui.Run(() =>
+            {
+                Group();
+                Form f = Open("Micro / personal loans");
+                Assert.Equal("tabPage2", C<TabControl>(f, "tabControl2").SelectedTab.Name);
+                Assert.Equal("MF1|WEEKLY GROUP 10 X 5000|10|50000.00|100.00", C<TextBox>(f, "txtEntryNo2").Text + "|" + C<ComboBox>(f, "cmbScheme2").Text + "|"
+                    + C<TextBox>(f, "txtMembers2").Text + "|" + C<TextBox>(f, "txtAdvance2").Text + "|" + C<TextBox>(f, "txtSvcCharges2").Text);
+                C<ComboBox>(f, "cmbUcrNo2").Text = "G1";
+                Assert.StartsWith("RAMAN NAIR", C<Label>(f, "lblCustDetails2").Text);
+                Assert.Equal("1001,1002", string.Join(",", C<DataGridView>(f, "g2").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value)));
+                C<Button>(f, "btnAdd2").PerformClick();
+                Assert.Equal("11|G1|50000.0|100.0|Y|110.0|Y|Loan No:MF1|Cust#:G1,RAMAN NAIR", Loan("MF1"));
+                Assert.Equal("DAILY LOAN>CASH:50000.0:1;CASH>LOAN SERVICE CHARGES:100.0:2", Journal("MF1"));
+                Assert.Equal("MF1|MF2|-Select One-", Scalar("select entryValue from locations where fentry='loanNoMf'") + "|" + C<TextBox>(f, "txtEntryNo2").Text
+                    + "|" + C<ComboBox>(f, "cmbUcrNo2").Text);
+
+                C<TextBox>(f, "txtEntryNo2").Text = "MF1";
+                C<Button>(f, "btnSearch2").PerformClick();
+                Assert.Equal("WEEKLY GROUP 10 X 5000|G1|True|False", C<ComboBox>(f, "cmbScheme2").Text + "|" + C<ComboBox>(f, "cmbUcrNo2").Text + "|"
+                    + C<Button>(f, "btnEdit2").Enabled + "|" + C<Button>(f, "btnAdd2").Enabled);
+                C<CheckBox>(f, "chkCollectSvcNow2").Checked = false;
+                C<TextBox>(f, "txtAdvance2").Text = "40000";
+                C<Button>(f, "btnEdit2").PerformClick();
+                Assert.Equal("11|G1|40000.0|100.0|N|110.0|Y|Loan No:MF1|Cust#:G1,RAMAN NAIR", Loan("MF1"));
+                Assert.Equal("DAILY LOAN>CASH:40000.0:1", Journal("MF1"));
+
+                C<TextBox>(f, "txtEntryNo2").Text = "MF1";
+                C<Button>(f, "btnSearch2").PerformClick();
+                C<Button>(f, "btnClear2").PerformClick();
+                Assert.Equal("MF2|-Select One-||0|True|False", C<TextBox>(f, "txtEntryNo2").Text + "|" + C<ComboBox>(f, "cmbUcrNo2").Text + "|"
+                    + C<Label>(f, "lblCustDetails2").Text + "|" + C<DataGridView>(f, "g2").RowCount + "|" + C<Button>(f, "btnAdd2").Enabled + "|" + C<Button>(f, "btnEdit2").Enabled);
+            });
+        }
+
+        [Fact]
+        public void APersonalLoanIsSavedFoundPrintedEditedAndCleared()
+        {
+            string kyc = null;
+            WithPdfs(() =>
+            {
+                CustomerRegistrationTests.Register("SITA DEVI", "9847000002", "");
+                Form f = Open("Micro / personal loans");
+                C<TabControl>(f, "tabControl2").SelectedTab = (TabPage)C<Control>(f, "tabPage3");
+                C<ComboBox>(f, "cmbUcrNo3").Text = "1001";
+                Assert.StartsWith("SITA DEVI", C<Label>(f, "lblCustDetails3").Text);
+                ComboBox scheme = C<ComboBox>(f, "cmbScheme3");
+                scheme.SelectedIndex = -1;
+                scheme.SelectedIndex = 0;
+                Assert.Equal("1|20000.00|200.00", C<TextBox>(f, "txtMembers3").Text + "|" + C<TextBox>(f, "txtAdvance3").Text + "|" + C<TextBox>(f, "txtSvcCharges3").Text);
+                C<Button>(f, "btnAdd3").PerformClick();
+                Assert.Equal("12|1001|20000.0|200.0|Y|440.0|Y|Loan No:MF1|Cust#:1001,SITA DEVI", Loan("MF1"));
+                Assert.Equal("DAILY LOAN>CASH:20000.0:1;CASH>LOAN SERVICE CHARGES:200.0:2", Journal("MF1"));
+                Assert.Equal("-Select One-", C<ComboBox>(f, "cmbUcrNo3").Text);
+
+                C<TextBox>(f, "txtEntryNo3").Text = "MF1";
+                C<Button>(f, "btnSearch3").PerformClick();
+                Assert.Equal("1001|20000.00|True", C<ComboBox>(f, "cmbUcrNo3").Text + "|" + C<TextBox>(f, "txtAdvance3").Text + "|" + C<Button>(f, "btnEdit3").Enabled);
+                C<Button>(f, "btnPrintKYC3").PerformClick();
+                kyc = Pdf("kyc3.pdf");
+                C<TextBox>(f, "txtAdvance3").Text = "15000";
+                C<Button>(f, "btnEdit3").PerformClick();
+                Assert.Equal("12|1001|15000.0|200.0|Y|440.0|Y|Loan No:MF1|Cust#:1001,SITA DEVI", Loan("MF1"));
+                Assert.Equal(1, int.Parse(Scalar("select count(*) from pledgeMaster")));
+
+                C<Button>(f, "btnClear3").PerformClick();
+                Assert.Equal("MF2|-Select One-|0.00", C<TextBox>(f, "txtEntryNo3").Text + "|" + C<ComboBox>(f, "cmbUcrNo3").Text + "|" + C<TextBox>(f, "txtAdvance3").Text);
+            });
+            foreach (string s in new[] { "(Client/Customer No:1001)", "(SITA DEVI)", "([Loan Details] Loan No:MF1 dtd " + CModule.systemDate.ToString("dd-MM-yyyy") + ")",
+                "(WEEKLY PERSONAL 20000     Rs.20000.00)", "(Ernakulam PIN:682001)" })
+            {
+                Assert.Contains(s, kyc);
+            }
+        }
+
+        // Customers 1001 (RAMAN NAIR, Kerala, Active) and 1002 (SITA DEVI, Tamil Nadu) on the
+        // gold loan page's search tab.
+        private static Form SearchPage()
+        {
+            CustomerRegistrationTests.SecondState();
+            CustomerRegistrationTests.Register("RAMAN NAIR", "9847000001", "");
+            CustomerRegistrationTests.Register("SITA DEVI", "9847000002", "");
+            Scalar("update customerMaster set stateId=2, cityId=2, placeId=2, poId=2 where ucrNo='1002'");
+            Scalar("update customerMaster set statusId=(select statusId from customerStatus where fstatus='Active') where ucrNo='1001'");
+            Form f = Open("Gold loan");
+            C<TabControl>(f, "tabControl2").SelectedTab = (TabPage)C<Control>(f, "tabPage4");
+            return f;
+        }
+
+        private static string Found(Form f)
+        {
+            return string.Join(",", C<DataGridView>(f, "g4").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[2].Value));
+        }
+
+        [Fact]
+        public void ACustomerFoundByNameIsTakenIntoTheGoldLoanPage()
+        {
+            Ui.Run(() =>
+            {
+                Form f = SearchPage();
+                C<TextBox>(f, "txtName2").Text = "SI";
+                CustomerRegistrationTests.Raise(C<TextBox>(f, "txtName2"), "OnKeyPress", new KeyPressEventArgs('\r'));
+                Assert.Equal("1002", Found(f));
+                Vouchers.Click(C<DataGridView>(f, "g4"), 0);
+                Assert.Equal("tabPage1|1002|SITA DEVI|9847000002|21", C<TabControl>(f, "tabControl2").SelectedTab.Name + "|" + C<TextBox>(f, "txtUcrNo").Text + "|"
+                    + C<TextBox>(f, "txtUcrNo").Tag + "|" + C<TextBox>(f, "txtMobileNo").Text + "|" + C<Button>(f, "btnPrintKYC").Tag.ToString().Split(';').Length);
+                Assert.StartsWith("[1002] SITA DEVI", C<Label>(f, "lblCustDetails").Text);
+                // The totals still follow the advance.
+                C<TextBox>(f, "txtAdvance").Text = "5000";
+                Assert.Equal("50.00|4950.00", C<TextBox>(f, "txtSvcCharges").Text + "|" + C<Label>(f, "lblNetTotal").Text);
+            });
+        }
+
+        [Theory]
+        [InlineData("cmbState2", "TAMIL NADU", "1002")]
+        [InlineData("cmbCity2", "ERNAKULAM", "1001")]
+        [InlineData("cmbPostOffice2", "ADYAR", "1002")]
+        [InlineData("cmbStatus2", "Active", "1001")]
+        [InlineData("dtpFromDate", "tomorrow", "")]
+        public void CustomersAreSearchedByStateCityPostOfficeStatusAndDate(string filter, string value, string found)
+        {
+            Ui.Run(() =>
+            {
+                Form f = SearchPage();
+                if (value == "tomorrow")
+                    C<DateTimePicker>(f, filter).Value = CModule.systemDate.AddDays(1);
+                else
+                    C<ComboBox>(f, filter).Text = value;
+                C<Button>(f, "btnSearch4").PerformClick();
+                Assert.Equal(found, Found(f));
+            });
+        }
+
+        [Fact]
+        public void TheLoanNumberFormatIsCheckedThePledgeDateKeptInTheYearHelpShownAndThePageClosed()
+        {
+            Ui.Run(() =>
+            {
+                Form f = Open("Gold loan");
+                Leave(f, "txtEntryNo", "12A");
+                Assert.Equal("[Reference No 12A is in Invalid FORMAT]|Valid Reference No Format is LETTERs+DIGITs [Ex., A100] only.", Ui.Messages.Last());
+                DateTimePicker date = C<DateTimePicker>(f, "dtpPledgeDate");
+                date.Value = CModule.beginFinYear.AddDays(-3);
+                Assert.Equal(CModule.beginFinYear, date.Value.Date);
+                date.Value = CModule.beginFinYear.AddYears(1).AddDays(5);
+                Assert.Equal(CModule.beginFinYear.AddYears(1).AddDays(-1), date.Value.Date);
+                C<Button>(f, "btnHelp").PerformClick();
+                Assert.StartsWith("[Help?]|[1]. How to Edit a Loan?", Ui.Messages.Last());
+                MainForm main = (MainForm)f.MdiParent;
+                main.statusStrip.Items[4].Text = "";
+                C<Button>(f, "btnClose").PerformClick();
+                Assert.True(f.IsDisposed);
+                Assert.Equal(CModule.softwareBy, main.statusStrip.Items[4].Text);
+            });
+        }
     }
 }
