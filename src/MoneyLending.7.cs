@@ -1067,6 +1067,7 @@ namespace ValsaTor
             this.txtAdvance3.Size = new System.Drawing.Size(110, 20);
             this.txtAdvance3.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtAdvance3.Text = "0.00";
+            this.txtAdvance3.Tag = "";
             this.tabMain3.Controls.Add(this.txtAdvance3, 1, 4);
             // label35
             this.label35.Name = "label35";

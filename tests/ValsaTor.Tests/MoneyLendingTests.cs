@@ -451,5 +451,100 @@ namespace ValsaTor.Tests
                 Assert.Equal(CModule.softwareBy, main.statusStrip.Items[4].Text);
             });
         }
+
+        // A loan of each page, its charge collected now or later, under the next number or a typed
+        // one: the charge's journal row and the counter follow.
+        [Theory]
+        [InlineData("gold", false, "GX7", "GX7|N|1|GL0")]
+        [InlineData("micro", true, "MX5", "MX5|Y|2|MF0")]
+        [InlineData("personal", false, "", "MF1|N|1|MF1")]
+        public void TheChargeIsPostedOnlyWhenCollectedAndOnlyTheNextNumberMovesTheCounter(string page, bool collectNow, string typedNo, string expected)
+        {
+            Ui.Run(() =>
+            {
+                Group();
+                Form f = page == "gold" ? GoldLoanPage() : Open("Micro / personal loans");
+                string n = page == "gold" ? "" : page == "micro" ? "2" : "3";
+                if (page == "gold")
+                    C<TextBox>(f, "txtAdvance").Text = "20000";
+                else if (page == "micro")
+                    C<ComboBox>(f, "cmbUcrNo2").Text = "G1";
+                else
+                {
+                    C<TabControl>(f, "tabControl2").SelectedTab = (TabPage)C<Control>(f, "tabPage3");
+                    C<ComboBox>(f, "cmbUcrNo3").Text = "1001";
+                    C<TextBox>(f, "txtAdvance3").Text = "20000";
+                    C<TextBox>(f, "txtSvcCharges3").Text = "200";
+                }
+                C<CheckBox>(f, "chkCollectSvcNow" + n).Checked = collectNow;
+                if (typedNo != "")
+                {
+                    if (page == "gold")
+                        C<CheckBox>(f, "chkEnableAuto").Checked = true;
+                    C<CheckBox>(f, "chkAuto" + n).Checked = false;
+                    C<TextBox>(f, "txtEntryNo" + n).Text = typedNo;
+                }
+                C<Button>(f, "btnAdd" + n).PerformClick();
+                Assert.Equal(expected, Scalar("select entryNo||'|'||svcCollected||'|'||(select count(*) from journal j where j.srcId=p.srcId)||'|'||"
+                    + "(select entryValue from locations where fentry='" + (page == "gold" ? "loanNo" : "loanNoMf") + "') from pledgeMaster p"));
+            });
+        }
+
+        // Saves refused: no customer, a pledge date other than today (answered No), a number in use.
+        [Theory]
+        [InlineData("customer", "")]
+        [InlineData("date", "[Different Computer Date & Bill Date!]|Not Saved.  If Financial Year Change Required, See Registration->Regn Settings")]
+        [InlineData("number", "Duplicate Ref No!|Duplicate Ref#: GL1\n [To Change this Sequence, Settings->Bill/Receipt No]\n [Also Ensure Logged into proper Location]\nContinue to Save?")]
+        public void AGoldLoanIsNotSavedWithoutACustomerOnAnotherDayOrUnderANumberInUse(string refusal, string message)
+        {
+            Ui.Run(() =>
+            {
+                CustomerRegistrationTests.Register("SITA DEVI", "9847000002", "");
+                Form f = GoldLoanPage();
+                C<TextBox>(f, "txtAdvance").Text = "20000";
+                int loans = 0;
+                if (refusal == "customer")
+                    C<TextBox>(f, "txtUcrNo").Tag = "0";
+                else if (refusal == "date")
+                {
+                    C<DateTimePicker>(f, "dtpPledgeDate").Value = CModule.systemDate.AddDays(-1 < (CModule.systemDate - CModule.beginFinYear).Days ? -1 : 1);
+                    Ui.Answers.Enqueue(DialogResult.No);
+                }
+                else
+                {
+                    C<Button>(f, "btnAdd").PerformClick();
+                    loans = 1;
+                    f = GoldLoanPage();
+                    C<TextBox>(f, "txtAdvance").Text = "20000";
+                    C<CheckBox>(f, "chkEnableAuto").Checked = true;
+                    C<CheckBox>(f, "chkAuto").Checked = false;
+                    C<TextBox>(f, "txtEntryNo").Text = "GL1";
+                    Ui.Answers.Enqueue(DialogResult.Yes);
+                    Ui.Answers.Enqueue(DialogResult.No);
+                }
+                int before = Ui.Messages.Count;
+                C<Button>(f, "btnAdd").PerformClick();
+                Assert.Equal(message, Ui.Messages.Skip(before).LastOrDefault() ?? "");
+                Assert.Equal(loans.ToString(), Scalar("select count(*) from pledgeMaster"));
+            });
+        }
+
+        // The service charge is the tariff's for the advance: the smallest band that holds it, the
+        // largest beyond them; collected later it leaves the net total at the advance.
+        [Theory]
+        [InlineData("5000", true, "50.00|4950.00")]
+        [InlineData("60000", true, "250.00|59750.00")]
+        [InlineData("200000", true, "250.00|199750.00")]
+        [InlineData("20000", false, "150.00|20000.00")]
+        public void TheServiceChargeFollowsTheTariffAndTheNetTotalTheCollection(string advance, bool collectNow, string expected)
+        {
+            Ui.Run(() =>
+            {
+                Form f = Open("Gold loan");
+                C<CheckBox>(f, "chkCollectSvcNow").Checked = collectNow;
+                C<TextBox>(f, "txtAdvance").Text = advance;
+                Assert.Equal(expected, C<TextBox>(f, "txtSvcCharges").Text + "|" + C<Label>(f, "lblNetTotal").Text);
+            });
+        }
     }
 }
