@@ -268,6 +268,7 @@ namespace ValsaTor.Tests
         [Fact]
         public void ADuplicateAccountRowIsRefusedAndTheCategoryKeepsItsAccounts()
         {
+            string kept = Vouchers.Scalar("select count(*) from accountVsCategory where catId=1");
             Ui.Run(() =>
             {
                 MainForm main;
@@ -283,7 +284,7 @@ namespace ValsaTor.Tests
                 Ui.Find<Button>(f, "btnAcCategory").PerformClick();
             });
             Assert.Equal(new[] { "Duplicate Entry!|Duplicate Entry.." }, Ui.Messages.ToArray());
-            Assert.Equal("7", Vouchers.Scalar("select count(*) from accountVsCategory where catId=1"));
+            Assert.Equal(kept, Vouchers.Scalar("select count(*) from accountVsCategory where catId=1"));
         }
 
         [Fact]

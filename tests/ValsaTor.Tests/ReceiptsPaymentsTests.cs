@@ -335,6 +335,8 @@ namespace ValsaTor.Tests
         {
             Ui.Run(() =>
             {
+                // No discount account set: the code refuses to post a discount.
+                Value("update registryTable set entryValue='0' where fentry='discountRcvdId'");
                 Form f = Open();
                 if (account != null)
                 {
