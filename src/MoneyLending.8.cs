@@ -39,6 +39,8 @@ namespace ValsaTor
                     g12.Columns[pc].HeaderText = pieces.ToString();
                     g12.Columns[tw].HeaderText = string.Format(fmtStr, weight);
                     g12.Columns[tv].HeaderText = string.Format(fmtStr, value);
+                    // Mono leaves the header texts stale until the next paint.
+                    g12.Invalidate();
                     txtEligible.Text = string.Format(fmtStr, value * float.Parse(lblEligible.Tag.ToString()) / 100);
                     advance = float.Parse(txtAdvance.Text);
                     if (formLoaded)
@@ -340,7 +342,7 @@ namespace ValsaTor
                 if (!txtEntryNo.Tag.ToString().Equals("0"))
                 {
                     cmbScheme.Text = scheme;
-                    txtGmRate.Text = gmRate;
+                    txtGmRate.Text = String.Format("{0:0.00}", float.Parse(gmRate));
                     txtUcrNo.Text = ucrNo;
                     cmbUcrNo_SelectedIndexChanged(txtUcrNo, e);
                     g1.RowCount = 15;
