@@ -1006,7 +1006,7 @@ namespace ValsaTor
                 // The document must be closed before the viewer starts, so the file is complete
                 // and no longer held by the writer.
                 document1.Close();
-                // iTextSharp.LGPLv2.Core leaves the file open under Mono.
+                // iTextSharp.LGPLv2.Core closes the PDF but leaves its file open.
                 pdfFile.Close();
                 mainPgbar.Value = 199;
 

@@ -438,7 +438,7 @@ namespace ValsaTor
 
                 docu.Add(table1);
                 docu.Close();
-                // iTextSharp.LGPLv2.Core leaves the file open under Mono.
+                // iTextSharp.LGPLv2.Core closes the PDF but leaves its file open.
                 pdfFile.Close();
 
                 mainPgbar.Value = 199;
