@@ -50,9 +50,17 @@ namespace ValsaTor
             item(accounts, "&Trial Balance", () => new TrialBalanceReport(), "menu");
             // The Tag is the account category whose accounts the cash counter lists.
             item(accounts, "&Receipts && payments", () => new ReceiptsPayments(), "Receipt/Payment");
+            item(accounts, "&Supplier payment", () => new SuppliersPayment(), "sup");
+            item(accounts, "C&ustomer receipt", () => new SuppliersPayment(), "cust");
+            item(accounts, "Te&am payment", () => new SuppliersPayment(), "Teams");
 
             ToolStripMenuItem loans = menu("L&oans");
             item(loans, "Loan &repayment", () => new MoneyRedemption(), "gold");
+            // MoneyLending: a Tag with "gold" keeps the gold loan page ("goldrepledge" also
+            // releases the old loan first); any other Tag the micro-finance and personal loan pages.
+            item(loans, "&Gold loan", () => new MoneyLending(), "gold");
+            item(loans, "Gold re&pledge", () => new MoneyLending(), "goldrepledge");
+            item(loans, "&Micro / personal loans", () => new MoneyLending(), "mcfin");
 
             this.statusStrip.Name = "statusStrip";
             this.statusStrip.Items.Add(new ToolStripStatusLabel());

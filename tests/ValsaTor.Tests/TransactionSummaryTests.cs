@@ -46,6 +46,25 @@ namespace ValsaTor.Tests
                 .Select(r => string.Join("|", cols.Select(c => r.Cells[c].Value))).ToList();
         }
 
+        // The rows of this test's accounts and the opening cash (the seeded accounts left out).
+        private static List<string> Mine(List<string> rows)
+        {
+            string[] mine = { "OPENING BALANCE, CASH", "BANK", "DONATIONS", "RENT" };
+            return rows.Where(r => mine.Contains(r.Split('|')[0])).ToList();
+        }
+
+        // The cash summary's period is today's (the form starts with the last one searched).
+        private static void Today(Form f)
+        {
+            Ui.Find<DateTimePicker>(f, "dtpFrom2").Value = DateTime.Today;
+            Ui.Find<DateTimePicker>(f, "dtpTo2").Value = DateTime.Today;
+        }
+
+        private static int Row(DataGridView g, string account)
+        {
+            return g.Rows.Cast<DataGridViewRow>().First(r => account.Equals(r.Cells[2].Value)).Index;
+        }
+
         private static string Headers(DataGridView g, params int[] cols)
         {
             return string.Join("|", cols.Select(c => g.Columns[c].HeaderText));
@@ -68,24 +87,25 @@ namespace ValsaTor.Tests
                 DataGridView g1 = Ui.Find<DataGridView>(f, "g1"), g12 = Ui.Find<DataGridView>(f, "g12");
                 Assert.Equal("GENERAL", Ui.Find<ComboBox>(f, "cmbCategory").Text);
                 Ui.Find<Button>(f, "btnSearch").PerformClick();
-                Assert.Equal(new List<string> { "BANK|5000.00|1000.00|4000.00", "DONATIONS|2300.00|0.00|2300.00", "RENT|0.00|1500.00|-1500.00", "PROFIT & LOSS A/C|0.00|0.00|0.00", "CAPITAL A/C|0.00|0.00|0.00", "STOCK IN TRADE|0.00|0.00|0.00", "CASH BOOK ADJUSTMENT|0.00|0.00|0.00" }, Rows(g1, 2, 3, 4, 5));
+                Assert.Equal(new List<string> { "BANK|5000.00|1000.00|4000.00", "DONATIONS|2300.00|0.00|2300.00", "RENT|0.00|1500.00|-1500.00" }, Mine(Rows(g1, 2, 3, 4, 5)));
 
                 Ui.Find<CheckBox>(f, "chkShowOpBalance").Checked = true;
                 Ui.Find<ComboBox>(f, "cmbUser").Text = "ADMIN";
                 Ui.Find<Button>(f, "btnSearch").PerformClick();
-                Assert.Equal(new List<string> { "OPENING BALANCE, CASH|10000.00", "BANK|5000.00", "DONATIONS|2000.00", "RENT|0.00", "PROFIT & LOSS A/C|0.00", "CAPITAL A/C|0.00", "STOCK IN TRADE|0.00", "CASH BOOK ADJUSTMENT|0.00" }, Rows(g1, 2, 3));
+                Assert.Equal(new List<string> { "OPENING BALANCE, CASH|10000.00", "BANK|5000.00", "DONATIONS|2000.00", "RENT|0.00" }, Mine(Rows(g1, 2, 3)));
                 Assert.Equal("TOTAL|17,000.00|2,500.00|14,500.00", Headers(g12, 2, 3, 4, 5));
 
-                Vouchers.Click(g1, 2);
+                Vouchers.Click(g1, Row(g1, "DONATIONS"));
                 DataGridView g13 = Ui.Find<DataGridView>(f, "g13");
                 Assert.Equal(new List<string> { today.ToString("dd'/'MM'/'yyyy") + "|CASH [D1]|2000.00||ADMIN" }, Rows(g13, 1, 2, 3, 4, 5));
                 Assert.Equal("2,000.00|0.00", Headers(Ui.Find<DataGridView>(f, "g14"), 3, 4));
                 Assert.True(Ui.Find<CheckBox>(f, "chkDebitTeam").Checked);
 
                 // RENT unticked: left out of the PDF of the accounts.
-                Vouchers.Click(g1, 3);
+                int rent = Row(g1, "RENT");
+                Vouchers.Click(g1, rent);
                 typeof(CheckBox).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Ui.Find<CheckBox>(f, "chkDebitTeam"), new object[] { EventArgs.Empty });
-                Assert.Equal("", g1.Rows[3].HeaderCell.Value);
+                Assert.Equal("", g1.Rows[rent].HeaderCell.Value);
                 Ui.Find<Button>(f, "btnPdfMain").PerformClick();
                 string pdf = Books.PdfText(folder + "IncExpMain.pdf");
                 Assert.Contains("(INCOME & EXPENDITURE STATEMENT)", pdf);
@@ -95,7 +115,7 @@ namespace ValsaTor.Tests
                 Assert.Contains("(17,000.00)", pdf);
                 Assert.Contains("(16,000.00)", pdf);
 
-                Vouchers.Click(g1, 1);
+                Vouchers.Click(g1, Row(g1, "BANK"));
                 Ui.Find<Button>(f, "btnPdfSub").PerformClick();
                 pdf = Books.PdfText(folder + "IncExpSub.pdf");
                 Assert.Contains("(TRANSACTION DETAILS)", pdf);
@@ -122,6 +142,7 @@ namespace ValsaTor.Tests
                 Form f = Ui.OpenFromMenu(out main, "Transactions Summary");
                 DataGridView g2 = Ui.Find<DataGridView>(f, "g2"), g22 = Ui.Find<DataGridView>(f, "g22");
                 Ui.Find<TabControl>(f, "tabControl1").SelectedIndex = 1;
+                Today(f);
                 Ui.Find<TextBox>(f, "txtOpCashBalance").Text = "200";
                 Ui.Find<Button>(f, "btnSearch2").PerformClick();
                 Assert.Equal("OPENING BALANCE, CASH|200.00|0.00", Rows(g2, 2, 3, 4)[0]);
@@ -176,6 +197,7 @@ namespace ValsaTor.Tests
                 MainForm main;
                 Form f = Ui.OpenFromMenu(out main, "Transactions Summary");
                 Ui.Find<TabControl>(f, "tabControl1").SelectedIndex = 1;
+                Today(f);
                 Ui.Find<TextBox>(f, "txtOpCashBalance").Text = "0";
                 Ui.Find<Button>(f, "btnSearch2").PerformClick();
                 Assert.Equal("GRAND TOTAL|" + receipt + "|" + payment, Headers(Ui.Find<DataGridView>(f, "g22"), 2, 3, 4));
