@@ -14,6 +14,7 @@ namespace ValsaTor.Tests
         public MoneyRedemptionTests()
         {
             Ui.FreshDatabase("redemption-moneyredemption");
+            DbModule.loginLocationId = "1";
             CModule.systemDate = DateTime.Now;
             Customer("C1", "RAVI KUMAR", "N");
         }
@@ -88,8 +89,8 @@ namespace ValsaTor.Tests
                 "@pColnStartDate", date.ToLongDateString(), "@pColnDay", 1, "@pAdd", "Y");
             for (int i = 0; i < items.Length; i += 2)
             {
-                Exec("INSERT INTO pledgeSub (srcId, slNo, ornament, qty, weight, value) VALUES (" + srcId + ", " + (i / 2 + 1) + ", '" + items[i] + "', 1, " +
-                    items[i + 1] + ", " + items[i + 1] + " * 2000)");
+                Proc("add_pledgeSub", "@pSrcId", srcId, "@pSlNo", i / 2 + 1, "@pOrnament", items[i], "@pQty", 1, "@pWeight", items[i + 1],
+                    "@pValue", Convert.ToDouble(items[i + 1]) * 2000);
             }
             Proc("add_edit_journal", "@pJournalId", 0, "@pDebitAccId", Value("SELECT entryValue FROM registryTable WHERE fentry = 'goldLoanAccId'"),
                 "@pCreditAccId", 1, "@pSrcId", srcId, "@pAmount", amount, "@pSlNo", slNo, "@pUsarId", 1, "@pLocationId", 1, "@pOtherAccId", 1,
