@@ -132,6 +132,9 @@ namespace ValsaTor
           mainPgbar.Maximum = 200;
           mainPgbar.Visible = true;
           mainPgbar.Value = 5;
+          // The loan type the instalment collection searches: micro-finance or personal.
+          lnSelectedTypeId = (short)(cmbType.SelectedIndex == 1 ? LoanTypes.personalLoan : LoanTypes.microFinance);
+          mainPgbar.Visible = false;
         }
         private void btnSearch_Click(object sender, EventArgs e)
         {

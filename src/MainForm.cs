@@ -56,6 +56,7 @@ namespace ValsaTor
 
             ToolStripMenuItem loans = menu("L&oans");
             item(loans, "Loan &repayment", () => new MoneyRedemption(), "gold");
+            item(loans, "&Daily collection", () => new FinDailyCollectionMaster(), "daily");
 
             this.statusStrip.Name = "statusStrip";
             this.statusStrip.Items.Add(new ToolStripStatusLabel());
