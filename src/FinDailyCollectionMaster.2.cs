@@ -42,6 +42,7 @@ namespace ValsaTor
                         // written into the repayment source entry when saving.
                         txtLoanNo2.Tag = rs["ucrNo"].ToString(); 
                         txtAdvance2.Text = String.Format(fmtStr, float.Parse(rs["amount"].ToString()));
+                        txtSvcCharges2.Text = String.Format(fmtStr, float.Parse(rs["svcCharges"].ToString()));
                         chkCollectSvc2.Checked = (rs["svcCollected"].ToString().Equals("Y") ? true : false);
                         txtPledgeDate2.Text = rs["pledgeDate"].ToString();
                         txtRemarks2.Text = rs["remarks"].ToString();
@@ -57,7 +58,7 @@ namespace ValsaTor
                 {
                     // The quote is doubled so the typed reference stays inside the SQL string
                     // literal.
-                    llSrcId = DbModule.getSingleFieldT("pledgeMaster", "srcId", "entryNo='" + this.txtLoanNo2.Text.Replace("'", "''") + "'");
+                    llSrcId = DbModule.getSingleFieldT("pledgeMaster", "srcId", "entryNo='" + this.txtLoanNo2.Text.Trim().Replace("'", "''") + "'");
                 }
 
                 // "0" means no loan matched the reference number, either from the initial value or
@@ -159,7 +160,7 @@ namespace ValsaTor
                         cmdR.CommandText = "get_sub_customer_List_via_pledgePaymentSub";
                         cmdR.Parameters.Clear();
                         cmdR.Parameters.Add("@pLoanSrcId", SqlDbType.Int).Value = llSrcId;
-                        cmdR.Parameters.Add("@pCustId", SqlDbType.TinyInt).Value = lsCustId;
+                        cmdR.Parameters.Add("@pCustId", SqlDbType.Int).Value = lsCustId;
                         // An empty instalment box is sent as instalment 1.
                         cmdR.Parameters.Add("@pCurrInstalment", SqlDbType.SmallInt).Value = txtCurrInstalment.Text.Equals("") ? "1" : txtCurrInstalment.Text;
                         rs = cmdR.ExecuteReader();
@@ -188,9 +189,9 @@ namespace ValsaTor
                     {
                     }
 
-                    this.g12.Columns[4].HeaderText = string.Format(fmtStr, lfPaid);  //IntPaid
-                    this.g12.Columns[6].HeaderText = string.Format(fmtStr, lfPrinPaid);    //PrinPaid
-                    this.g12.Columns[8].HeaderText = string.Format(fmtStr, lfBalance);    //Total Balance
+                    this.g32.Columns[4].HeaderText = string.Format(fmtStr, lfPaid);  //IntPaid
+                    this.g32.Columns[6].HeaderText = string.Format(fmtStr, lfPrinPaid);    //PrinPaid
+                    this.g32.Columns[8].HeaderText = string.Format(fmtStr, lfBalance);    //Total Balance
                     // A loan with status "Disposed" is already closed, so no further collection
                     // can be added.
                     this.btnAdd2.Enabled = (this.lblStatus2.Text.Equals("Disposed") ? false : true) ;
@@ -290,15 +291,15 @@ namespace ValsaTor
                         cmdR.Parameters.Clear();
                         cmdR.Parameters.Add("@pDate", SqlDbType.SmallDateTime).Value = this.dtpDate2.Value.ToLongDateString();
                         rs = cmdR.ExecuteReader();
-                        // llSlNo starts at the highest journal serial for the bill date. The
+                        // llSlNo starts after the highest journal serial for the bill date. The
                         // principal credit uses it as is, and each later credit adds one first.
-                        // With a max of 40, the lines are principal 40, notice charges 41,
-                        // interest 42 and service charges 43. When a credit is skipped, the lines
+                        // With a max of 40, the lines are principal 41, notice charges 42,
+                        // interest 43 and service charges 44. When a credit is skipped, the lines
                         // after it keep consecutive numbers.
-                        if (rs.Read()) llSlNo = int.Parse(rs["slNo"].ToString());
+                        if (rs.Read()) llSlNo = int.Parse(rs["slNo"].ToString()) + 1;
                         rs.Close();
 
-                        lsLoanSrcId = DbModule.getSingleFieldT("pledgeMaster", "srcId", "entryNo='" + this.txtLoanNo2.Text.Replace("'", "''") + "'");
+                        lsLoanSrcId = DbModule.getSingleFieldT("pledgeMaster", "srcId", "entryNo='" + this.txtLoanNo2.Text.Trim().Replace("'", "''") + "'");
 
                         // An account id of "0" means the setting is missing. Each check below
                         // applies only when that kind of amount is actually being posted.
@@ -508,6 +509,7 @@ namespace ValsaTor
                         // duplicate reference number.
                         if (ex.ToString().Contains("UQ"))
                         {
+                            lsMessage = "Duplicate Ref#: " + this.txtEntryNo2.Text + "\n [To Change this Sequence, Settings->Bill/Receipt No]\n [Also Ensure Logged into proper Location]";
                             if (MessageBox.Show(lsMessage + "\nContinue to Save?", "Duplicate Ref No!", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                                 llMsgId = 3;
                         }
@@ -541,6 +543,8 @@ namespace ValsaTor
                     else
                     {
                         lTran.Rollback();
+                        // A retry starts again from the id the save began with.
+                        lsSrcId = (sender == this.btnAdd2 ? "0" : this.g31.Tag.ToString());
                     }
                     llMsgId += 1; //Increment for the next attempt
                 }

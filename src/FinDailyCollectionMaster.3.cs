@@ -24,10 +24,12 @@ namespace ValsaTor
                 if (e.RowIndex < 0 || e.RowIndex > g31.RowCount - 2)
                     return;
 
+                // The member sheet and amounts start empty: only the chosen collection's lines fill them.
+                clearControls2(false, true, false);
                 g31.Tag = g31.CurrentRow.Cells[0].Value.ToString();
                 // The entry-number cell holds "entryNo-date"; the part after the dash is converted
                 // for the date picker.
-                s = g31.CurrentRow.Cells[en].Value.ToString().Split('-');
+                s = g31.CurrentRow.Cells[en2].Value.ToString().Split('-');
 
                 txtEntryNo2.Text = s[0];
                 dtpDate2.Text = CModule.ddmmyyyy(s[1]);
@@ -77,18 +79,18 @@ namespace ValsaTor
                 g33.Columns[3].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 g33.Columns[4].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
 
-                // Each g33 row is copied into g21 at the same index. Columns 2 and 3 are totalled
-                // only where column 2 is non-empty, and column 4 is written to both g21 cells 4
-                // and 6.
+                // Each g33 row is copied into g21 at the same index. Columns 3 and 4 (due and paid)
+                // are totalled only where column 3 is non-empty, and column 4 is written to both
+                // g21 cells 4 and 6.
                 for (int i = 0; i < g33.Rows.Count - 1; i++)
                 {
                     row = g33.Rows[i];
                     row2 = g21.Rows[i];
 
-                    if (!row.Cells[2].Value.ToString().Equals(""))
+                    if (!row.Cells[3].Value.ToString().Equals(""))
                     {
-                        f += float.Parse(row.Cells[2].Value.ToString());
-                        g += float.Parse(row.Cells[3].Value.ToString());
+                        f += float.Parse(row.Cells[3].Value.ToString());
+                        g += float.Parse(row.Cells[4].Value.ToString());
                     }
 
                     row2.Cells[0].Value = row.Cells[0].Value.ToString();
@@ -112,8 +114,8 @@ namespace ValsaTor
                 }
 
                 g34.Columns[1].HeaderText = "Total";
-                g34.Columns[2].HeaderText = string.Format(fmtStr, f);
-                g34.Columns[3].HeaderText = string.Format(fmtStr, g);
+                g34.Columns[3].HeaderText = string.Format(fmtStr, f);
+                g34.Columns[4].HeaderText = string.Format(fmtStr, g);
 
                 findTotals2();
             }
