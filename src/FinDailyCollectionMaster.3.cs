@@ -171,6 +171,7 @@ namespace ValsaTor
                 ad.SelectCommand = cmdT;
                 ad.Fill(ds);
 
+                dropPendingRow();
                 g1.DataSource = ds.Tables[0];
 
                 mainPgbar.Value = 190;
@@ -414,8 +415,9 @@ namespace ValsaTor
 
                         // A row is saved only if it has a mainId, an MN and an amount above zero.
                         // Rows with a blank or zero amount are dropped, and on an edit that
-                        // removes them from the batch.
-                        if (!row.Cells[mrh].Value.ToString().Trim().Equals("") && !row.Cells[mn].Value.ToString().Trim().Equals("")
+                        // removes them from the batch. A row the user moved into below the
+                        // accounts has no mainId (under Mono its cells are unset).
+                        if (!Convert.ToString(row.Cells[mrh].Value).Trim().Equals("") && !row.Cells[mn].Value.ToString().Trim().Equals("")
                             && !row.Cells[am].Value.ToString().Trim().Equals("") && float.Parse(row.Cells[am].Value.ToString()) > 0)
                         {
                             {
@@ -592,6 +594,7 @@ namespace ValsaTor
                     da.Fill(ds);
                    
 
+                    dropPendingRow();
                     g1.DataSource = ds.Tables[0];
                     mainPgbar.Value = 190;
                     g1.Columns[sl].Width = g1.Width * 6 / 100;
@@ -661,6 +664,7 @@ namespace ValsaTor
                 // counter, and an auto-numbered add fetches the number again at save time.
                 txtEntryNo.Text = DbModule.getEntryNo("dcRefNo", DbModule.loginLocationId);
                 mainPgbar.Value = 75;
+                dropPendingRow();
                 g1.DataSource = null;
                 btnSearch.Enabled = true;
                 btnSearchEntryNo.Enabled = true;

@@ -114,16 +114,29 @@ namespace ValsaTor
                 for (int i = 0; i < g1.RowCount - 1; i++)
                 {
                     row = g1.Rows[i];
+                    // A row the user opened below the accounts has no loan.
+                    if (Convert.ToString(row.Cells[mrh].Value).Equals("")) continue;
                     if (!row.Cells[am].Value.ToString().Trim().Equals(""))
                         total += decimal.Parse(row.Cells[am].Value.ToString());
                     row.Cells[tt].Value = string.Format(fmtStr, total);
                 }
                 g12.Columns[cu].HeaderText = "Total";
                 g12.Columns[am].HeaderText = string.Format(fmtStr, total);
+                g12.Invalidate(); // Mono repaints changed header texts only when told
             }
             catch (Exception)
             {
             }
+        }
+
+        /// <summary>
+        /// Mono's grid adds a row to the list when the user moves into the sheet's new-row line, and
+        /// that row, left pending, hides the last row of the next list bound to the grid. It is
+        /// dropped before g1 is bound anew.
+        /// </summary>
+        private void dropPendingRow()
+        {
+            if (g1.DataSource != null) ((CurrencyManager)BindingContext[g1.DataSource]).CancelCurrentEdit();
         }
 
         /// <summary>
@@ -154,6 +167,7 @@ namespace ValsaTor
                 g22.Columns[du2].HeaderText = string.Format(fmtStr, dueTotal);
                 g22.Columns[pd2].HeaderText = string.Format(fmtStr, paidTotal);
                 g22.Columns[py2].HeaderText = string.Format(fmtStr, payingTotal);
+                g22.Invalidate();
                 txtPrincipalDue2.Text = string.Format(fmtStr, dueTotal);
                 txtPrincipalPaid2.Text = string.Format(fmtStr, payingTotal);
 

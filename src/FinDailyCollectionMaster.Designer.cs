@@ -280,7 +280,7 @@ namespace ValsaTor
             this.linkLabel2.Text = "Micro Schemes";
             this.linkLabel2.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel2_LinkClicked);
             this.lblCustDetails2.Name = "lblCustDetails2";
-            this.lblCustDetails2.Size = new System.Drawing.Size(900, 32);
+            this.lblCustDetails2.Size = new System.Drawing.Size(900, 48);
             this.picPhoto2.Name = "picPhoto2";
             this.label16.Name = "label16";
             this.label16.AutoSize = true;

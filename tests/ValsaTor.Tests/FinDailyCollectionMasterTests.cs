@@ -152,6 +152,8 @@ namespace ValsaTor.Tests
             Ui.Run(() =>
             {
                 Form f = Sheet("MF1:1:100:B1,MF1:3:60:B2");
+                // Return on the last account moves into the new-row line.
+                C<DataGridView>(f, "g1").CurrentCell = C<DataGridView>(f, "g1").Rows[4].Cells[5];
                 C<Button>(f, "btnAdd").PerformClick();
                 C<Button>(f, "btnClear").PerformClick();
                 Assert.Equal("DC2", C<TextBox>(f, "txtEntryNo").Text);
