@@ -2,6 +2,7 @@ using System;
 using System.Configuration;
 using System.Data;
 using System.Data.SqlClient;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace ValsaTor
@@ -130,13 +131,16 @@ namespace ValsaTor
         }
 
         /// <summary>
-        /// Mono's grid adds a row to the list when the user moves into the sheet's new-row line, and
-        /// that row, left pending, hides the last row of the next list bound to the grid. It is
-        /// dropped before g1 is bound anew.
+        /// Mono's grid, once the user has moved into the sheet's new-row line, holds (in its field
+        /// new_row_editing) that it is adding a row until a cancel or commit made on that very line,
+        /// which Mono's own moves leave undone. Still held, the next list bound to the grid gets no
+        /// new-row line and its last row is taken for it: hidden from the sheet, its totals and its
+        /// save. It is let go before g1 is bound anew (the .NET grid has no such field).
         /// </summary>
         private void dropPendingRow()
         {
-            if (g1.DataSource != null) ((CurrencyManager)BindingContext[g1.DataSource]).CancelCurrentEdit();
+            FieldInfo addingRow = typeof(DataGridView).GetField("new_row_editing", BindingFlags.NonPublic | BindingFlags.Instance);
+            if (addingRow != null) addingRow.SetValue(g1, false);
         }
 
         /// <summary>
