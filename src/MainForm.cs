@@ -61,6 +61,7 @@ namespace ValsaTor
             item(loans, "&Gold loan", () => new MoneyLending(), "gold");
             item(loans, "Gold re&pledge", () => new MoneyLending(), "goldrepledge");
             item(loans, "&Micro / personal loans", () => new MoneyLending(), "mcfin");
+            item(loans, "&Daily collection", () => new FinDailyCollectionMaster(), "daily");
 
             this.statusStrip.Name = "statusStrip";
             this.statusStrip.Items.Add(new ToolStripStatusLabel());
