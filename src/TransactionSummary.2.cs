@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
 using System.Data.SqlClient;
@@ -11,8 +12,8 @@ namespace ValsaTor
 {
     /// <summary>
     /// The start of the transaction summary: its settings and lists, the accounts of a category
-    /// with their receipts and payments (tab 1), the entries of a clicked account, and the PDF of
-    /// a clicked summary row's details (tab 2).
+    /// with their receipts and payments (tab 1), the entries of a clicked account, the PDF of a
+    /// clicked summary row's details (tab 2) and the Excel files of the four grids.
     /// </summary>
     public partial class TransactionSummary : System.Windows.Forms.Form
     {
@@ -430,6 +431,136 @@ namespace ValsaTor
                 {
                     MessageBox.Show(ex.Message);
                 }
+            }
+        }
+
+        private void btnXLMain_Click(object sender, EventArgs e)
+        {
+            gridToExcel(g1, g12, "INCOME & EXPENDITURE STATEMENT", "A/c Category: " + (cmbCategory.Text == "-Select One-" ? "GENERAL" : cmbCategory.Text) + " [Period " + dtpFrom.Text + " to " + dtpTo.Text + "]", "IncExpMain.xls");
+        }
+
+        private void btnXLSub_Click(object sender, EventArgs e)
+        {
+            string subHead = "";
+            try
+            {
+                subHead = "A/c Name: " + g1.CurrentRow.Cells[ac].Value.ToString() + " [Period " + dtpFrom.Text + " to " + dtpTo.Text + "]";
+            }
+            catch (Exception) { }
+            gridToExcel(g13, g14, "TRANSACTION DETAILS", subHead, "IncExpSub.xls");
+        }
+
+        private void btnXLMain2_Click(object sender, EventArgs e)
+        {
+            gridToExcel(g2, g22, "TRANSACTIONS SUMMARY STATEMENT", "A/c Category: " + (cmbCategory2.Text == "-Select One-" ? "GENERAL" : cmbCategory2.Text) + " [Period " + dtpFrom2.Text + " to " + dtpTo2.Text + "]", "IncExpMain.xls");
+        }
+
+        private void btnXLSub2_Click(object sender, EventArgs e)
+        {
+            gridToExcel(g23, g24, "TRANSACTION DETAILS", g2.CurrentRow.Cells[en2].Value.ToString() + " [Period " + dtpFrom2.Text + " to " + dtpTo2.Text + "]", "IncExpSub.xls");
+        }
+
+        /// <summary>
+        /// The visible columns of grid g to printingMedia + fileName, as the ledger's Excel does:
+        /// the company lines, title and subHead in rows 1 to 5, the headers in row 7, the filled
+        /// rows (cell 1 set) from row 8 and the footer grid's totals below them. Amounts (the right
+        /// aligned columns) are written as numbers.
+        /// </summary>
+        private void gridToExcel(DataGridView g, DataGridView footer, string title, string subHead, string fileName)
+        {
+            int x, y, rowNo = 8;
+            string d, printingMedia = "", companyName = "", secondLine = "", thirdLine = "", text;
+            decimal amount;
+            List<DataGridViewColumn> cols = new List<DataGridViewColumn>();
+            ExcelLibrary.ExcelDocument workbook = new ExcelLibrary.ExcelDocument();
+            System.Drawing.Font titleFont2 = new System.Drawing.Font("Verdana", 14, System.Drawing.FontStyle.Bold);
+            System.Drawing.Font titleFont3 = new System.Drawing.Font("Arial", 12, System.Drawing.FontStyle.Bold);
+            System.Drawing.Font titleFont4 = new System.Drawing.Font("Arial", 13, System.Drawing.FontStyle.Bold);
+            try
+            {
+                cmdT.CommandText = "select fentry,entryvalue from companyTable where fentry in('companyName','secondLine','thirdLine')";
+                SqlDataReader dr = cmdT.ExecuteReader();
+                while (dr.Read())
+                {
+                    if (dr[0].ToString().Equals("companyName"))
+                        companyName = dr[1].ToString();
+                    else if (dr[0].ToString().Equals("secondLine"))
+                        secondLine = dr[1].ToString();
+                    else if (dr[0].ToString().Equals("thirdLine"))
+                        thirdLine = dr[1].ToString();
+                }
+                dr.Close();
+                printingMedia = ConfigurationManager.AppSettings["printingMedia"];
+                foreach (DataGridViewColumn c in g.Columns)
+                    if (c.Visible) cols.Add(c);
+                workbook.UserName = ((MainForm)Application.OpenForms["MainForm"]).statusStrip.Items[0].Text;
+                workbook.CodePage = System.Globalization.CultureInfo.CurrentCulture.TextInfo.ANSICodePage;
+                for (y = 0; y < cols.Count; y++)
+                {
+                    workbook.ColumnWidth(y, cols[y].Width);
+                    for (x = 1; x <= 5; x++)
+                    {
+                        workbook[x, y].Font = (x == 1 || x == 5) ? titleFont2 : titleFont3;
+                        workbook[x, y].ForeColor = ExcelLibrary.ExcelColor.DarkRed;
+                        workbook[x, y].Alignment = ExcelLibrary.Alignment.Centered;
+                    }
+                    workbook[7, y].Font = titleFont4;
+                    workbook[7, y].ForeColor = ExcelLibrary.ExcelColor.DarkBlue;
+                    workbook[7, y].Value = cols[y].HeaderText;
+                }
+                workbook[1, 2].Value = companyName;
+                workbook[2, 2].Value = secondLine;
+                workbook[3, 2].Value = thirdLine;
+                workbook[4, 2].Value = title;
+                workbook[5, 2].Font = titleFont3;
+                workbook[5, 2].Value = subHead;
+                // x == g.RowCount is the totals row, from the footer's headers ("TOTAL" under
+                // particulars, column 2, where the footer names none).
+                for (x = 0; x <= g.RowCount; x++)
+                {
+                    if (x < g.RowCount && (g.Rows[x].Cells[1].Value == null || g.Rows[x].Cells[1].Value.ToString() == ""))
+                        continue;
+                    for (y = 0; y < cols.Count; y++)
+                    {
+                        if (x < g.RowCount)
+                            text = g.Rows[x].Cells[cols[y].Index].Value == null ? "" : g.Rows[x].Cells[cols[y].Index].Value.ToString();
+                        else
+                        {
+                            text = footer.Columns[cols[y].Index].HeaderText;
+                            if (cols[y].Index == 2 && text == "") text = "TOTAL";
+                            workbook[rowNo, y].Font = titleFont3;
+                            workbook[rowNo, y].ForeColor = ExcelLibrary.ExcelColor.DarkRed;
+                        }
+                        if (cols[y].DefaultCellStyle.Alignment == DataGridViewContentAlignment.MiddleRight && decimal.TryParse(text, out amount))
+                        {
+                            workbook[rowNo, y].Value = amount;
+                            workbook[rowNo, y].Format = fmtStr2;
+                            workbook[rowNo, y].Alignment = ExcelLibrary.Alignment.Right;
+                        }
+                        else
+                            workbook[rowNo, y].Value = text;
+                    }
+                    rowNo++;
+                }
+                try
+                {
+                    FileStream workFile = new FileStream(printingMedia + fileName, FileMode.Create);
+                    workbook.Save(workFile);
+                    workFile.Close();
+                    System.Diagnostics.Process p = new System.Diagnostics.Process();
+                    p.StartInfo = new System.Diagnostics.ProcessStartInfo(printingMedia + fileName);
+                    p.Start();
+                }
+                catch (Exception exc)
+                {
+                    d = "Avoid C Drive as Printing Media..[See Printer Settings->Printing Media]";
+                    MessageBox.Show(exc.ToString().Contains("privilege") ? d : exc.Message.ToString() + " " + printingMedia + " [To Change this, See Printer Settings->Printing Media]",
+                        "Drive Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                }
+            }
+            catch (Exception wrk)
+            {
+                MessageBox.Show("Error: " + wrk.Message + " Line: " + wrk.Source, "Error");
             }
         }
     }

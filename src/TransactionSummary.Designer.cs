@@ -290,6 +290,7 @@ namespace ValsaTor
             this.btnXLMain.Name = "btnXLMain";
             this.btnXLMain.Size = new System.Drawing.Size(95, 23);
             this.btnXLMain.Text = "Excel [A/cs]";
+            this.btnXLMain.Click += new System.EventHandler(this.btnXLMain_Click);
             this.btnPdfSub.Enabled = false;
             this.btnPdfSub.Location = new System.Drawing.Point(311, 5);
             this.btnPdfSub.Name = "btnPdfSub";
@@ -300,6 +301,7 @@ namespace ValsaTor
             this.btnXLSub.Name = "btnXLSub";
             this.btnXLSub.Size = new System.Drawing.Size(95, 23);
             this.btnXLSub.Text = "Excel [Details]";
+            this.btnXLSub.Click += new System.EventHandler(this.btnXLSub_Click);
             this.btnPrinterSettings.Location = new System.Drawing.Point(507, 5);
             this.btnPrinterSettings.Name = "btnPrinterSettings";
             this.btnPrinterSettings.Size = new System.Drawing.Size(105, 23);
@@ -442,6 +444,7 @@ namespace ValsaTor
             this.btnXLMain2.Name = "btnXLMain2";
             this.btnXLMain2.Size = new System.Drawing.Size(105, 23);
             this.btnXLMain2.Text = "Excel [Summary]";
+            this.btnXLMain2.Click += new System.EventHandler(this.btnXLMain2_Click);
             this.btnPdfSub2.Enabled = false;
             this.btnPdfSub2.Name = "btnPdfSub2";
             this.btnPdfSub2.Size = new System.Drawing.Size(95, 23);
@@ -451,6 +454,7 @@ namespace ValsaTor
             this.btnXLSub2.Name = "btnXLSub2";
             this.btnXLSub2.Size = new System.Drawing.Size(95, 23);
             this.btnXLSub2.Text = "Excel [Details]";
+            this.btnXLSub2.Click += new System.EventHandler(this.btnXLSub2_Click);
             this.button3.Name = "button3";
             this.button3.Size = new System.Drawing.Size(105, 23);
             this.button3.Text = "Printer Settings";

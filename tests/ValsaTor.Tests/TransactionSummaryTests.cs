@@ -160,6 +160,61 @@ namespace ValsaTor.Tests
             });
         }
 
+        // The .xls of a grid: the company lines and title, the visible columns' headers, the rows
+        // (amounts as numbers) and the footer's totals.
+        [Fact]
+        public void ExcelOfTheAccountsAndOfTheClickedAccount()
+        {
+            Vouchers.Entry(today, 1, donations, 2000.5, "D1", "J");
+            Vouchers.Entry(today, rent, 1, 1500, "R1", "J");
+            Run(folder =>
+            {
+                MainForm main;
+                Form f = Ui.OpenFromMenu(out main, "Transactions Summary");
+                string period = " [Period " + today.ToString("dd-MM-yyyy") + " to " + today.ToString("dd-MM-yyyy") + "]";
+                Ui.Find<Button>(f, "btnSearch").PerformClick();
+                Ui.Find<Button>(f, "btnXLMain").PerformClick();
+                string[] rows = Books.XlsRows(folder + "IncExpMain.xls");
+                Assert.Equal(new[] { "1:||VALSATOR FINANCE||", "4:||INCOME & EXPENDITURE STATEMENT||", "5:||A/c Category: GENERAL" + period + "||",
+                    "7:S#|A/c|Receipts|Payments|Balance", "8:1|BANK|0|0|0", "9:2|DONATIONS|2000.5|0|2000.5", "10:3|RENT|0|1500|-1500" },
+                    rows.Where((r, i) => i == 0 || (i >= 3 && i <= 8)));
+                Assert.Equal("15:|TOTAL|2000.5|1500|500.5", rows.Last());
+
+                Vouchers.Click(Ui.Find<DataGridView>(f, "g1"), 1);
+                Ui.Find<Button>(f, "btnXLSub").PerformClick();
+                Assert.Equal(new[] { "4:||TRANSACTION DETAILS|||", "5:||A/c Name: DONATIONS" + period + "|||", "7:S#|Date|Particulars|Receipt|Payment|Entered by",
+                    "8:1|" + today.ToString("dd'/'MM'/'yyyy") + "|CASH [D1]|2000.5||ADMIN", "9:||TOTAL|2000.5|0|" }, Books.XlsRows(folder + "IncExpSub.xls").Skip(3));
+            });
+        }
+
+        [Fact]
+        public void ExcelOfTheCashSummaryAndOfTheClickedRow()
+        {
+            Vouchers.Entry(today, 1, bank, 5000, "W1", "J");
+            Run(folder =>
+            {
+                MainForm main;
+                Form f = Ui.OpenFromMenu(out main, "Transactions Summary");
+                DataGridView g2 = Ui.Find<DataGridView>(f, "g2");
+                string period = " [Period " + today.ToString("dd-MM-yyyy") + " to " + today.ToString("dd-MM-yyyy") + "]";
+                Ui.Find<TabControl>(f, "tabControl1").SelectedIndex = 1;
+                Ui.Find<TextBox>(f, "txtOpCashBalance").Text = "200";
+                Ui.Find<Button>(f, "btnSearch2").PerformClick();
+                Ui.Find<Button>(f, "btnXLMain2").PerformClick();
+                string[] rows = Books.XlsRows(folder + "IncExpMain.xls");
+                Assert.Equal(new[] { "4:||TRANSACTIONS SUMMARY STATEMENT||||||", "5:||A/c Category: GENERAL" + period + "||||||",
+                    "7:S#|Particulars|Receipt|Payment|NB Amount|Svc|Interest|Xtra|Notice", "8:1|OPENING BALANCE, CASH|200|0|0|0|0|0|0" }, rows.Skip(3).Take(4));
+                Assert.Contains(rows, r => r.EndsWith("|Withdrawals from Bank|5000|0|0|0|0|0|0"));
+                Assert.Contains(rows, r => r.EndsWith("|Pledged Items [Today/Period]|0.00 [Pkt]|0.00 [N/Wt]|0|0|0|0|0"));
+                Assert.EndsWith(":|GRAND TOTAL|5000|0|||||", rows.Last());
+
+                Vouchers.Click(g2, g2.Rows.Cast<DataGridViewRow>().First(r => "35".Equals(r.Cells[1].Value)).Index, 2);
+                Ui.Find<Button>(f, "btnXLSub2").PerformClick();
+                Assert.Equal(new[] { "4:||TRANSACTION DETAILS||", "5:||Withdrawals from Bank" + period + "||", "7:S#|Ref No & Date|Particulars|Receipt|Payment",
+                    "8:1|W1-" + today.ToString("dd'/'MM'/'yy") + "|BANK [NA]|5000|0", "9:||TOTAL|5000|0" }, Books.XlsRows(folder + "IncExpSub.xls").Skip(3));
+            });
+        }
+
         [Theory]
         [InlineData(1, "BANK", "J", "Withdrawals from Bank", "700.00", "0.00")]
         [InlineData(0, "BANK", "J", "Deposits to Bank", "0.00", "700.00")]
