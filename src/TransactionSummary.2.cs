@@ -358,7 +358,8 @@ namespace ValsaTor
                 pdfDr = ConfigurationManager.AppSettings["printingMedia"];
                 iTextSharp.text.Font pdfPageContentFont = FontFactory.GetFont(DbModule.pdfFontName, contentFontSize, BOLD.Equals("1") ? 1 : 0);
 
-                PdfWriter docWriter = PdfWriter.GetInstance(pdfDoc, new FileStream(pdfDr + "IncExpSub.pdf", FileMode.Create));
+                FileStream pdfFile = new FileStream(pdfDr + "IncExpSub.pdf", FileMode.Create);
+                PdfWriter docWriter = PdfWriter.GetInstance(pdfDoc, pdfFile);
                 docWriter.PageEvent = new TwoColumnHeaderFooter();
                 pdfDoc.Open();
 
@@ -413,6 +414,7 @@ namespace ValsaTor
                 pdfDoc.Add(tab1);
                 pdfDoc.Add(tab2);
                 pdfDoc.Close();
+                pdfFile.Close(); // iTextSharp.LGPLv2.Core's Close leaves the file open (the next report fails).
                 System.Diagnostics.Process myprocess = new System.Diagnostics.Process();
                 myprocess.StartInfo = new System.Diagnostics.ProcessStartInfo(pdfDr + "IncExpSub.pdf");
                 myprocess.Start();

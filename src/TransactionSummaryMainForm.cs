@@ -178,7 +178,8 @@ namespace ValsaTor
                 // path separator: "E:\" gives "E:\IncExpMain.pdf". If the setting is missing, the
                 // null joins as empty and the file goes to the working directory. FileMode.Create
                 // overwrites any earlier report.
-                PdfWriter pw = iTextSharp.text.pdf.PdfWriter.GetInstance(document, new FileStream(strm + "IncExpMain.pdf", FileMode.Create));
+                FileStream pdfFile = new FileStream(strm + "IncExpMain.pdf", FileMode.Create);
+                PdfWriter pw = iTextSharp.text.pdf.PdfWriter.GetInstance(document, pdfFile);
                 TwoColumnHeaderFooter PageEventHandler = new TwoColumnHeaderFooter();
 
                 pw.PageEvent = PageEventHandler;
@@ -328,6 +329,7 @@ namespace ValsaTor
                 // Closing the document writes out the PDF and releases the file before it is
                 // handed to the default PDF viewer below.
                 document.Close();
+                pdfFile.Close(); // iTextSharp.LGPLv2.Core's Close leaves the file open (the next report fails).
                 System.Diagnostics.Process p = new System.Diagnostics.Process();
                 // The file name is passed directly as the start target, so the file is opened with
                 // the program Windows associates with .pdf.
@@ -422,7 +424,8 @@ namespace ValsaTor
                 fontName = DbModule.pdfFontName;
                 iTextSharp.text.Font fontContent = iTextSharp.text.FontFactory.GetFont(fontName, setContentSize, (strBoldContent.Equals("1") ? iTextSharp.text.Font.BOLD : iTextSharp.text.Font.NORMAL));
                 
-                PdfWriter pw = iTextSharp.text.pdf.PdfWriter.GetInstance(document, new FileStream(strm + "IncExpSub.pdf", FileMode.Create));
+                FileStream pdfFile = new FileStream(strm + "IncExpSub.pdf", FileMode.Create);
+                PdfWriter pw = iTextSharp.text.pdf.PdfWriter.GetInstance(document, pdfFile);
                 TwoColumnHeaderFooter PageEventHandler = new TwoColumnHeaderFooter();
 
                 pw.PageEvent = PageEventHandler;
@@ -559,6 +562,7 @@ namespace ValsaTor
                 document.Add(table1);
 
                 document.Close();
+                pdfFile.Close(); // iTextSharp.LGPLv2.Core's Close leaves the file open (the next report fails).
                 System.Diagnostics.Process p = new System.Diagnostics.Process();
                 System.Diagnostics.ProcessStartInfo info = new System.Diagnostics.ProcessStartInfo(strm + "IncExpSub.pdf");
                 p.StartInfo = info;

@@ -411,7 +411,8 @@ namespace ValsaTor
 
                 // FileMode.Create overwrites the previous report. If that file is still open in a
                 // viewer this throws, and the "used by another process" branch reports it.
-                var docWriter = PdfWriter.GetInstance(pdfDoc, new FileStream(pdfDr + "IncExpMain.pdf", FileMode.Create));
+                var pdfFile = new FileStream(pdfDr + "IncExpMain.pdf", FileMode.Create);
+                var docWriter = PdfWriter.GetInstance(pdfDoc, pdfFile);
                 var headerFooter = new TwoColumnHeaderFooter();
                 // The page event is set before Open so that it applies from the first page.
                 docWriter.PageEvent = headerFooter;
@@ -555,6 +556,7 @@ namespace ValsaTor
 
                 // The document is closed before the viewer starts so the file is complete on disk.
                 pdfDoc.Close();
+                pdfFile.Close(); // iTextSharp.LGPLv2.Core's Close leaves the file open (the next report fails).
                 var myprocess = new System.Diagnostics.Process();
                 // Starting a file path opens it in the program Windows associates with PDF files.
                 var pdfDrInfo = new System.Diagnostics.ProcessStartInfo(pdfDr + "IncExpMain.pdf");

@@ -21,6 +21,9 @@ namespace ValsaTor.Tests
             rent = Vouchers.Account("RENT", "EXPENSES", "", "GENERAL");
             donations = Vouchers.Account("DONATIONS", "INCOMES", "", "GENERAL");
             bank = Vouchers.Account("BANK", "CURRENT ASSETS", "CASH AT BANK", "GENERAL");
+            // Tab 2 opens on the period last searched, kept in the config from run to run: today.
+            DbModule.UpdateAppSettings("transactionSummaryFrom", today.ToString("dd-MM-yyyy"));
+            DbModule.UpdateAppSettings("transactionSummaryTo", today.ToString("dd-MM-yyyy"));
         }
 
         // A run with the reports written into a folder of this test's own.
@@ -86,6 +89,8 @@ namespace ValsaTor.Tests
                 Vouchers.Click(g1, 3);
                 typeof(CheckBox).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Ui.Find<CheckBox>(f, "chkDebitTeam"), new object[] { EventArgs.Empty });
                 Assert.Equal("", g1.Rows[3].HeaderCell.Value);
+                // Twice: the second report replaces the first (the first file is closed).
+                Ui.Find<Button>(f, "btnPdfMain").PerformClick();
                 Ui.Find<Button>(f, "btnPdfMain").PerformClick();
                 string pdf = Books.PdfText(folder + "IncExpMain.pdf");
                 Assert.Contains("(INCOME & EXPENDITURE STATEMENT)", pdf);
