@@ -174,7 +174,7 @@ namespace ValsaTor
                 cmbCategory.Items.Add(sel);
                 cmbMainHead.Items.Add(sel);
                 cmbSubHead.Items.Add(sel);
-                string category = DbModule.getSingleFieldT("accountCategories", "fcategory", "catId=" + catId);
+                string category = DbModule.getSingleFieldT("accountCategories", "fcategory", "catId", catId);
                 cmbCategory.Text = category == "0" ? sel : category;
             }
             catch (Exception exp)

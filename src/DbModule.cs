@@ -64,6 +64,20 @@ namespace ValsaTor
         }
 
         /// <summary>
+        /// First value of field in table where column equals value (a parameter), "0" when there
+        /// is no row or it is NULL.
+        /// </summary>
+        public static string getSingleFieldT(string table, string field, string column, object value)
+        {
+            SqlCommand cmd = new SqlCommand();
+            cmd.Connection = con;
+            cmd.CommandText = "select " + field + " from " + table + " where " + column + "=@pValue";
+            cmd.Parameters.AddWithValue("@pValue", value);
+            object o = cmd.ExecuteScalar();
+            return (o == null || o == DBNull.Value) ? "0" : o.ToString();
+        }
+
+        /// <summary>
         /// Value returned by the procedure procName given one VarChar parameter, "0" when nothing.
         /// </summary>
         public static string getSingleFieldP(string procName, string paramName, string value)

@@ -98,7 +98,7 @@ namespace ValsaTor
             this.Text = DbModule.mainCaption;
             try
             {
-                statusStrip.Items[0].Text = DbModule.getSingleFieldT("users", "usar", "userId=" + DbModule.loginUserId);
+                statusStrip.Items[0].Text = DbModule.getSingleFieldT("users", "usar", "userId", DbModule.loginUserId);
             }
             catch (Exception)
             {

@@ -99,7 +99,7 @@ namespace ValsaTor
             try
             {
                 // As dfSchemeId at Load, the Tag holds the chosen gold scheme's id.
-                cmbScheme.Tag = DbModule.getSingleFieldT("interestSchemes", "schemeId", "fscheme='" + cmbScheme.Text.Replace("'", "''") + "'");
+                cmbScheme.Tag = DbModule.getSingleFieldT("interestSchemes", "schemeId", "fscheme", cmbScheme.Text);
             }
             catch (Exception)
             {

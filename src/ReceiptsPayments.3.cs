@@ -485,8 +485,9 @@ namespace ValsaTor
                     if (!dr.Cells[ac2].Value.ToString().Equals("") && !dr.Cells[am2].Value.ToString().Equals("") && float.Parse(dr.Cells[am2].Value.ToString()) > 0)
                     {
                         slNo += 1;
-                        sql += "INSERT INTO paymentRequestSub(srcId,slNo,accId,particulars,amount,approvedAmount,statusId,statusDate) values(@pSrcId," + slNo +
+                        sql += "INSERT INTO paymentRequestSub(srcId,slNo,accId,particulars,amount,approvedAmount,statusId,statusDate) values(@pSrcId,@pSlNo" + slNo +
                             ",@pAccId" + slNo + ",@pParticulars" + slNo + ",@pAmount" + slNo + ",@pAmount" + slNo + ",2,@pDate);";
+                        cmdT.Parameters.AddWithValue("@pSlNo" + slNo, slNo);
                         cmdT.Parameters.AddWithValue("@pAccId" + slNo, dr.Cells[ach2].Value.ToString());
                         cmdT.Parameters.AddWithValue("@pParticulars" + slNo, dr.Cells[pa2].Value.ToString().Equals("") ? "NA" : dr.Cells[pa2].Value.ToString());
                         cmdT.Parameters.AddWithValue("@pAmount" + slNo, dr.Cells[am2].Value.ToString());

@@ -312,7 +312,7 @@ namespace ValsaTor
         {
             try
             {
-                cmbCategory2.Tag = !DbModule.charityAc ? "0" : DbModule.getSingleFieldT("accountCategories", "catId", "fcategory='" + cmbCategory2.Text.Replace("'", "''") + "'");
+                cmbCategory2.Tag = !DbModule.charityAc ? "0" : DbModule.getSingleFieldT("accountCategories", "catId", "fcategory", cmbCategory2.Text);
             }
             catch (Exception) { }
         }
