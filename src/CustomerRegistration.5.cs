@@ -95,10 +95,11 @@ namespace ValsaTor {
                 string prPath = @ConfigurationManager.AppSettings["printingMedia"];
 
                 PdfWriter pw = null;
+                FileStream pdfFile = null;
                 try {
                     // FileMode.Create overwrites any earlier KYCform.pdf at the same path. prPath
                     // is joined with no separator, so the setting must already end with one.
-                    pw = PdfWriter.GetInstance(document, new FileStream(prPath + @"KYCform.pdf", FileMode.Create));
+                    pw = PdfWriter.GetInstance(document, pdfFile = new FileStream(prPath + @"KYCform.pdf", FileMode.Create));
 
                     TwoColumnHeaderFooter PageEventHandler = new TwoColumnHeaderFooter();
 
@@ -695,6 +696,7 @@ namespace ValsaTor {
                 // The document is closed before it is opened so the file is fully written.
                 // Starting the viewer earlier could show a partial or locked file.
                 document.Close();
+                pdfFile.Close(); // iTextSharp.LGPLv2.Core's Close leaves the file open (the next report fails).
 
                 mainPgbar.Value = 199;
 

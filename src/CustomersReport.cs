@@ -256,13 +256,14 @@ namespace ValsaTor
                 repontSizeDelta = int.Parse(DbModule.getSingleFieldT("registryTable", "entryValue", "fentry='reportContentSize'"));
                 iTextSharp.text.Font _fonttitleBold4 = FontFactory.GetFont("Courier-Bold", (float)repontSizeDelta, repContentBold.Equals("1") ? iTextSharp.text.Font.BOLD : iTextSharp.text.Font.NORMAL);
                 PdfWriter writer;
+                FileStream pdfFile = null;
                 try
                 {
                     // The PDF is always written to the same file name under the printingMedia
                     // folder, and FileMode.Create overwrites the last report. If that file is
                     // still open in a viewer, creating it fails and the outer handler shows "Close
                     // Open Document..".
-                    writer = PdfWriter.GetInstance(document, new FileStream(printingMedia + "SalesReport.pdf", FileMode.Create));
+                    writer = PdfWriter.GetInstance(document, pdfFile = new FileStream(printingMedia + "SalesReport.pdf", FileMode.Create));
                     TwoColumnHeaderFooter Event = new TwoColumnHeaderFooter();
                     writer.PageEvent = Event;
                     document.Open();
@@ -387,6 +388,7 @@ namespace ValsaTor
                 // complete PDF. Process.Start on the .pdf path opens it with whatever program is
                 // registered for that extension.
                 document.Close();
+                pdfFile.Close(); // iTextSharp.LGPLv2.Core's Close leaves the file open (the next report fails).
                 System.Diagnostics.Process p = new System.Diagnostics.Process();
                 System.Diagnostics.ProcessStartInfo si = new System.Diagnostics.ProcessStartInfo(printingMedia + "SalesReport.pdf");
                 p.StartInfo = si;

@@ -1040,7 +1040,8 @@ namespace ValsaTor
 
                 // FileMode.Create overwrites the previous report. If the old PDF is still open,
                 // this fails with the "used by another process" message handled below.
-                PdfWriter docWrite = PdfWriter.GetInstance(doc, new FileStream(pagewidth + "IncExpSub.pdf", FileMode.Create));
+                FileStream pdfFile = new FileStream(pagewidth + "IncExpSub.pdf", FileMode.Create);
+                PdfWriter docWrite = PdfWriter.GetInstance(doc, pdfFile);
                 TwoColumnHeaderFooter PageEventHandler = new TwoColumnHeaderFooter();
                 docWrite.PageEvent = PageEventHandler;
                 doc.Open();
@@ -1105,6 +1106,7 @@ namespace ValsaTor
                 //*******
                 doc.Add(table); doc.Add(table2);
                 doc.Close();
+                pdfFile.Close(); // iTextSharp.LGPLv2.Core's Close leaves the file open (the next report fails).
                 System.Diagnostics.Process process = new System.Diagnostics.Process();
                 System.Diagnostics.ProcessStartInfo info = new System.Diagnostics.ProcessStartInfo(pagewidth + "IncExpSub.pdf");
                 process.StartInfo = info;

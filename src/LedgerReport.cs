@@ -1068,11 +1068,12 @@ namespace ValsaTor {
                     iTextSharp.text.Font investFont = FontFactory.GetFont(DbModule.pdfFontName, reportContentSize, reportContentBold.Equals("1") ? iTextSharp.text.Font.BOLD : iTextSharp.text.Font.NORMAL, itemColor);
 
                     PdfWriter writer;
+                    FileStream pdfFile = null;
                     try {
                         // The file name is fixed, so each export overwrites Ledger.pdf in the
                         // printingMedia folder, and a copy left open in a viewer causes the "used
                         // by another process" error below.
-                        writer = PdfWriter.GetInstance(doc, new FileStream(printingMedia + "Ledger.pdf", FileMode.Create)); //all id together
+                        writer = PdfWriter.GetInstance(doc, pdfFile = new FileStream(printingMedia + "Ledger.pdf", FileMode.Create)); //all id together
                         TwoColumnHeaderFooter PageEventHandler = new TwoColumnHeaderFooter();
                         writer.PageEvent = PageEventHandler;    //this calls to TwoColumnHeaderFooter
                         doc.Open();
@@ -1201,6 +1202,7 @@ namespace ValsaTor {
                     doc.Add(greedHeader);
                     //now close the doc and show in folder as pdf
                     doc.Close();
+                    pdfFile.Close(); // iTextSharp.LGPLv2.Core's Close leaves the file open (the next report fails).
                     Process p = new Process();
                     ProcessStartInfo pi = new System.Diagnostics.ProcessStartInfo(printingMedia + "Ledger.pdf"); //just view to see not to print it
                     p.StartInfo = pi;

@@ -401,13 +401,14 @@ namespace ValsaTor
                 
                 iTextSharp.text.Font font7 = iTextSharp.text.FontFactory.GetFont(DbModule.pdfFontName, fSize, reportContentBold.Equals("1") ? iTextSharp.text.Font.BOLD : iTextSharp.text.Font.NORMAL, foreColor);
                 iTextSharp.text.pdf.PdfWriter writer;
+                FileStream pdfFile = null;
                 TwoColumnHeaderFooter PageEventHandler;
 
                 try
                 {
                     // If the output file cannot be created, the user sees a drive message and the
                     // method returns before the document is opened.
-                    writer = iTextSharp.text.pdf.PdfWriter.GetInstance(doc, new FileStream(printMedia + "Voucher.pdf", FileMode.Create));
+                    writer = iTextSharp.text.pdf.PdfWriter.GetInstance(doc, pdfFile = new FileStream(printMedia + "Voucher.pdf", FileMode.Create));
                     PageEventHandler = new TwoColumnHeaderFooter();
 
                     writer.PageEvent = PageEventHandler;
@@ -574,6 +575,7 @@ namespace ValsaTor
 
                 doc.Add(table1);
                 doc.Close();
+                pdfFile.Close(); // iTextSharp.LGPLv2.Core's Close leaves the file open (the next report fails).
 
                 // The finished PDF is opened with the default program for .pdf files.
                 System.Diagnostics.Process proc = new System.Diagnostics.Process();

@@ -330,6 +330,7 @@ namespace ValsaTor
 
                 //--------[To Check For File Accessible].............
                 PdfWriter writer ;TwoColumnHeaderFooter tcf;
+                FileStream pdfFile = null;
                 // Opening the output file is wrapped on its own so that a drive or permission
                 // failure shows a specific message and returns before any content is added.
                 try
@@ -337,7 +338,7 @@ namespace ValsaTor
                     // The file name never changes, so each print overwrites the previous
                     // PersonalLedger.pdf; if a viewer still has it open, FileMode.Create fails and
                     // the outer catch tells the user to close it.
-                    writer = PdfWriter.GetInstance(doc, new FileStream(filePath +  "PersonalLedger.pdf", FileMode.Create));
+                    writer = PdfWriter.GetInstance(doc, pdfFile = new FileStream(filePath +  "PersonalLedger.pdf", FileMode.Create));
                     tcf = new TwoColumnHeaderFooter();
                     writer.PageEvent = tcf;
                     doc.Open();
@@ -440,6 +441,7 @@ namespace ValsaTor
                 pt2.AddCell(pc);
                 //------------
                 doc.Add(pt);doc.Add(pt2);doc.Close();
+                pdfFile.Close(); // iTextSharp.LGPLv2.Core's Close leaves the file open (the next report fails).
 
                 Process P = new Process();
                 // Starting a process on a .pdf path opens it in the system's default PDF handler.

@@ -118,13 +118,14 @@ namespace ValsaTor
                 // Body font taken from registry settings. Bold only when reportContentBold is
                 // exactly "1".
                 Font f5 = FontFactory.GetFont(DbModule.pdfFontName, reportContentSize, (reportContentBold.Equals("1") ? iTextSharp.text.Font.BOLD : iTextSharp.text.Font.NORMAL), brContentColor);
+                FileStream pdfFile = null;
                 try
                 {
                     // The file name is fixed, and FileMode.Create overwrites the previous
                     // statement. The PDF must be closed in its viewer first, or the "used by
                     // another process" branch below is hit.
                     PdfWriter writer = PdfWriter.GetInstance(document,
-                        new FileStream(logFilter + "PersonalLedger.pdf", System.IO.FileMode.Create));
+                        pdfFile = new FileStream(logFilter + "PersonalLedger.pdf", System.IO.FileMode.Create));
                     TwoColumnHeaderFooter evnt = new TwoColumnHeaderFooter();
                     writer.PageEvent = evnt;
                     document.Open();
@@ -300,6 +301,7 @@ namespace ValsaTor
                 document.Add(table1);
                 document.Add(table3);
                 document.Close();
+                pdfFile.Close(); // iTextSharp.LGPLv2.Core's Close leaves the file open (the next report fails).
                 //-------------
                 Process p = new System.Diagnostics.Process();
                 // The PDF opens with whatever program Windows associates with .pdf.

@@ -1183,12 +1183,13 @@ namespace ValsaTor
                 else
                     h5 = FontFactory.GetFont(gFonts, reportContentSize, iTextSharp.text.Font.NORMAL);
 
+                FileStream pdfFile = null;
                 try
                 {
 
                     // FileMode.Create overwrites the previous report. A file still open in a
                     // viewer fails here or in the outer catch, which asks for it to be closed.
-                    PdfWriter wri = PdfWriter.GetInstance(document, new FileStream(documentFilePath + "PersonalLedger" + ".pdf", FileMode.Create));
+                    PdfWriter wri = PdfWriter.GetInstance(document, pdfFile = new FileStream(documentFilePath + "PersonalLedger" + ".pdf", FileMode.Create));
                     TwoColumnHeaderFooter PageEventHandler = new TwoColumnHeaderFooter();
                     wri.PageEvent = PageEventHandler;
                     document.Open();
@@ -1294,6 +1295,7 @@ namespace ValsaTor
                 document.Add(table2);               
 
                 document.Close();
+                pdfFile.Close(); // iTextSharp.LGPLv2.Core's Close leaves the file open (the next report fails).
                 System.Diagnostics.Process pro = new System.Diagnostics.Process();
                 System.Diagnostics.ProcessStartInfo ss = new System.Diagnostics.ProcessStartInfo(documentFilePath + "PersonalLedger" + ".pdf");
                 pro.StartInfo = ss;
@@ -1478,10 +1480,11 @@ namespace ValsaTor
                 else
                     h5 = FontFactory.GetFont(gFonts, reportContentSize, iTextSharp.text.Font.NORMAL);
 
+                FileStream pdfFile = null;
                 try
                 {
 
-                    PdfWriter wri = PdfWriter.GetInstance(document, new FileStream(documentFilePath + "WorkInProgress" + ".pdf", FileMode.Create));
+                    PdfWriter wri = PdfWriter.GetInstance(document, pdfFile = new FileStream(documentFilePath + "WorkInProgress" + ".pdf", FileMode.Create));
                     TwoColumnHeaderFooter PageEventHandler = new TwoColumnHeaderFooter();
                     wri.PageEvent = PageEventHandler;
                     document.Open();
@@ -1571,6 +1574,7 @@ namespace ValsaTor
                 document.Add(table2);
 
                 document.Close();
+                pdfFile.Close();
                 System.Diagnostics.Process pro = new System.Diagnostics.Process();
                 System.Diagnostics.ProcessStartInfo ss = new System.Diagnostics.ProcessStartInfo(documentFilePath + "WorkInProgress" + ".pdf");
                 pro.StartInfo = ss;
@@ -1630,10 +1634,11 @@ namespace ValsaTor
                 else
                     h5 = FontFactory.GetFont(gFonts, reportContentSize, iTextSharp.text.Font.NORMAL);
 
+                FileStream pdfFile = null;
                 try
                 {
 
-                    PdfWriter wri = PdfWriter.GetInstance(document, new FileStream(documentFilePath + "Voucher" + ".pdf", FileMode.Create));
+                    PdfWriter wri = PdfWriter.GetInstance(document, pdfFile = new FileStream(documentFilePath + "Voucher" + ".pdf", FileMode.Create));
                     TwoColumnHeaderFooter PageEventHandler = new TwoColumnHeaderFooter();
                     wri.PageEvent = PageEventHandler;
                     document.Open();
@@ -1816,6 +1821,7 @@ namespace ValsaTor
                 document.Add(table2);
 
                 document.Close();
+                pdfFile.Close();
                 System.Diagnostics.Process pro = new System.Diagnostics.Process();
                 System.Diagnostics.ProcessStartInfo ss = new System.Diagnostics.ProcessStartInfo(documentFilePath + "Voucher" + ".pdf");
                 pro.StartInfo = ss;

@@ -400,11 +400,12 @@ namespace ValsaTor
                 iTextSharp.text.Font midFont1 = FontFactory.GetFont("Courier-Bold", toFontSize, pWorldGender.Equals("1") ? iTextSharp.text.Font.BOLD : iTextSharp.text.Font.NORMAL, forecolor);
 
                 PdfWriter writer = null;
+                FileStream pdfFile = null;
                 try
                 {
                      // The header/footer page event must be attached before document.Open() so it
                      // applies from the first page.
-                     writer = PdfWriter.GetInstance(document, new FileStream(printingMedia + "TrialBalance.pdf", FileMode.Create));
+                     writer = PdfWriter.GetInstance(document, pdfFile = new FileStream(printingMedia + "TrialBalance.pdf", FileMode.Create));
                     TwoColumnHeaderFooter PageEventHandler = new TwoColumnHeaderFooter();
                     writer.PageEvent = PageEventHandler;
                     document.Open();
@@ -523,6 +524,7 @@ namespace ValsaTor
                 document.Add(Ptable1);
                 document.Add(Ptable2);
                 document.Close();
+                pdfFile.Close(); // iTextSharp.LGPLv2.Core's Close leaves the file open (the next report fails).
                 Process p = new Process();
                 ProcessStartInfo psi = new ProcessStartInfo(printingMedia + "TrialBalance.pdf");
                 p.StartInfo = psi;

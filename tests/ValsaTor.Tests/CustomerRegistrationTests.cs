@@ -282,6 +282,7 @@ namespace ValsaTor.Tests
                 Form f = Find("1001");
                 C<TextBox>(f, "txtPan").Text = "ABCDE1234F";
                 C<Button>(f, "btnPdfPrint").PerformClick();
+                C<Button>(f, "btnPdfPrint").PerformClick(); // twice: the first file is closed
             });
             string text = PdfText(pdf);
             foreach (string s in new[] { "(Client/Customer No:1001)", "(SITA DEVI)", "(Guardian Of Sita Devi)", "(ABCDE1234F)", "(Mb:9847000002)", "(Kochi, POST: Kochi)", "(India)" })

@@ -38,6 +38,7 @@ namespace ValsaTor.Tests
                 Assert.Equal(found, CustomerRegistrationTests.Rows(g1, 2));
                 Ui.Find<TextBox>(f, "txtCaption").Text = "CUSTOMER LIST";
                 Ui.Find<Button>(f, "btnExporttoExcel").PerformClick();
+                Ui.Find<Button>(f, "btnExporttoExcel").PerformClick(); // twice: the first file is closed
             });
             string text = CustomerRegistrationTests.PdfText(pdf);
             Assert.Contains("(CUSTOMER LIST)", text);

@@ -144,6 +144,7 @@ namespace ValsaTor.Tests
                 Assert.Equal("500.00", Ui.Find<DataGridView>(f, "g2").Columns[6].HeaderText);
 
                 Ui.Find<Button>(f, "btnPrint").PerformClick();
+                Ui.Find<Button>(f, "btnPrint").PerformClick(); // twice: the first file is closed
                 string pdf = Books.PdfText(folder + "IncExpSub.pdf");
                 Assert.Contains("(RECEIPT/PAYMENT DETAILS)", pdf);
                 Assert.Contains("(Debit A/c Head)", pdf);

@@ -57,6 +57,7 @@ namespace ValsaTor.Tests
             {
                 Form f = Search("CASH", new DateTime(2024, 5, 1), new DateTime(2024, 6, 30));
                 Ui.Find<Button>(f, "btnPdfMain").PerformClick();
+                Ui.Find<Button>(f, "btnPdfMain").PerformClick(); // twice: the first file is closed
                 string text = Books.PdfText("/tmp/Ledger.pdf");
                 Assert.Contains("(GENERAL LEDGER [A/c Category: GENERAL])", text);
                 Assert.Contains("( A/c: CASH [from 01-05-2024 to 30-06-2024])", text);

@@ -145,6 +145,7 @@ namespace ValsaTor.Tests
                 Assert.False(File.Exists("/tmp/PersonalLedger.pdf"));
                 g0.Rows[1].Cells[rt0].Value = "200.00";
                 Ui.Find<Button>(f, "btnPrint0").PerformClick();
+                Ui.Find<Button>(f, "btnPrint0").PerformClick(); // twice: the first file is closed
                 string pdf = Pdf("PersonalLedger.pdf");
                 Assert.Contains("([Receipt/Payment Statement])", pdf);
                 Assert.Contains("(RP OFFICE RENT)", pdf);
@@ -155,6 +156,7 @@ namespace ValsaTor.Tests
 
                 Raise(g0, "OnCellClick", new DataGridViewCellEventArgs(ac0, 0));
                 Ui.Find<Button>(f, "btnPrintRcptVr0").PerformClick();
+                Ui.Find<Button>(f, "btnPrintRcptVr0").PerformClick(); // twice: the first file is closed
                 pdf = Pdf("Voucher.pdf");
                 Assert.Contains("(PAYMENT VOUCHER)", pdf);
                 Assert.Contains("(Payment Head:Rp Office Rent)", pdf);
@@ -255,6 +257,7 @@ namespace ValsaTor.Tests
                 Assert.Equal("Tea 150|Snacks 40", Value("select s1.entryNo2+' '+convert(varchar,j1.amount)+'|'+s2.entryNo2+' '+convert(varchar,j2.amount) from sources s1 join journal j1 on j1.srcId=s1.srcId, sources s2 join journal j2 on j2.srcId=s2.srcId " +
                     "join accounts a on a.accId=j2.debitAccId where s1.entryNo='1/1' and s2.entryNo='1/2' and j1.creditAccId=1 and j2.creditAccId=1 and a.account='RP OFFICE RENT'"));
                 Ui.Find<Button>(f, "btnPrintPymtVoucher7").PerformClick();
+                Ui.Find<Button>(f, "btnPrintPymtVoucher7").PerformClick(); // twice: the first file is closed
                 string pdf = Pdf("PersonalLedger.pdf");
                 Assert.Contains("([Payment Voucher])", pdf);
                 Assert.Contains("(Voucher No:1)", pdf);

@@ -242,6 +242,7 @@ namespace ValsaTor.Tests
                 Fill(f, "1000", "0");
                 Click(f, "btnAddIssue");
                 Click(f, "btnPdf");
+                Click(f, "btnPdf"); // twice: the first file is closed
                 string text = Books.PdfText("/tmp/PersonalLedger.pdf");
                 Assert.Contains("(Supplier/Creditor - ACME TRADERS)", text);
                 Assert.Contains("([Personal Ledger])", text);
@@ -260,6 +261,7 @@ namespace ValsaTor.Tests
             {
                 Form f = Open("Team payment", "MASON TEAM");
                 Click(f, "btnWorkInProgress");
+                Click(f, "btnWorkInProgress"); // twice: the first file is closed
                 string text = Books.PdfText("/tmp/WorkInProgress.pdf");
                 Assert.Contains("(Team:MASON TEAM)", text);
                 Assert.Contains("(JOB-7)Tj", text);

@@ -68,6 +68,7 @@ namespace ValsaTor.Tests
                 MainForm main;
                 Form f = Search(out main, Books.FinYear, YearEnd);
                 Ui.Find<Button>(f, "btnPdfMain").PerformClick();
+                Ui.Find<Button>(f, "btnPdfMain").PerformClick(); // twice: the first file is closed
                 string text = Books.PdfText("/tmp/TrialBalance.pdf");
                 Assert.Contains("(TRIAL BALANCES as at 31-03-2025)Tj", text);
                 Assert.Contains("(SALES)Tj", text);

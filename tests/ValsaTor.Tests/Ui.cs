@@ -91,10 +91,6 @@ namespace ValsaTor.Tests
                 DbModule.con.Close();
             }
             File.Delete(path);
-            // iTextSharp.LGPLv2.Core never closes the file a PDF is written to; the files earlier
-            // tests left open are released before the next test writes them again.
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
             FieldInfo con = typeof(DbModule).GetField("con");
             con.SetValue(null, Activator.CreateInstance(con.FieldType, "Data Source=" + path));
             DbModule.con.Open();
