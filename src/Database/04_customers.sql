@@ -268,7 +268,7 @@ BEGIN
     SELECT @pCustId
 END
 GO
--- A person by number (@pGc 'Y': a group), with the names of its lists.
+-- A person by number (@pGc 'Y': a loan's, a group or a single person), with the names of its lists.
 CREATE PROCEDURE get_customerMaster_on_custNo @pUcrNo varchar(25) = NULL, @pGc varchar(1) = 'N'
 AS
 BEGIN
@@ -289,7 +289,7 @@ BEGIN
     LEFT JOIN places pb ON cm.pobId = pb.placeId
     LEFT JOIN incomes i ON cm.incomeId = i.incomeId
     LEFT JOIN maritalStatus m ON cm.mgStatusId = m.mgStatusId
-    WHERE cm.ucrNo = @pUcrNo AND cm.gc = @pGc
+    WHERE cm.ucrNo = @pUcrNo AND (cm.gc = @pGc OR @pGc = 'Y')
 END
 GO
 CREATE PROCEDURE delete_customerPhotoSub @pCustId int

@@ -129,7 +129,7 @@ GO
 -- The members of the group @pCustId with what is due from each up to the instalment
 -- @pCurrInstalment (the scheme's premium an instalment), what each has paid to the loan and the
 -- balance, in the order the member sheet reads: S#, subCustId, Cust#, Due, Paid, instalments,
--- dyc (the premium), Balance, Name, Mobile.
+-- dyc (the premium), Balance, Name, Mobile. A customer who is no group is its own one member.
 CREATE PROCEDURE get_sub_customer_List_via_pledgePaymentSub @pLoanSrcId int, @pCustId int, @pCurrInstalment smallint
 AS
 BEGIN
@@ -145,7 +145,8 @@ BEGIN
         @pPremium * @pCurrInstalment - ISNULL((SELECT SUM(ps.principalPaid) FROM pledgePaymentSub ps JOIN pledgePayment pp ON ps.srcId = pp.srcId
             WHERE pp.loanSrcId = @pLoanSrcId AND ps.custId = cg.subCustId), 0) AS Balance,
         cm.fname AS Name, cm.mobileNo AS Mobile
-        FROM customerGroup cg JOIN customerMaster cm ON cg.subCustId = cm.custId
+        FROM (SELECT custId, subCustId, slNo FROM customerGroup UNION ALL SELECT custId, custId, 1 FROM customerMaster WHERE gc = 'N') cg
+        JOIN customerMaster cm ON cg.subCustId = cm.custId
         WHERE cg.custId = @pCustId ORDER BY cg.slNo
 END
 GO

@@ -15,8 +15,8 @@ namespace ValsaTor.Tests
             Ui.FreshDatabase("collection-findailycollectionmaster");
             DbModule.loginLocationId = "1";
             CModule.systemDate = DateTime.Now;
-            // A group of three members with a micro-finance loan (premium 12 an instalment, service
-            // charge 50 not yet collected), a customer with a personal loan, and a collection agent.
+            // A group of three members (its scheme: premium 12 an instalment, service charge 50), a
+            // customer, and a collection agent.
             Vouchers.Proc("add_edit_microSchemes", "@pSchemeId", 0, "@pScheme", "DAILY 1000", "@pAmount", 1000, "@pMembers", 3, "@pDwm", "D",
                 "@pInstallments", 100, "@pPremium", 12, "@pInterest", 0, "@pCc", 0, "@pSvc", 50).ExecuteNonQuery();
             foreach (string c in new[] { "G1:GROUP ONE:Y", "M1:ANU:N", "M2:BINDU:N", "M3:CHITRA:N", "C1:DEVAN:N" })
@@ -28,23 +28,27 @@ namespace ValsaTor.Tests
             {
                 Books.Scalar("insert into customerGroup (custId, subCustId, slNo) select g.custId, m.custId, @p1 from customerMaster g, customerMaster m where g.ucrNo='G1' and m.ucrNo=@p0", "M" + i, i);
             }
-            Loan("MF1", 11, "G1", 3000, 50);
-            Loan("PL1", 12, "C1", 500, 0);
             Books.Scalar("insert into employees (employeeNo, employee, statusId) values ('EMP001', 'RAVI', 3)");
-        }
-
-        // A loan as MoneyLending saves it: its source, the loan, and the advance paid out in cash.
-        static void Loan(string no, int typeId, string ucrNo, double amount, double svc)
-        {
-            string src = Vouchers.Proc("add_edit_sources", "@pSrcId", 0, "@pEntryNo", "Loan No:" + no, "@pEntryNo2", "Cust#:" + ucrNo, "@pDate", DateTime.Today,
-                "@pLocationId", 1).ExecuteScalar().ToString();
-            string slNo = Vouchers.Proc("add_edit_pledgeMaster", "@pSrcId", src, "@pEntryNo", no, "@pAmount", amount, "@pPledgeDate", DateTime.Today,
-                "@pPledgeTime", 10.3, "@pUcrNo", ucrNo, "@pLmyDateId", 0, "@pLmyUserId", 1, "@pSvcCharges", svc, "@pSvcCollected", "N",
-                "@pLocationId", 1, "@pRemarks", "NA", "@pScheme", "DAILY 1000", "@pTypeId", typeId, "@pGmRate", 12, "@pGc", "Y",
-                "@pColnStartDate", DateTime.Today, "@pColnDay", 1, "@pAdd", "Y").ExecuteScalar().ToString();
-            Vouchers.Proc("add_edit_journal", "@pJournalId", 0, "@pDebitAccId", Books.Id("DAILY LOAN"), "@pCreditAccId", 1, "@pSrcId", src,
-                "@pAmount", amount, "@pSlNo", slNo, "@pUsarId", 1, "@pLocationId", 1, "@pOtherAccId", 1, "@pLmyDateId", 0,
-                "@pFirmId", 0, "@pSubFirmId", 0).ExecuteNonQuery();
+            // As Program sets it: the financial year that holds today.
+            CModule.beginFinYear = new DateTime(DateTime.Today.Month >= 4 ? DateTime.Today.Year : DateTime.Today.Year - 1, 4, 1);
+            // The loans made on MoneyLending's micro / personal page as MainForm opens it: the
+            // group's under the next number (its charge left to collect), the personal loan as PL1.
+            Ui.Run(() =>
+            {
+                MainForm main;
+                Form f = Ui.OpenFromMenu(out main, "Micro / personal loans");
+                C<ComboBox>(f, "cmbUcrNo2").Text = "G1";
+                C<ComboBox>(f, "cmbScheme2").Text = "DAILY 1000";
+                C<CheckBox>(f, "chkCollectSvcNow2").Checked = false;
+                C<Button>(f, "btnAdd2").PerformClick();
+                C<TabControl>(f, "tabControl2").SelectedTab = (TabPage)C<Control>(f, "tabPage3");
+                C<ComboBox>(f, "cmbUcrNo3").Text = "C1";
+                C<CheckBox>(f, "chkAuto3").Checked = false;
+                C<TextBox>(f, "txtEntryNo3").Text = "PL1";
+                C<TextBox>(f, "txtAdvance3").Text = "500";
+                C<Button>(f, "btnAdd3").PerformClick();
+            });
+            Ui.Messages.Clear();
         }
 
         static string[] Query(string sql, params object[] args)
@@ -264,6 +268,29 @@ namespace ValsaTor.Tests
             Assert.Equal(new[] { "DAILY LOAN|27", "INTEREST RECEIVED|5.4", "LOAN SERVICE CHARGES|50" }, Query("select a.account, j.amount from journal j join sources s on s.srcId=j.srcId "
                 + "join accounts a on a.accId=j.creditAccId where s.entryNo='Repymt#:R1' order by j.slNo"));
             Assert.Equal("1", Vouchers.Scalar("select count(*) from sources where entryNo like 'Repymt#:%'"));
+        }
+
+        // A personal loan's one customer is its one member: the instalment is collected from the
+        // customer, journalled and listed in the history.
+        [Fact]
+        public void PersonalLoanIsCollectedFromItsCustomer()
+        {
+            Ui.Run(() =>
+            {
+                Form f = Collection("PL1", 1);
+                Assert.StartsWith("[C1], DEVAN", C<Label>(f, "lblCustDetails2").Text);
+                // The personal scheme's premium, 440 a week, for the first instalment.
+                Assert.Equal(new[] { "1|C1|440.00|0.00|1|440.00|DEVAN", "||||||" },
+                    Books.Rows(C<DataGridView>(f, "g21"), 8).Take(2).Select(r => string.Join("|", r.Split('|').Where((v, i) => i != 1))).ToArray());
+                Assert.Equal("440.00", C<Label>(f, "lblNetTotal2").Text);
+                C<Button>(f, "btnAdd2").PerformClick();
+                C<TabControl>(f, "tabControl1").SelectedIndex = 2;
+                Assert.Equal("R1-" + DateTime.Today.ToString("dd'/'MM'/'yy") + "|440.00", string.Join("|", Books.Rows(C<DataGridView>(f, "g31"), 5).Single().Split('|').Where((v, i) => i == 1 || i == 4)));
+            });
+            Assert.Equal(new[] { "R1|440|440|Being Repaid" }, Query("select p.entryNo, p.principalDue, p.principalPaid, p.fstatus from pledgePayment p join pledgeMaster m on m.srcId=p.loanSrcId where m.entryNo='PL1'"));
+            Assert.Equal(new[] { "1|C1|440|440" }, Query("select s.slNo, c.ucrNo, s.principalDue, s.principalPaid from pledgePaymentSub s join customerMaster c on c.custId=s.custId"));
+            Assert.Equal(new[] { "CASH|DAILY LOAN|440" }, Query("select d.account, a.account, j.amount from journal j join sources s on s.srcId=j.srcId join accounts d on d.accId=j.debitAccId "
+                + "join accounts a on a.accId=j.creditAccId where s.entryNo='Repymt#:R1'"));
         }
 
         [Theory]

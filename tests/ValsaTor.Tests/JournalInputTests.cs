@@ -24,7 +24,7 @@ namespace ValsaTor.Tests
             return Ui.OpenFromMenu(out main, "Journal - GENERAL");
         }
 
-        private static void Row(Form f, int n, string debit, string credit, string amount, string refNo, string particulars = "")
+        internal static void Row(Form f, int n, string debit, string credit, string amount, string refNo, string particulars = "")
         {
             Ui.Find<ComboBox>(f, "cmbAccount" + n).Text = debit;
             Ui.Find<ComboBox>(f, "cmbAccount" + n + "2").Text = credit;

@@ -12,11 +12,23 @@ namespace ValsaTor.Tests
         {
             Ui.FreshDatabase("ledger-ledgerreport");
             CModule.beginFinYear = Books.FinYear;
-            int capital = Books.Id("CAPITAL A/C"), rent = Books.Account("RENT", 33), sales = Books.Account("SALES", 31);
-            Books.Entry(new DateTime(2024, 4, 10), 1, capital, 50000m, "NA", "NA");
-            Books.Entry(new DateTime(2024, 5, 5), rent, 1, 1500m, "1/24", "May rent");
-            Books.Entry(new DateTime(2024, 5, 20), 1, sales, 123456.78m, "2/24", "Gold sale");
-            Books.Entry(new DateTime(2024, 6, 3), rent, 1, 2000m, "3/24", "NA");
+            Books.Account("RENT", 33);
+            Books.Account("SALES", 31);
+            // The entries made on JournalInput as MainForm opens it, each on its day with its OK.
+            Ui.Run(() =>
+            {
+                MainForm main;
+                Form f = Ui.OpenFromMenu(out main, "Journal - GENERAL");
+                foreach (string entry in new[] { "2024-04-10|CASH|CAPITAL A/C|50000|NA|NA", "2024-05-05|RENT|CASH|1500|1/24|May rent",
+                    "2024-05-20|CASH|SALES|123456.78|2/24|Gold sale", "2024-06-03|RENT|CASH|2000|3/24|NA" })
+                {
+                    string[] v = entry.Split('|');
+                    Ui.Find<DateTimePicker>(f, "dtpDate").Value = DateTime.Parse(v[0]);
+                    JournalInputTests.Row(f, 1, v[1], v[2], v[3], v[4], v[5]);
+                    Ui.Find<Button>(f, "btnAdd").PerformClick();
+                }
+            });
+            Ui.Messages.Clear();
         }
 
         // Opens the ledger from the menu and searches account for the period.
@@ -152,7 +164,7 @@ namespace ValsaTor.Tests
         }
 
         // The balance before a date counts the entries of its financial year up to the day before:
-        // debit side positive, credit side negative.
+        // debit side positive, credit side negative (to the paisa: JournalInput sends its amounts as float).
         [Theory]
         [InlineData("CASH", "10-04-2024", 0)]
         [InlineData("CASH", "11-04-2024", 50000)]
@@ -161,7 +173,7 @@ namespace ValsaTor.Tests
         [InlineData("CASH", "01-05-2025", 0)]
         public void OpeningBalanceIsTheYearsBalanceBeforeTheDate(string account, string date, double balance)
         {
-            Assert.Equal((decimal)balance, DbModule.getOpeningBalance(Books.Id(account), date, 1, 0, 0));
+            Assert.Equal((decimal)balance, Math.Round(DbModule.getOpeningBalance(Books.Id(account), date, 1, 0, 0), 2));
         }
 
         [Fact]

@@ -98,6 +98,32 @@ namespace ValsaTor.Tests
             return srcId;
         }
 
+        // A gold loan GL1 to C1 made on MoneyLending's gold page (its Add) on the day date, the
+        // program's date then: a chain of 8.5 g and a ring of 4 g, the advance typed; its srcId.
+        static string Lend(string advance, DateTime date)
+        {
+            DateTime today = CModule.systemDate, year = CModule.beginFinYear;
+            CModule.systemDate = date;
+            CModule.beginFinYear = new DateTime(date.Month >= 4 ? date.Year : date.Year - 1, 4, 1);
+            MainForm main;
+            Form f = Ui.OpenFromMenu(out main, "Gold loan");
+            Ui.Find<TextBox>(f, "txtUcrNo").Text = "C1";
+            Raise(Ui.Find<TextBox>(f, "txtUcrNo"), "OnKeyPress", new KeyPressEventArgs('\r'));
+            foreach (string[] item in new[] { new[] { "CHAIN", "8.5" }, new[] { "RING", "4" } })
+            {
+                Type(f, "txtOrnament", item[0]);
+                Type(f, "txtQty", "1");
+                Type(f, "txtWeight", item[1]);
+                Type(f, "txtValue", Text(f, "txtValue"));
+            }
+            Ui.Find<TextBox>(f, "txtAdvance").Text = advance;
+            Ui.Find<Button>(f, "btnAdd").PerformClick();
+            f.Close();
+            CModule.systemDate = today;
+            CModule.beginFinYear = year;
+            return Value("SELECT srcId FROM pledgeMaster WHERE entryNo = 'GL1'");
+        }
+
         internal static void Raise(Control c, string method, EventArgs e)
         {
             c.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
@@ -142,7 +168,7 @@ namespace ValsaTor.Tests
         {
             Ui.Run(() =>
             {
-                string loan = GoldLoan("GL1", "C1", 10000, DateTime.Today.AddMonths(-5), "CHAIN", 8.5, "RING", 4);
+                string loan = Lend("10000", DateTime.Today.AddMonths(-5));
                 Form f = Search("GL1");
                 // GENERAL: 12 % for 3 months, then 18 %: 300 + 300 for 5 months.
                 Assert.Equal("10000.00|600.00|600.00|18|5 Month[s]", string.Join("|", Text(f, "txtPrincipalDue"), Text(f, "txtInterestDue"),
