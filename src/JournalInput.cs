@@ -266,7 +266,7 @@ namespace ValsaTor
             string vtno = "";
             string[] account = new string[12], entryNos = new string[12];
             int[] accid = new int[12];
-            float[] amounts = new float[12];
+            decimal[] amounts = new decimal[12];
 
             account[1] = cmbAccount1.Text;
             account[2] = cmbAccount2.Text;
@@ -300,15 +300,15 @@ namespace ValsaTor
             }
             // An empty amount box counts as 0. Rows with amount 0 are skipped in the save loop.
             if (!txtAmount1.Text.Equals(""))
-                amounts[1] = float.Parse(txtAmount1.Text);
+                amounts[1] = decimal.Parse(txtAmount1.Text);
             if (!txtAmount2.Text.Equals(""))
-                amounts[2] = float.Parse(txtAmount2.Text);
+                amounts[2] = decimal.Parse(txtAmount2.Text);
             if (!txtAmount3.Text.Equals(""))
-                amounts[3] = float.Parse(txtAmount3.Text);
+                amounts[3] = decimal.Parse(txtAmount3.Text);
             if (!txtAmount4.Text.Equals(""))
-                amounts[4] = float.Parse(txtAmount4.Text);
+                amounts[4] = decimal.Parse(txtAmount4.Text);
             if (!txtAmount5.Text.Equals(""))
-                amounts[5] = float.Parse(txtAmount5.Text);
+                amounts[5] = decimal.Parse(txtAmount5.Text);
 
             autoVchNo = "";
             recovery[1] = chkAuto1.Checked; recovery[2] = chkAuto2.Checked; recovery[3] = chkAuto3.Checked;
@@ -533,7 +533,7 @@ namespace ValsaTor
             SqlDataReader dr = null;
             DataGridViewRow rows;
             int ik = -1, j = 0;
-            float total = 0;
+            decimal total = 0;
             try
             {
                 clearControls();
@@ -585,11 +585,11 @@ namespace ValsaTor
                     rows.Cells[pr].Value = dr["particulars"].ToString();
                     rows.Cells[pr2].Value = dr["particulars2"].ToString();
                     rows.Cells[en2].Value = dr["entryNo2"].ToString();
-                    rows.Cells[am].Value = string.Format(fmtStr, float.Parse(dr["amount"].ToString()));
+                    rows.Cells[am].Value = string.Format(fmtStr, decimal.Parse(dr["amount"].ToString()));
                     rows.Cells[dt].Value = dr["tranDate"].ToString();
                     rows.Cells[en].Value = dr["entryNo"].ToString();
                     rows.Cells[eb].Value = dr["usar"].ToString();
-                    total += float.Parse(dr["amount"].ToString());
+                    total += decimal.Parse(dr["amount"].ToString());
                 }
                 dr.Close();
                 g2.Columns[am].HeaderText = total.ToString("#,##0.00");
@@ -902,35 +902,35 @@ namespace ValsaTor
                     if (txtAmount1.Text.Equals(""))
                         txtAmount1.Text = string.Format(fmtStr, 0);
                     else
-                        txtAmount1.Text = string.Format(fmtStr, float.Parse(txtAmount1.Text));
+                        txtAmount1.Text = string.Format(fmtStr, decimal.Parse(txtAmount1.Text));
                 }
                 if (sender.Equals(txtAmount2))
                 {
                     if (txtAmount2.Text.Equals(""))
                         txtAmount2.Text = string.Format(fmtStr, 0);
                     else
-                        txtAmount2.Text = string.Format(fmtStr, float.Parse(txtAmount2.Text));
+                        txtAmount2.Text = string.Format(fmtStr, decimal.Parse(txtAmount2.Text));
                 }
                 if (sender.Equals(txtAmount3))
                 {
                     if (txtAmount3.Text.Equals(""))
                         txtAmount3.Text = string.Format(fmtStr, 0);
                     else
-                        txtAmount3.Text = string.Format(fmtStr, float.Parse(txtAmount3.Text));
+                        txtAmount3.Text = string.Format(fmtStr, decimal.Parse(txtAmount3.Text));
                 }
                 if (sender.Equals(txtAmount4))
                 {
                     if (txtAmount4.Text.Equals(""))
                         txtAmount4.Text = string.Format(fmtStr, 0);
                     else
-                        txtAmount4.Text = string.Format(fmtStr, float.Parse(txtAmount4.Text));
+                        txtAmount4.Text = string.Format(fmtStr, decimal.Parse(txtAmount4.Text));
                 }
                 if (sender.Equals(txtAmount5))
                 {
                     if (txtAmount5.Text.Equals(""))
                         txtAmount5.Text = string.Format(fmtStr, 0);
                     else
-                        txtAmount5.Text = string.Format(fmtStr, float.Parse(txtAmount5.Text));
+                        txtAmount5.Text = string.Format(fmtStr, decimal.Parse(txtAmount5.Text));
                 }
             }
             catch (Exception ex) { }

@@ -165,7 +165,7 @@ namespace ValsaTor.Tests
         }
 
         // The balance before a date counts the entries of its financial year up to the day before:
-        // debit side positive, credit side negative (to the paisa: JournalInput sends its amounts as float).
+        // debit side positive, credit side negative.
         [Theory]
         [InlineData("CASH", "10-04-2024", 0)]
         [InlineData("CASH", "11-04-2024", 50000)]
@@ -174,7 +174,7 @@ namespace ValsaTor.Tests
         [InlineData("CASH", "01-05-2025", 0)]
         public void OpeningBalanceIsTheYearsBalanceBeforeTheDate(string account, string date, double balance)
         {
-            Assert.Equal((decimal)balance, Math.Round(DbModule.getOpeningBalance(Books.Id(account), date, 1, 0, 0), 2));
+            Assert.Equal((decimal)balance, DbModule.getOpeningBalance(Books.Id(account), date, 1, 0, 0));
         }
 
         [Fact]
