@@ -6,6 +6,7 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -87,7 +88,22 @@ namespace ValsaTor.Tests
             Ui.OnShown.Add(new KeyValuePair<Type, Action<Form>>(dialog, d =>
             {
                 d.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && !c.Text.StartsWith("[")).Text = path;
-                d.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
+                // Mono's dialog makes thumbnails of the listed images on a thread that holds a lock while it has
+                // the dialog repaint one, and Open takes that lock to stop it: a click during a repaint hangs
+                // both. As a user who waits for the listing, Open is clicked once it is made, holding the lock.
+                ListView view = d.Controls.OfType<ListView>().First();
+                FieldInfo maker = view.GetType().GetField("thumbCreator", BindingFlags.NonPublic | BindingFlags.Instance);
+                while (maker.GetValue(view) == null) Application.DoEvents();
+                object gate = maker.FieldType.GetField("lockobject", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(maker.GetValue(view));
+                while (!Monitor.TryEnter(gate)) Application.DoEvents();
+                try
+                {
+                    d.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
+                }
+                finally
+                {
+                    Monitor.Exit(gate);
+                }
             }));
         }
 

@@ -13,6 +13,7 @@ namespace ValsaTor.Tests
         public SuppliersPaymentTests()
         {
             Ui.FreshDatabase("suppliers-supplierspayment");
+            Ui.StartFromProgramFolder(); // the voucher's logo is read beside the exe
             CModule.systemDate = DateTime.Now;
             CModule.beginFinYear = new DateTime(DateTime.Today.Month >= 4 ? DateTime.Today.Year : DateTime.Today.Year - 1, 4, 1);
             // A supplier, a customer and a team with their accounts, and a bank.

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using ValsaTor;
@@ -78,6 +79,21 @@ namespace ValsaTor.Tests
                     return;
                 }
             }
+        }
+
+        [DllImport("__Internal")]
+        static extern int mono_runtime_set_main_args(int argc, string[] argv);
+
+        /// <summary>
+        /// Makes the test process look started from the program's own folder, as the program is: Mono's
+        /// Application.StartupPath is the folder of the first command line argument, which under dotnet test is
+        /// the SDK's test host, not the build output that holds the files the program reads beside its exe.
+        /// </summary>
+        public static void StartFromProgramFolder()
+        {
+            string[] args = Environment.GetCommandLineArgs();
+            args[0] = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ValsaTor.exe");
+            mono_runtime_set_main_args(args.Length, args);
         }
 
         /// <summary>
