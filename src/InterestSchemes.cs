@@ -554,7 +554,35 @@ namespace ValsaTor
 
         private void btnRemove_Click(object sender, EventArgs e)
         {
-
+            if (cmbScheme3.SelectedIndex < 0) return;
+            if (MessageBox.Show("Delete Scheme?", cmbScheme3.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            {
+                if (MessageBox.Show("Are you sure?", cmbScheme3.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                {
+                    try
+                    {
+                        // The scheme goes with its rate tiers, then the list is read again.
+                        cmdW.CommandText = "delete_interestSchemes";
+                        cmdW.Parameters.Clear();
+                        cmdW.Parameters.Add("@pSchemeId", SqlDbType.SmallInt).Value = cmbScheme3.Tag.ToString();
+                        cmdW.ExecuteNonQuery();
+                        MessageBox.Show("OK..");
+                        cmbScheme3.Items.Clear();
+                        cmdR.CommandText = "select_interestSchemes_all";
+                        cmdR.Parameters.Clear();
+                        SqlDataReader dr = cmdR.ExecuteReader();
+                        while (dr.Read())
+                        {
+                            cmbScheme3.Items.Add(dr["fscheme"].ToString());
+                        }
+                        dr.Close();
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
+                }
+            }
         }
 
        

@@ -45,6 +45,9 @@ namespace ValsaTor
                     dtpPledgeDate2.Text = rdr["pledgeDate"].ToString();
                     txtRemarks2.Text = rdr["remarks"].ToString();
                     subScheme = rdr["fscheme"].ToString();
+                    // As on the personal loan page: the loan's own premium, its scheme's members.
+                    cmbScheme2.Tag = rdr["gmRate"].ToString();
+                    txtMembers2.Text = rdr["members"].ToString();
                     dtpStartDate2.Text = rdr["colnStartDate"].ToString();
                     cmbDay2.Text = rdr["fday"].ToString();
 

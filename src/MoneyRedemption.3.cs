@@ -382,6 +382,8 @@ namespace ValsaTor
                 txtPrincipalPaid.Text = r.Cells[4].Value.ToString();
                 txtInterestDue.Text = r.Cells[5].Value.ToString();
                 txtInterestPaid.Text = r.Cells[6].Value.ToString();
+                // The rate the repayment applied, which an edit writes back.
+                txtInterestPaid.Tag = DbModule.getSingleFieldT("pledgePayment", "interestRate", "srcId", g13.Tag);
                 txtNcDue.Text = r.Cells[balanceColumn].Value.ToString();
                 txtNcPaid.Text = r.Cells[pmId2].Value.ToString();
                 // A service charge the repayment collected stays with it.

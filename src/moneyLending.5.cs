@@ -233,7 +233,7 @@ namespace ValsaTor
                             MessageBox.Show("OK..");
                         // After a commit the form is reset for the next entry; the customer box
                         // goes back to its placeholder.
-                        clearControls2(true, true, true);
+                        clearControls3(true, true, true);
                         cmbUcrNo3.Text = "-Select One-";
                     }
                     else
@@ -336,6 +336,10 @@ namespace ValsaTor
                     dtpPledgeDate3.Text = dr1["pledgeDate"].ToString();
                     txtRemarks3.Text = dr1["remarks"].ToString();
                     scheme = dr1["fscheme"].ToString();
+                    // The loan's own premium and its scheme's members, which the scheme handler
+                    // (off here) would otherwise leave from the scheme chosen before.
+                    txtAdvance3.Tag = dr1["gmRate"].ToString();
+                    txtMembers3.Text = dr1["members"].ToString();
                     dtpStartDate3.Text = dr1["colnStartDate"].ToString();
                     cmbDay3.Text = dr1["fday"].ToString();
                 }
@@ -403,6 +407,9 @@ namespace ValsaTor
                 // Index 6 is the seventh entry in the day list.
                 cmbDay3.SelectedIndex = 6;
                 cmbUcrNo3.Text = "-Select One-";
+                btnAdd3.Enabled = true;
+                btnEdit3.Enabled = false;
+                btnRemove3.Enabled = false;
             }
             if (clearCustomerDetails)
             {

@@ -114,3 +114,12 @@ BEGIN
     SELECT schemeId, fscheme FROM interestSchemes ORDER BY fscheme
 END
 GO
+-- InterestSchemes' Remove: a gold loan scheme with its rate tiers.
+CREATE PROCEDURE delete_interestSchemes @pSchemeId smallint
+AS
+BEGIN
+    SET NOCOUNT ON
+    DELETE FROM interestSchemesSub WHERE schemeId = @pSchemeId
+    DELETE FROM interestSchemes WHERE schemeId = @pSchemeId
+END
+GO

@@ -110,8 +110,9 @@ BEGIN
     SELECT ISNULL(MAX(j.slNo), 0) + 1 FROM journal j JOIN sources s ON j.srcId = s.srcId WHERE s.fdate = @pPledgeDate
 END
 GO
--- A loan of the type by its number, with its customer number, scheme, gram rate, collection day, the date
--- its interest was last paid up to and the rate then applied (none before a repayment).
+-- A loan of the type by its number, with its customer number, scheme (and a micro scheme's members), gram
+-- rate, collection day, the date its interest was last paid up to and the rate then applied (none before a
+-- repayment).
 CREATE PROCEDURE get_PledgeMasterDetails_entryNo @pEntryNo varchar(25), @pTypeId smallint
 AS
 BEGIN
@@ -121,7 +122,7 @@ BEGIN
         (SELECT convert(varchar, MAX(paymentDate), 103) FROM pledgePayment WHERE loanSrcId = pm.srcId) AS lastPaymentDate,
         ISNULL((SELECT interestRate FROM pledgePayment WHERE srcId = (SELECT MAX(srcId) FROM pledgePayment WHERE loanSrcId = pm.srcId)), 0)
             AS lastInterestRate,
-        pm.fstatus, convert(varchar, pm.colnStartDate, 103) AS colnStartDate, d.fday, pm.gmRate
+        pm.fstatus, convert(varchar, pm.colnStartDate, 103) AS colnStartDate, d.fday, pm.gmRate, ms.members
         FROM pledgeMaster pm LEFT JOIN customerMaster cm ON pm.custId = cm.custId
         LEFT JOIN interestSchemes gs ON pm.schemeId = gs.schemeId
         LEFT JOIN microSchemes ms ON pm.schemeId = ms.schemeId

@@ -90,6 +90,31 @@ namespace ValsaTor.Tests
         }
 
         [Fact]
+        public void RemoveTakesTheChosenGoldSchemeWithItsRateTiersAfterTwoYes()
+        {
+            Books.Scalar("insert into interestSchemes (fscheme, policyId, compoundAfter) values ('SPECIAL', 1, 12)");
+            Books.Scalar("insert into interestSchemesSub (schemeId, slNo, rate, fromPeriod, toPeriod) select schemeId, 1, 15, 0, 12 from interestSchemes where fscheme='SPECIAL'");
+            Ui.Run(() =>
+            {
+                MainForm main;
+                Form f = Ui.OpenFromMenu(out main, "Loan schemes");
+                TabControl tabs = Ui.Find<TabControl>(f, "tabControl1");
+                tabs.SelectedTab = tabs.TabPages["tabPage1"];
+                ComboBox schemes = Ui.Find<ComboBox>(f, "cmbScheme3");
+                schemes.SelectedIndex = schemes.Items.IndexOf("GENERAL");
+                Ui.Answers.Enqueue(DialogResult.No);
+                Ui.Find<Button>(f, "btnRemove").PerformClick();
+                Assert.Equal("2|4", Books.Scalar("select count(*) from interestSchemes") + "|" + Books.Scalar("select count(*) from interestSchemesSub"));
+
+                Ui.Find<Button>(f, "btnRemove").PerformClick();
+                Assert.Equal(new[] { "GENERAL|Delete Scheme?", "GENERAL|Delete Scheme?", "GENERAL|Are you sure?", "|OK.." }, Ui.Messages);
+                Assert.Equal("SPECIAL|15.0", Books.Scalar("select fscheme||'|'||rate from interestSchemes s join interestSchemesSub t on s.schemeId=t.schemeId"));
+                Assert.Equal("1|1", Books.Scalar("select count(*) from interestSchemes") + "|" + Books.Scalar("select count(*) from interestSchemesSub"));
+                Assert.Equal(new[] { "SPECIAL" }, schemes.Items.Cast<string>());
+            });
+        }
+
+        [Fact]
         public void PickedSchemeIsEditedAndClearGoesBackToANewScheme()
         {
             Ui.Run(() =>

@@ -300,6 +300,7 @@ namespace ValsaTor.Tests
             Ui.Run(() =>
             {
                 Group();
+                Scalar("insert into microSchemes (fscheme, amount, members, dwm, installments, premium, interest, cc, svc, typeId) values ('WEEKLY GROUP 5 X 2000', 2000, 5, 'W', 50, 1000, 0, 0, 50, 11)");
                 Form f = Open("Micro / personal loans");
                 Assert.Equal("tabPage2", C<TabControl>(f, "tabControl2").SelectedTab.Name);
                 Assert.Equal("MF1|WEEKLY GROUP 10 X 5000|10|50000.00|100.00", C<TextBox>(f, "txtEntryNo2").Text + "|" + C<ComboBox>(f, "cmbScheme2").Text + "|"
@@ -313,10 +314,12 @@ namespace ValsaTor.Tests
                 Assert.Equal("MF1|MF2|-Select One-", Scalar("select entryValue from locations where fentry='loanNoMf'") + "|" + C<TextBox>(f, "txtEntryNo2").Text
                     + "|" + C<ComboBox>(f, "cmbUcrNo2").Text);
 
+                // Found after another scheme is chosen: its own scheme's members, its own premium kept by the edit.
+                C<ComboBox>(f, "cmbScheme2").Text = "WEEKLY GROUP 5 X 2000";
                 C<TextBox>(f, "txtEntryNo2").Text = "MF1";
                 C<Button>(f, "btnSearch2").PerformClick();
-                Assert.Equal("WEEKLY GROUP 10 X 5000|G1|True|False", C<ComboBox>(f, "cmbScheme2").Text + "|" + C<ComboBox>(f, "cmbUcrNo2").Text + "|"
-                    + C<Button>(f, "btnEdit2").Enabled + "|" + C<Button>(f, "btnAdd2").Enabled);
+                Assert.Equal("WEEKLY GROUP 10 X 5000|10|G1|True|False", C<ComboBox>(f, "cmbScheme2").Text + "|" + C<TextBox>(f, "txtMembers2").Text + "|"
+                    + C<ComboBox>(f, "cmbUcrNo2").Text + "|" + C<Button>(f, "btnEdit2").Enabled + "|" + C<Button>(f, "btnAdd2").Enabled);
                 C<CheckBox>(f, "chkCollectSvcNow2").Checked = false;
                 C<TextBox>(f, "txtAdvance2").Text = "40000";
                 C<Button>(f, "btnEdit2").PerformClick();
@@ -346,10 +349,17 @@ namespace ValsaTor.Tests
                 scheme.SelectedIndex = -1;
                 scheme.SelectedIndex = 0;
                 Assert.Equal("1|20000.00|200.00", C<TextBox>(f, "txtMembers3").Text + "|" + C<TextBox>(f, "txtAdvance3").Text + "|" + C<TextBox>(f, "txtSvcCharges3").Text);
+                C<TextBox>(f, "txtRemarks3").Text = "FIRST";
                 C<Button>(f, "btnAdd3").PerformClick();
                 Assert.Equal("12|1001|20000.0|200.0|Y|440.0|Y|Loan No:MF1|Cust#:1001,SITA DEVI", Loan("MF1"));
                 Assert.Equal("DAILY LOAN>CASH:20000.0:1;CASH>LOAN SERVICE CHARGES:200.0:2", Journal("MF1"));
-                Assert.Equal("-Select One-", C<ComboBox>(f, "cmbUcrNo3").Text);
+                // The page is cleared for the next loan, which is added on it.
+                Assert.Equal("MF2|-Select One-|0.00|", C<TextBox>(f, "txtEntryNo3").Text + "|" + C<ComboBox>(f, "cmbUcrNo3").Text + "|"
+                    + C<TextBox>(f, "txtAdvance3").Text + "|" + C<TextBox>(f, "txtRemarks3").Text);
+                C<ComboBox>(f, "cmbUcrNo3").Text = "1001";
+                C<TextBox>(f, "txtAdvance3").Text = "5000";
+                C<Button>(f, "btnAdd3").PerformClick();
+                Assert.Equal("12|1001|5000.0|0.0|Y|440.0|Y|Loan No:MF2|Cust#:1001,SITA DEVI", Loan("MF2"));
 
                 C<TextBox>(f, "txtEntryNo3").Text = "MF1";
                 C<Button>(f, "btnSearch3").PerformClick();
@@ -359,10 +369,18 @@ namespace ValsaTor.Tests
                 C<TextBox>(f, "txtAdvance3").Text = "15000";
                 C<Button>(f, "btnEdit3").PerformClick();
                 Assert.Equal("12|1001|15000.0|200.0|Y|440.0|Y|Loan No:MF1|Cust#:1001,SITA DEVI", Loan("MF1"));
-                Assert.Equal(1, int.Parse(Scalar("select count(*) from pledgeMaster")));
+                Assert.Equal(2, int.Parse(Scalar("select count(*) from pledgeMaster")));
 
+                // Clear after a search starts a new loan, which Add saves.
+                C<TextBox>(f, "txtEntryNo3").Text = "MF1";
+                C<Button>(f, "btnSearch3").PerformClick();
                 C<Button>(f, "btnClear3").PerformClick();
-                Assert.Equal("MF2|-Select One-|0.00", C<TextBox>(f, "txtEntryNo3").Text + "|" + C<ComboBox>(f, "cmbUcrNo3").Text + "|" + C<TextBox>(f, "txtAdvance3").Text);
+                Assert.Equal("MF3|-Select One-|0.00|True|False|False", C<TextBox>(f, "txtEntryNo3").Text + "|" + C<ComboBox>(f, "cmbUcrNo3").Text + "|" + C<TextBox>(f, "txtAdvance3").Text
+                    + "|" + C<Button>(f, "btnAdd3").Enabled + "|" + C<Button>(f, "btnEdit3").Enabled + "|" + C<Button>(f, "btnRemove3").Enabled);
+                C<ComboBox>(f, "cmbUcrNo3").Text = "1001";
+                C<TextBox>(f, "txtAdvance3").Text = "3000";
+                C<Button>(f, "btnAdd3").PerformClick();
+                Assert.StartsWith("12|1001|3000.0|", Loan("MF3"));
             });
             foreach (string s in new[] { "(Client/Customer No:1001)", "(SITA DEVI)", "([Loan Details] Loan No:MF1 dtd " + CModule.systemDate.ToString("dd-MM-yyyy") + ")",
                 "(WEEKLY PERSONAL 20000     Rs.20000.00)", "(Ernakulam PIN:682001)" })

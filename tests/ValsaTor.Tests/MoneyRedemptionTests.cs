@@ -197,7 +197,7 @@ namespace ValsaTor.Tests
                 Assert.True(Ui.Find<Button>(f, "btnEdit").Enabled);
                 Type(f, "txtInterestPaid", "500");
                 Ui.Find<Button>(f, "btnEdit").PerformClick();
-                Assert.Equal(pay + "|R1|4000|500", Rows("SELECT srcId, entryNo, principalPaid, interestPaid FROM pledgePayment"));
+                Assert.Equal(pay + "|R1|4000|500|18", Rows("SELECT srcId, entryNo, principalPaid, interestPaid, interestRate FROM pledgePayment"));
                 Assert.Equal("4000;500", Rows("SELECT amount FROM journal WHERE srcId = " + pay + " ORDER BY slNo"));
 
                 // The next search: what is left of the principal, interest from the day paid up to.
