@@ -207,6 +207,19 @@ namespace ValsaTor
                         // A group was found, so the form switches to edit mode: adding is blocked,
                         // and the number can no longer be typed over.
                         btnAdd3.Enabled = false; btnEdit3.Enabled = true; btnRemove3.Enabled = true; txtUcrNo3.ReadOnly = true;
+                        // The group's own registration date, status and remarks, which an edit writes back.
+                        cmdR.CommandText = "get_customerMaster_on_custNo";
+                        cmdR.Parameters.Clear();
+                        cmdR.Parameters.Add("@pUcrNo", SqlDbType.VarChar).Value = txtUcrNo3.Text.Trim();
+                        cmdR.Parameters.Add("@pGc", SqlDbType.VarChar).Value = "Y";
+                        dr = cmdR.ExecuteReader();
+                        if (dr.Read())
+                        {
+                            dtpRegDate3.Text = dr["regDate"].ToString();
+                            cmbStatus3.Text = dr["fstatus"].ToString();
+                            txtRemarks3.Text = dr["remarks"].ToString().Equals("NA") ? "" : dr["remarks"].ToString();
+                        }
+                        dr.Close();
                     }
                     mainPgbar.Visible = false;
                 }

@@ -6,6 +6,8 @@ namespace ValsaTor
     {
         // The mobile number's length: the messages and the help note ask for exactly 10 digits.
         const int iMobileLen = 10;
+        // Beside cmbJob, as lnkIdProof beside cmbProof: linkLabel1_LinkClicked adds a job for any link but lnkIdProof.
+        LinkLabel lnkJob;
 
         private void InitializeComponent()
         {
@@ -132,6 +134,7 @@ namespace ValsaTor
             this.txtRemarks3 = new System.Windows.Forms.TextBox();
             this.cmbStatus3 = new System.Windows.Forms.ComboBox();
             this.lnkIdProof = new System.Windows.Forms.LinkLabel();
+            this.lnkJob = new System.Windows.Forms.LinkLabel();
             this.linkLabel2 = new System.Windows.Forms.LinkLabel();
             this.button1 = new System.Windows.Forms.Button();
             this.tabMain4 = new System.Windows.Forms.TableLayoutPanel();
@@ -315,6 +318,7 @@ namespace ValsaTor
             this.tableLayoutPanel4.Controls.Add(this.dtpExpiryDate, 1, 5);
             this.tableLayoutPanel4.Controls.Add(this.lblJob, 3, 5);
             this.tableLayoutPanel4.Controls.Add(this.cmbJob, 4, 5);
+            this.tableLayoutPanel4.Controls.Add(this.lnkJob, 5, 5);
             this.tableLayoutPanel4.Controls.Add(this.label23, 0, 6);
             this.tableLayoutPanel4.Controls.Add(this.txtAddress, 1, 6);
             this.tableLayoutPanel4.Controls.Add(this.lblPlace, 3, 6);
@@ -628,6 +632,14 @@ namespace ValsaTor
             this.cmbJob.FormattingEnabled = true;
             this.cmbJob.Name = "cmbJob";
             this.cmbJob.TabIndex = 17;
+            // 
+            // lnkJob
+            // 
+            this.lnkJob.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lnkJob.Name = "lnkJob";
+            this.lnkJob.TabIndex = 18;
+            this.lnkJob.Text = "New Job";
+            this.lnkJob.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
             // 
             // label23
             // 

@@ -414,6 +414,7 @@ namespace ValsaTor
                     }
                     dgvr.Cells[dt].Value = reader["tranDate"].ToString();		// Tran Date
                     dgvr.Cells[en].Value = reader["entryNo"].ToString();		// Src No
+                    dgvr.Cells[eb].Value = reader["usar"].ToString();		// Entered by
                 }
                 reader.Close();
                 cmdT.Parameters.Clear();

@@ -206,10 +206,11 @@ namespace ValsaTor.Tests
         }
 
         [Theory]
-        [InlineData("btnState", "KERALA", "GOA", "cmbState")]
-        [InlineData("linkLabel2", "KERALA", "ALUVA", "cmbPlace,cmbPob,cmbPostOffice")]
-        [InlineData("lnkIdProof", null, "PASSPORT", "cmbProof")]
-        public void ANameAddedInTheMasterDialogJoinsItsLists(string opener, string parent, string name, string lists)
+        [InlineData("btnState", "KERALA", "GOA", "cmbState", "states where fstate")]
+        [InlineData("linkLabel2", "KERALA", "ALUVA", "cmbPlace,cmbPob,cmbPostOffice", "places where place")]
+        [InlineData("lnkIdProof", null, "PASSPORT", "cmbProof", "idProofs where proof")]
+        [InlineData("lnkJob", null, "TEACHER", "cmbJob", "customerJobs where job")]
+        public void ANameAddedInTheMasterDialogJoinsItsLists(string opener, string parent, string name, string lists, string stored)
         {
             Ui.Run(() =>
             {
@@ -238,6 +239,7 @@ namespace ValsaTor.Tests
                 {
                     Assert.Contains(name, C<ComboBox>(f, list).Items.Cast<string>());
                 }
+                Assert.Equal("1", Scalar("select count(*) from " + stored + "='" + name + "'"));
             });
         }
 
@@ -384,17 +386,22 @@ namespace ValsaTor.Tests
                 Assert.Equal("G2", C<TextBox>(f, "txtUcrNo3").Text);
                 Assert.Equal("RAMAN NAIR|SELF HELP|G1", Scalar("select fname+'|'+remarks+'|'+(select entryValue from locations where fentry='ucrNog') from customerMaster where ucrNo='G1' and gc='Y'"));
 
+                Scalar("update customerMaster set regDate='2024-06-01', statusId=(select statusId from customerStatus where fstatus='Active') where ucrNo='G1'");
+                C<Button>(f, "btnClear3").PerformClick();
                 C<TextBox>(f, "txtUcrNo3").Text = "G1";
                 C<Button>(f, "btnSearch3").PerformClick();
                 Assert.Equal("1,1001;2,1003", Rows(g3, 0, 2));
+                Assert.Equal("SELF HELP|01-06-2024|Active", C<TextBox>(f, "txtRemarks3").Text + "|" + C<DateTimePicker>(f, "dtpRegDate3").Value.ToString("dd-MM-yyyy") + "|" + C<ComboBox>(f, "cmbStatus3").Text);
                 Assert.True(C<Button>(f, "btnEdit3").Enabled && !C<Button>(f, "btnAdd3").Enabled);
                 tabs.SelectedTab = (TabPage)C<Control>(f, "tabPage2");
                 pick(1);
                 tabs.SelectedTab = (TabPage)C<Control>(f, "tabPage3");
                 C<Button>(f, "btnEdit3").PerformClick();
                 Assert.Contains("|OK..Customer Details modified..", Ui.Messages);
+                Assert.Equal("SELF HELP|2024-06-01|Active", Scalar("select remarks||'|'||date(regDate)||'|'||s.fstatus from customerMaster c join customerStatus s on c.statusId=s.statusId where ucrNo='G1'"));
 
                 tabs.SelectedTab = (TabPage)C<Control>(f, "tabPage4");
+                C<DateTimePicker>(f, "dtpFromDate4").Value = new DateTime(2024, 6, 1);
                 C<Button>(f, "btnSearch4").PerformClick();
                 Assert.Equal("1,G1,RAMAN NAIR, W/o GUARDIAN OF RAMAN NAIR", Rows(C<DataGridView>(f, "g4"), 0, 2, 3));
                 Assert.Equal("1,1001;2,1003;3,1002", Rows(C<DataGridView>(f, "g42"), 0, 2));

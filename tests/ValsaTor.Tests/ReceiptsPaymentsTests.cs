@@ -291,6 +291,7 @@ namespace ValsaTor.Tests
                 Assert.Equal("RP OFFICE RENT|June rent|0.00|500.00", string.Join("|", new[] { 3, 7, 5, 6 }.Select(c => g6.Rows[0].Cells[c].Value).Select(v => v.ToString() == "" ? "0.00" : v)));
                 Assert.Equal("RP SUNDRY INCOME|Rt#: 1/1|200.00", string.Join("|", new[] { 3, 4, 5 }.Select(c => g6.Rows[1].Cells[c].Value)));
                 Assert.Equal("200.00|500.00", g62.Columns[5].HeaderText + "|" + g62.Columns[6].HeaderText);
+                Assert.Equal("ADMIN|ADMIN", g6.Rows[0].Cells[8].Value + "|" + g6.Rows[1].Cells[8].Value);
 
                 Ui.Find<TextBox>(f, "txtParticulars6").Text = "june";
                 search.PerformClick();

@@ -261,6 +261,10 @@ namespace ValsaTor.Tests
             Ui.Run(() =>
             {
                 Form f = Open("Team payment", "MASON TEAM");
+                // Within reach: on top at its middle, and inside its panel and the form.
+                Button wip = Ui.Find<Button>(f, "btnWorkInProgress");
+                Assert.Same(wip, wip.Parent.GetChildAtPoint(new System.Drawing.Point(wip.Left + wip.Width / 2, wip.Top + wip.Height / 2)));
+                for (Control c = wip; c != f; c = c.Parent) Assert.True(c.Parent.ClientRectangle.Contains(c.Bounds), c.Name);
                 Click(f, "btnWorkInProgress");
                 Click(f, "btnWorkInProgress"); // twice: the first file is closed
                 string text = Books.PdfText("/tmp/WorkInProgress.pdf");
