@@ -96,9 +96,9 @@ namespace ValsaTor
             // 
             // btnWorkInProgress
             // 
-            this.btnWorkInProgress.Location = new System.Drawing.Point(515, 52);
+            this.btnWorkInProgress.Location = new System.Drawing.Point(515, 33);
             this.btnWorkInProgress.Name = "btnWorkInProgress";
-            this.btnWorkInProgress.Size = new System.Drawing.Size(154, 28);
+            this.btnWorkInProgress.Size = new System.Drawing.Size(154, 24);
             this.btnWorkInProgress.TabIndex = 11;
             this.btnWorkInProgress.Text = "Print [Work Evaluation]";
             this.btnWorkInProgress.UseVisualStyleBackColor = true;
@@ -116,7 +116,7 @@ namespace ValsaTor
             this.grpMain.Controls.Add(this.gpbControlPanel1);
             this.grpMain.Location = new System.Drawing.Point(12, 1);
             this.grpMain.Name = "grpMain";
-            this.grpMain.Size = new System.Drawing.Size(798, 638);
+            this.grpMain.Size = new System.Drawing.Size(798, 609);
             this.grpMain.TabIndex = 161;
             this.grpMain.TabStop = false;
             // 
@@ -607,15 +607,15 @@ namespace ValsaTor
             this.gpbControlPanel1.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F);
             this.gpbControlPanel1.Location = new System.Drawing.Point(23, 538);
             this.gpbControlPanel1.Name = "gpbControlPanel1";
-            this.gpbControlPanel1.Size = new System.Drawing.Size(752, 88);
+            this.gpbControlPanel1.Size = new System.Drawing.Size(752, 59);
             this.gpbControlPanel1.TabIndex = 166;
             this.gpbControlPanel1.TabStop = false;
             // 
             // btnBankAcc
             // 
-            this.btnBankAcc.Location = new System.Drawing.Point(515, 18);
+            this.btnBankAcc.Location = new System.Drawing.Point(515, 8);
             this.btnBankAcc.Name = "btnBankAcc";
-            this.btnBankAcc.Size = new System.Drawing.Size(154, 28);
+            this.btnBankAcc.Size = new System.Drawing.Size(154, 24);
             this.btnBankAcc.TabIndex = 222;
             this.btnBankAcc.Text = "Show Bank Account";
             this.btnBankAcc.UseVisualStyleBackColor = true;
@@ -753,7 +753,7 @@ namespace ValsaTor
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(196)))), ((int)(((byte)(222)))), ((int)(((byte)(232)))));
-            this.ClientSize = new System.Drawing.Size(862, 663);
+            this.ClientSize = new System.Drawing.Size(862, 634);
             this.Controls.Add(this.grpMain);
             this.Name = "SuppliersPayment";
             this.Text = "Money Lending";
