@@ -68,14 +68,7 @@ namespace ValsaTor
                 cmdR.Parameters[0].Value = "goldGmRate";
                 txtGoldGmRate.Text = cmdR.ExecuteScalar().ToString();
 
-                cmdR.CommandText = "select_interestSchemes_all";
-                cmdR.Parameters.Clear();
-                SqlDataReader dr = cmdR.ExecuteReader();
-                while (dr.Read())
-                {
-                    cmbScheme3.Items.Add(dr["fscheme"].ToString());
-                }
-                dr.Close();
+                fillSchemes3();
             }
             catch (Exception ex)
             {
@@ -106,6 +99,22 @@ namespace ValsaTor
             {
                 MessageBox.Show(ex.Message, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+        }
+
+        /// <summary>
+        /// Lists the gold loan schemes in cmbScheme3.
+        /// </summary>
+        private void fillSchemes3()
+        {
+            cmbScheme3.Items.Clear();
+            cmdR.CommandText = "select_interestSchemes_all";
+            cmdR.Parameters.Clear();
+            SqlDataReader dr = cmdR.ExecuteReader();
+            while (dr.Read())
+            {
+                cmbScheme3.Items.Add(dr["fscheme"].ToString());
+            }
+            dr.Close();
         }
 
         // Opened for the gold gram rate, the dialog hands the rate back to its caller in Tag.
@@ -567,15 +576,7 @@ namespace ValsaTor
                         cmdW.Parameters.Add("@pSchemeId", SqlDbType.SmallInt).Value = cmbScheme3.Tag.ToString();
                         cmdW.ExecuteNonQuery();
                         MessageBox.Show("OK..");
-                        cmbScheme3.Items.Clear();
-                        cmdR.CommandText = "select_interestSchemes_all";
-                        cmdR.Parameters.Clear();
-                        SqlDataReader dr = cmdR.ExecuteReader();
-                        while (dr.Read())
-                        {
-                            cmbScheme3.Items.Add(dr["fscheme"].ToString());
-                        }
-                        dr.Close();
+                        fillSchemes3();
                     }
                     catch (Exception ex)
                     {
