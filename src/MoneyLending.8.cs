@@ -380,6 +380,87 @@ namespace ValsaTor
         }
 
         /// <summary>
+        /// A bill dated other than today is saved only after three Yes answers, as btnAdd3_Click
+        /// asks them; after those the "Continue with Saving?" question is not asked again.
+        /// </summary>
+        private bool billDateConfirmed(DateTimePicker pledgeDate)
+        {
+            if ((pledgeDate.Value - CModule.systemDate).Days == 0) return true;
+            string strMsg = "Your Computer Date [" + CModule.systemDate.ToShortDateString() + "] and Bill Date [" + pledgeDate.Text.Replace("-", "/") + "] are Different." +
+                "\nCheck, Whether Financial Year Changed [Month of March to April].";
+            if (MessageBox.Show(strMsg + "\nAre You Sure to Save?", "[Different Computer Date & Bill Date!]", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes
+                && MessageBox.Show(strMsg + "\nAre you Absolutely Sure to Save?", "[Different Computer Date & Bill Date!]", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes
+                && MessageBox.Show(strMsg + "\nAre you Firm & Absolutely Sure to Save?", "[Different Computer Date & Bill Date!]", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            {
+                askB4SavingHp = false;
+                return true;
+            }
+            MessageBox.Show("Not Saved.  If Financial Year Change Required, See Registration->Regn Settings", "[Different Computer Date & Bill Date!]", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            return false;
+        }
+
+        /// <summary>
+        /// The loan's journal rows in cmdW's transaction, as btnAdd3_Click posts them from the serial
+        /// add_edit_pledgeMaster returned: the advance debits the loan account against cash (1); a
+        /// service charge collected now (svc not null) debits cash against the service charges
+        /// account under the next serial.
+        /// </summary>
+        private void postLoanJournal(string refId, string advanceAccId, string advance, string svcAccId, string svc, int voucherSlNo)
+        {
+            int voucherTypeId = 1;
+            cmdW.CommandText = "add_edit_journal";
+            cmdW.Parameters.Clear();
+            cmdW.Parameters.Add("@pJournalId", SqlDbType.Int).Value = 0;
+            cmdW.Parameters.Add("@pDebitAccId", System.Data.SqlDbType.Int);
+            cmdW.Parameters.Add("@pCreditAccId", System.Data.SqlDbType.Int);
+            cmdW.Parameters.Add("@pSrcId", System.Data.SqlDbType.Int).Value = refId;
+            cmdW.Parameters.Add("@pAmount", System.Data.SqlDbType.Float);
+            cmdW.Parameters.Add("@pSlNo", System.Data.SqlDbType.Int);
+            cmdW.Parameters.Add("@pUsarId", SqlDbType.Int).Value = DbModule.loginUserId;
+            cmdW.Parameters.Add("@pLocationId", SqlDbType.Int).Value = 1;
+            cmdW.Parameters.Add("@pOtherAccId", System.Data.SqlDbType.Int);
+            cmdW.Parameters.Add("@pLmyDateId", SqlDbType.Int).Value = CModule.dateTimeId();
+            cmdW.Parameters.Add("@pFirmId", SqlDbType.SmallInt).Value = 0;
+            cmdW.Parameters.Add("@pSubFirmId", SqlDbType.SmallInt).Value = 0;
+            cmdW.Parameters[1].Value = advanceAccId;
+            cmdW.Parameters[2].Value = voucherTypeId;
+            cmdW.Parameters[4].Value = advance;
+            cmdW.Parameters[5].Value = voucherSlNo;
+            cmdW.Parameters[8].Value = voucherTypeId;
+            cmdW.ExecuteNonQuery();
+            if (svc != null)
+            {
+                cmdW.Parameters[1].Value = voucherTypeId;
+                cmdW.Parameters[2].Value = svcAccId;
+                cmdW.Parameters[4].Value = svc;
+                cmdW.Parameters[5].Value = voucherSlNo + 1;
+                cmdW.Parameters[8].Value = svcAccId;
+                cmdW.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>
+        /// Tells a failed save attempt as btnAdd3_Click tells it (a duplicate Ref# "UQ", a duplicate
+        /// linking id "PK", any other error as it is); true when the user stops the retries.
+        /// </summary>
+        private bool loanSaveStopped(Exception err, string entryNo, string refId)
+        {
+            string strMsg;
+            if (err.ToString().Contains("UQ"))
+            {
+                strMsg = "Duplicate Ref#: " + entryNo + "\n [To Change this Sequence, Settings->Bill/Receipt No]\n [Also Ensure Logged into proper Location]";
+                return MessageBox.Show(strMsg + "\nContinue to Save?", "Duplicate Ref No!", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No;
+            }
+            if (err.ToString().Contains("PK"))
+            {
+                strMsg = "Duplicate Internal Linking Id#: " + refId + "\n [It seems Linking Table generates Id which exists in Loan Table]";
+                return MessageBox.Show(strMsg + "\nContinue to Save?", "Duplicate Entry!", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No;
+            }
+            MessageBox.Show(err.Message.ToString());
+            return false;
+        }
+
+        /// <summary>
         /// Saves the gold loan as btnAdd3_Click saves a personal loan (sender btnAdd a new one, btnEdit
         /// the one found), with its items and the gold loan account; a new loan with Auto takes the
         /// next loanNo. The page is then cleared for the next loan, after the pawn ticket when it is
@@ -389,38 +470,15 @@ namespace ValsaTor
         {
             string refId = sender == btnAdd ? "0" : txtEntryNo.Tag.ToString();
             string advanceAccId = DbModule.getSingleFieldT("registryTable", "entryValue", "fentry='goldLoanAccId'");
-            int voucherSlNo = 0, voucherTypeId = 1, item = 0;
-            bool dateConfirm = true;
+            int voucherSlNo = 0, item = 0;
             string dtm = CModule.dateTimeId();
-            string strMsg = "";
             string svcAccId = txtSvcCharges.Tag.ToString();
             if (dtm.Equals("0"))
             {
                 MessageBox.Show("ERROR!! System Date is Incorrect", "Check Your Computer Date", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            if ((dtpPledgeDate.Value - CModule.systemDate).Days != 0)
-            {
-                strMsg = "Your Computer Date [" + CModule.systemDate.ToShortDateString() + "] and Bill Date [" + dtpPledgeDate.Text.Replace("-", "/") + "] are Different." +
-                    "\nCheck, Whether Financial Year Changed [Month of March to April].";
-                dateConfirm = false;
-                if (MessageBox.Show(strMsg + "\nAre You Sure to Save?", "[Different Computer Date & Bill Date!]", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-                {
-                    if (MessageBox.Show(strMsg + "\nAre you Absolutely Sure to Save?", "[Different Computer Date & Bill Date!]", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-                    {
-                        if (MessageBox.Show(strMsg + "\nAre you Firm & Absolutely Sure to Save?", "[Different Computer Date & Bill Date!]", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-                        {
-                            dateConfirm = true;
-                            askB4SavingHp = false;
-                        }
-                    }
-                }
-            }
-            if (!dateConfirm)
-            {
-                MessageBox.Show("Not Saved.  If Financial Year Change Required, See Registration->Regn Settings", "[Different Computer Date & Bill Date!]", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
-            }
+            if (!billDateConfirmed(dtpPledgeDate)) return;
             if ((sender == btnAdd && chkAuto.Checked && txtEntryNo.Text.Equals("")) || (sender == btnEdit && txtEntryNo.Text.Equals("")))
             {
                 MessageBox.Show("Loan Ref# Missing.. [Solution: Close & Open this Page again]", "Ref# Missing Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -513,38 +571,7 @@ namespace ValsaTor
                             cmdW.Parameters.Add("@pValue", SqlDbType.Float).Value = r.Cells[tv].Value.ToString();
                             cmdW.ExecuteNonQuery();
                         }
-                        cmdW.CommandText = "add_edit_journal";
-                        cmdW.Parameters.Clear();
-                        cmdW.Parameters.Add("@pJournalId", SqlDbType.Int).Value = 0;
-                        cmdW.Parameters.Add("@pDebitAccId", System.Data.SqlDbType.Int);
-                        cmdW.Parameters.Add("@pCreditAccId", System.Data.SqlDbType.Int);
-                        cmdW.Parameters.Add("@pSrcId", System.Data.SqlDbType.Int).Value = refId;
-                        cmdW.Parameters.Add("@pAmount", System.Data.SqlDbType.Float);
-                        cmdW.Parameters.Add("@pSlNo", System.Data.SqlDbType.Int);
-                        cmdW.Parameters.Add("@pUsarId", SqlDbType.Int).Value = DbModule.loginUserId;
-                        cmdW.Parameters.Add("@pLocationId", SqlDbType.Int).Value = 1;
-                        cmdW.Parameters.Add("@pOtherAccId", System.Data.SqlDbType.Int);
-                        cmdW.Parameters.Add("@pLmyDateId", SqlDbType.Int).Value = CModule.dateTimeId();
-                        cmdW.Parameters.Add("@pFirmId", SqlDbType.SmallInt).Value = 0;
-                        cmdW.Parameters.Add("@pSubFirmId", SqlDbType.SmallInt).Value = 0;
-                        // The advance debits the gold loan account against cash (1); a service
-                        // charge collected now debits cash against the service charges account.
-                        cmdW.Parameters[1].Value = advanceAccId;
-                        cmdW.Parameters[2].Value = voucherTypeId;
-                        cmdW.Parameters[4].Value = txtAdvance.Text;
-                        cmdW.Parameters[5].Value = voucherSlNo;
-                        cmdW.Parameters[8].Value = voucherTypeId;
-                        cmdW.ExecuteNonQuery();
-                        if (float.Parse(txtSvcCharges.Text) > 0 && chkCollectSvcNow.Checked)
-                        {
-                            cmdW.Parameters[1].Value = voucherTypeId;
-                            cmdW.Parameters[2].Value = svcAccId;
-                            cmdW.Parameters[4].Value = txtSvcCharges.Text;
-                            voucherSlNo = voucherSlNo + 1;
-                            cmdW.Parameters[5].Value = voucherSlNo;
-                            cmdW.Parameters[8].Value = svcAccId;
-                            cmdW.ExecuteNonQuery();
-                        }
+                        postLoanJournal(refId, advanceAccId, txtAdvance.Text, svcAccId, float.Parse(txtSvcCharges.Text) > 0 && chkCollectSvcNow.Checked ? txtSvcCharges.Text : null, voucherSlNo);
                         if (sender == btnAdd && chkAuto.Checked)
                         {
                             cmdW.CommandText = "update_entryNo_on_locationId";
@@ -559,20 +586,8 @@ namespace ValsaTor
                     catch (Exception err)
                     {
                         saved = false;
-                        if (err.ToString().Contains("UQ"))
-                        {
-                            strMsg = "Duplicate Ref#: " + txtEntryNo.Text + "\n [To Change this Sequence, Settings->Bill/Receipt No]\n [Also Ensure Logged into proper Location]";
-                            if (MessageBox.Show(strMsg + "\nContinue to Save?", "Duplicate Ref No!", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
-                                i = 3;
-                        }
-                        else if (err.ToString().Contains("PK"))
-                        {
-                            strMsg = "Duplicate Internal Linking Id#: " + refId + "\n [It seems Linking Table generates Id which exists in Loan Table]";
-                            if (MessageBox.Show(strMsg + "\nContinue to Save?", "Duplicate Entry!", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
-                                i = 3;
-                        }
-                        else
-                            MessageBox.Show(err.Message.ToString());
+                        if (loanSaveStopped(err, txtEntryNo.Text, refId))
+                            i = 3;
                     }
                     if (saved)
                     {
@@ -599,38 +614,15 @@ namespace ValsaTor
         {
             string refId = sender == btnAdd2 ? "0" : txtEntryNo2.Tag.ToString();
             string advanceAccId = txtAdvance2.Tag.ToString();
-            int voucherSlNo = 0, voucherTypeId = 1;
-            bool dateConfirm = true;
+            int voucherSlNo = 0;
             string dtm = CModule.dateTimeId();
-            string strMsg = "";
             string svcAccId = txtSvcCharges.Tag.ToString();
             if (dtm.Equals("0"))
             {
                 MessageBox.Show("ERROR!! System Date is Incorrect", "Check Your Computer Date", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            if ((dtpPledgeDate2.Value - CModule.systemDate).Days != 0)
-            {
-                strMsg = "Your Computer Date [" + CModule.systemDate.ToShortDateString() + "] and Bill Date [" + dtpPledgeDate2.Text.Replace("-", "/") + "] are Different." +
-                    "\nCheck, Whether Financial Year Changed [Month of March to April].";
-                dateConfirm = false;
-                if (MessageBox.Show(strMsg + "\nAre You Sure to Save?", "[Different Computer Date & Bill Date!]", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-                {
-                    if (MessageBox.Show(strMsg + "\nAre you Absolutely Sure to Save?", "[Different Computer Date & Bill Date!]", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-                    {
-                        if (MessageBox.Show(strMsg + "\nAre you Firm & Absolutely Sure to Save?", "[Different Computer Date & Bill Date!]", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-                        {
-                            dateConfirm = true;
-                            askB4SavingHp = false;
-                        }
-                    }
-                }
-            }
-            if (!dateConfirm)
-            {
-                MessageBox.Show("Not Saved.  If Financial Year Change Required, See Registration->Regn Settings", "[Different Computer Date & Bill Date!]", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
-            }
+            if (!billDateConfirmed(dtpPledgeDate2)) return;
             if ((sender == btnAdd2 && chkAuto2.Checked && txtEntryNo2.Text.Equals("")) || (sender == btnEdit2 && txtEntryNo2.Text.Equals("")))
             {
                 MessageBox.Show("Loan Ref# Missing.. [Solution: Close & Open this Page again]", "Ref# Missing Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -706,36 +698,7 @@ namespace ValsaTor
                         cmdW.Parameters.Add("@pColnDay", SqlDbType.TinyInt).Value = CModule.getDayId(cmbDay2.Text);
                         cmdW.Parameters.Add("@pAdd", SqlDbType.Char).Value = sender == btnAdd2 ? "Y" : "N";
                         voucherSlNo = int.Parse(cmdW.ExecuteScalar().ToString());
-                        cmdW.CommandText = "add_edit_journal";
-                        cmdW.Parameters.Clear();
-                        cmdW.Parameters.Add("@pJournalId", SqlDbType.Int).Value = 0;
-                        cmdW.Parameters.Add("@pDebitAccId", System.Data.SqlDbType.Int);
-                        cmdW.Parameters.Add("@pCreditAccId", System.Data.SqlDbType.Int);
-                        cmdW.Parameters.Add("@pSrcId", System.Data.SqlDbType.Int).Value = refId;
-                        cmdW.Parameters.Add("@pAmount", System.Data.SqlDbType.Float);
-                        cmdW.Parameters.Add("@pSlNo", System.Data.SqlDbType.Int);
-                        cmdW.Parameters.Add("@pUsarId", SqlDbType.Int).Value = DbModule.loginUserId;
-                        cmdW.Parameters.Add("@pLocationId", SqlDbType.Int).Value = 1;
-                        cmdW.Parameters.Add("@pOtherAccId", System.Data.SqlDbType.Int);
-                        cmdW.Parameters.Add("@pLmyDateId", SqlDbType.Int).Value = CModule.dateTimeId();
-                        cmdW.Parameters.Add("@pFirmId", SqlDbType.SmallInt).Value = 0;
-                        cmdW.Parameters.Add("@pSubFirmId", SqlDbType.SmallInt).Value = 0;
-                        cmdW.Parameters[1].Value = advanceAccId;
-                        cmdW.Parameters[2].Value = voucherTypeId;
-                        cmdW.Parameters[4].Value = txtAdvance2.Text;
-                        cmdW.Parameters[5].Value = voucherSlNo;
-                        cmdW.Parameters[8].Value = voucherTypeId;
-                        cmdW.ExecuteNonQuery();
-                        if (float.Parse(txtSvcCharges2.Text) > 0 && chkCollectSvcNow2.Checked)
-                        {
-                            cmdW.Parameters[1].Value = voucherTypeId;
-                            cmdW.Parameters[2].Value = svcAccId;
-                            cmdW.Parameters[4].Value = txtSvcCharges2.Text;
-                            voucherSlNo = voucherSlNo + 1;
-                            cmdW.Parameters[5].Value = voucherSlNo;
-                            cmdW.Parameters[8].Value = svcAccId;
-                            cmdW.ExecuteNonQuery();
-                        }
+                        postLoanJournal(refId, advanceAccId, txtAdvance2.Text, svcAccId, float.Parse(txtSvcCharges2.Text) > 0 && chkCollectSvcNow2.Checked ? txtSvcCharges2.Text : null, voucherSlNo);
                         if (sender == btnAdd2 && chkAuto2.Checked)
                         {
                             cmdW.CommandText = "update_entryNo_on_locationId";
@@ -750,20 +713,8 @@ namespace ValsaTor
                     catch (Exception err)
                     {
                         saved = false;
-                        if (err.ToString().Contains("UQ"))
-                        {
-                            strMsg = "Duplicate Ref#: " + txtEntryNo2.Text + "\n [To Change this Sequence, Settings->Bill/Receipt No]\n [Also Ensure Logged into proper Location]";
-                            if (MessageBox.Show(strMsg + "\nContinue to Save?", "Duplicate Ref No!", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
-                                i = 3;
-                        }
-                        else if (err.ToString().Contains("PK"))
-                        {
-                            strMsg = "Duplicate Internal Linking Id#: " + refId + "\n [It seems Linking Table generates Id which exists in Loan Table]";
-                            if (MessageBox.Show(strMsg + "\nContinue to Save?", "Duplicate Entry!", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
-                                i = 3;
-                        }
-                        else
-                            MessageBox.Show(err.Message.ToString());
+                        if (loanSaveStopped(err, txtEntryNo2.Text, refId))
+                            i = 3;
                     }
                     if (saved)
                     {
