@@ -1591,6 +1591,7 @@ namespace ValsaTor {
                 dr.Close();
                 g62.Columns[(int)this.dr].HeaderText = cramount.ToString("#,##0.00");
                 g62.Columns[(int)cr].HeaderText = dramount.ToString("#,##0.00");
+                g62.Invalidate();
             } catch (Exception exc) {
                 if (exc.ToString().Contains("Index")) {
                     wrk = "All entries not Listed, Increase Rows to 100,150 or more, and again Click Search";

@@ -423,6 +423,7 @@ namespace ValsaTor
                 // decimals.
                 g62.Columns[dr].HeaderText = amountTotal.ToString("#,##0.00");
                 g62.Columns[cr].HeaderText = amtTotal.ToString("#,##0.00");
+                g62.Invalidate();
             }
             catch (Exception ex)
             {

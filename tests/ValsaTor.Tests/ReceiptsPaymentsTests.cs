@@ -301,6 +301,10 @@ namespace ValsaTor.Tests
                 search.PerformClick();
                 Assert.Equal(2, g6.Rows.Count);
                 Assert.Equal("200.00|0.00", g62.Columns[5].HeaderText + "|" + g62.Columns[6].HeaderText);
+                Ui.Find<TextBox>(f, "txtEntryNo6").Text = "";
+                Ui.Find<TextBox>(f, "txtParticulars6").Text = "NOSUCHTHING";
+                search.PerformClick();
+                Assert.Equal("", string.Concat(g6.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Select(c => c.Value)));
             });
         }
     
