@@ -240,6 +240,10 @@ namespace ValsaTor
                 }
                 catch (Exception exp)
                 {
+                    MessageBox.Show(exp.Message.ToString());
+                    // Without the category's accounts in the grid, saving would clear its
+                    // assignments, so the selection goes back to "-Select One-".
+                    cmbCategory.Text = "-Select One-";
                 }
             }
         }
