@@ -482,9 +482,9 @@ namespace ValsaTor
                 {
                     // The date of birth is stepped back by years, then months, then days, from the
                     // system date.
-                    dtpDOB.Text = CModule.systemDate.AddYears(-1 * (int)nudAgeYear.Value).ToString("dd-MM-yyyy");
-                    dtpDOB.Text = dtpDOB.Value.AddMonths(-1 * (int)nudAgeMonth.Value).ToString("dd-MM-yyyy");
-                    dtpDOB.Text = dtpDOB.Value.AddDays(-1 * (int)nudAgeDays.Value).ToString("dd-MM-yyyy");
+                    dtpDOB.Value = CModule.systemDate.Date.AddYears(-1 * (int)nudAgeYear.Value);
+                    dtpDOB.Value = dtpDOB.Value.Date.AddMonths(-1 * (int)nudAgeMonth.Value);
+                    dtpDOB.Value = dtpDOB.Value.Date.AddDays(-1 * (int)nudAgeDays.Value);
                 }
             }
             catch (Exception ex)
@@ -693,6 +693,13 @@ namespace ValsaTor
                 }
                 catch (Exception ex)
                 {
+                    if (cmdReader != null && !cmdReader.IsClosed)
+                    {
+                        cmdReader.Close();
+                    }
+                    MessageBox.Show(ex.Message, "Customer Details Not Loaded",
+                            MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    clearControls(false, true);
                 }
                 // The change handlers are enabled again only after every field has been loaded.
                 formLoaded = true;
