@@ -60,6 +60,7 @@ namespace ValsaTor
 
         private void txtGuardian_Leave(object sender, EventArgs e)
         {
+            cmbCareOf.Leave -= new EventHandler(txtGuardian_Leave);
             cmbCareOf.Leave += new EventHandler(txtGuardian_Leave);
             if (txtGuardian.Text != "" && cmbCareOf.Text == "")
             {
@@ -290,7 +291,7 @@ namespace ValsaTor
                 }
                 catch (Exception ex)
                 {
-
+                    formLoaded = true;
                 }
             }
         }
@@ -482,8 +483,8 @@ namespace ValsaTor
                 e.KeyChar = char.Parse(e.KeyChar.ToString().ToUpper());
 
                 // && binds tighter than ||. A key is rejected when it is neither a digit nor
-                // backspace, or when the current cell of g2 already holds text.
-                if (!char.IsDigit(e.KeyChar) && e.KeyChar != 8 || g2.CurrentCell.Value.ToString().Length > 0)
+                // backspace, or when the current cell of g3 already holds text.
+                if (!char.IsDigit(e.KeyChar) && e.KeyChar != 8 || g3.CurrentCell.Value.ToString().Length > 0)
                 {
                     e.Handled = true;
                 }
@@ -699,7 +700,7 @@ namespace ValsaTor
                 {
                     dr = g3.Rows[i];
 
-                    if (!dr.Cells[0].Value.ToString().Equals("") && dr.Cells[2].Value.ToString().Length > 2)
+                    if (!Convert.ToString(dr.Cells[0].Value).Equals("") && Convert.ToString(dr.Cells[2].Value).Length > 2)
                     {
                         tot++;
                     }
@@ -711,7 +712,7 @@ namespace ValsaTor
 
                     // The leader is the member whose S# is exactly "1". Without one, leaderId
                     // stays "0" and saving is refused.
-                    if (dr.Cells[0].Value.ToString().Equals("1") && dr.Cells[2].Value.ToString().Length > 2)
+                    if (Convert.ToString(dr.Cells[0].Value).Equals("1") && Convert.ToString(dr.Cells[2].Value).Length > 2)
                     {
                         leaderId = dr.Cells[1].Value.ToString();
                         break;
@@ -730,7 +731,7 @@ namespace ValsaTor
                     return;
                 }
             }
-            catch (Exception ex) { }
+            catch (Exception ex) { MessageBox.Show(ex.Message, "[Error Occured]", MessageBoxButtons.OK, MessageBoxIcon.Error); return; }
 
             try
             {

@@ -379,6 +379,13 @@ namespace ValsaTor.Tests
                 pick(2);
                 tabs.SelectedTab = (TabPage)C<Control>(f, "tabPage3");
                 Assert.Equal("1,1001,RAMAN NAIR, W/o GUARDIAN OF RAMAN NAIR;2,1003,GOPI KUMAR, W/o GUARDIAN OF GOPI KUMAR", Rows(g3, 0, 2, 3));
+                // An S# can be typed into an empty member cell while the list has a customer picked.
+                g3.CurrentCell = g3.Rows[2].Cells[0];
+                g3.BeginEdit(true);
+                KeyPressEventArgs key = new KeyPressEventArgs('3');
+                Raise(g3.EditingControl, "OnKeyPress", key);
+                Assert.False(key.Handled);
+                g3.CancelEdit();
                 Assert.Equal("G1", C<TextBox>(f, "txtUcrNo3").Text);
                 C<TextBox>(f, "txtRemarks3").Text = "SELF HELP";
                 C<Button>(f, "btnAdd3").PerformClick();
