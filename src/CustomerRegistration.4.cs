@@ -178,12 +178,13 @@ namespace ValsaTor
 
             if (!txtUcrNo3.Text.Trim().Equals(""))
             {
+                SqlDataReader dr = null;
                 try
                 {
                     cmdR.CommandText = "get_sub_customer_List_on_groupNo";
                     cmdR.Parameters.Clear();
                     cmdR.Parameters.Add("@pUcrNo", SqlDbType.VarChar).Value = txtUcrNo3.Text.Trim();
-                    SqlDataReader dr = cmdR.ExecuteReader();
+                    dr = cmdR.ExecuteReader();
                     g3R = 0;
                     while (dr.Read())
                     {
@@ -223,7 +224,7 @@ namespace ValsaTor
                     }
                     mainPgbar.Visible = false;
                 }
-                catch (Exception) { }
+                catch (Exception) { if (dr != null && !dr.IsClosed) { dr.Close(); } }
             }
         }
         private void btnClear3_Click(object sender, EventArgs e)
