@@ -21,15 +21,15 @@ namespace ValsaTor
                 {
                     picPhoto.Image = imgCapture.Image;
                 }
-                else if (sender == imgCapture2 && imgCapture.Image != null)
+                else if (sender == imgCapture2 && imgCapture2.Image != null)
                 {
                     picPhoto.Image = imgCapture2.Image;
                 }
-                else if (sender == imgCapture3 && imgCapture.Image != null)
+                else if (sender == imgCapture3 && imgCapture3.Image != null)
                 {
                     picPhoto.Image = imgCapture3.Image;
                 }
-                else if (sender == imgCapture4 && imgCapture.Image != null)
+                else if (sender == imgCapture4 && imgCapture4.Image != null)
                 {
                     picPhoto.Image = imgCapture4.Image;
                 }
