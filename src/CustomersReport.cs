@@ -116,7 +116,7 @@ namespace ValsaTor
                 cmbPlace.Items.Add("-Select One-");
                 cmbPlace.Text = "-Select One-";
             }
-            catch (Exception ex1) { } finally { if (dr != null) { dr.Close(); } }
+            catch (Exception ex1) { } finally { if (dr != null) { dr.Close(); } if (!cmbPlace.Items.Contains("-Select One-")) { cmbPlace.Items.Add("-Select One-"); cmbPlace.Text = "-Select One-"; } }
             dtpToDate.Format = DateTimePickerFormat.Custom;
             dtpToDate.CustomFormat = "dd-MM-yyyy";
             // To date defaults to the system date, and From date to two years before it.
@@ -203,11 +203,12 @@ namespace ValsaTor
 
               
                 g1.DataSource = ds.Tables[0];
-                // RowCount - 1 skips the grid's trailing new-row placeholder. The 'S#' column
+                // The grid's trailing new-row placeholder, if any, is skipped. The 'S#' column
                 // comes back from the query as 0 and is renumbered here from 1 in display order.
-                for (i = 0; i < g1.RowCount - 1; i++)
+                for (i = 0; i < g1.RowCount; i++)
                 {
                     dr = g1.Rows[i];
+                    if (dr.IsNewRow) { break; }
                     dr.Cells[0].Value = (i + 1).ToString();
                 }
                 // Column indexes follow the select list: 0 S#, 1 accId, 2 Ref#, 3 Name, 4 Phone, 5
@@ -354,9 +355,10 @@ namespace ValsaTor
                 // five columns from seven visible grid columns. The loop stops at the first row
                 // with an empty name. A null cell value would throw on ToString and end in the
                 // catch below.
-                for (i = 0; i < g1.RowCount - 1; i++)
+                for (i = 0; i < g1.RowCount; i++)
                 {
                     dr = g1.Rows[i];
+                    if (dr.IsNewRow) { break; }
                     if (dr.Cells[3].Value.ToString().Equals("")) { break; }
                     cell = new PdfPCell(new Phrase(dr.Cells[0].Value.ToString(), _fonttitleBold4));
                     cell.HorizontalAlignment = 1; //0=Left, 1=Centre, 2=Right
