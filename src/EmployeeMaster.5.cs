@@ -533,7 +533,12 @@ namespace ValsaTor
                 lblEmpDetails.Visible = true;
             }
             catch (Exception)
-            { }
+            {
+                if (cmdTemp != null && !cmdTemp.IsClosed)
+                {
+                    cmdTemp.Close();
+                }
+            }
             searchActive = false;
         }
         private void g1_CellClick(object sender, DataGridViewCellEventArgs e)
@@ -549,6 +554,9 @@ namespace ValsaTor
                     
                     picPhoto.Image = null;
                     picSign.Image = null;
+                    txtPassportFile.Text = "";
+                    txtVisaFile.Text = "";
+                    txtIqamaFile.Text = "";
                     txtEmployee.Text = g1.CurrentRow.Cells[fn].Value.ToString();
                     txtChildEmpNo.Text = g1.CurrentRow.Cells[en].Value.ToString();
                     dtpDoj.Text = g1.CurrentRow.Cells[jd].Value.ToString();
@@ -683,7 +691,12 @@ namespace ValsaTor
                 }
             }
             catch (Exception)
-            { }
+            {
+                if (cmdTemp != null && !cmdTemp.IsClosed)
+                {
+                    cmdTemp.Close();
+                }
+            }
         }
         private void txtMonths_TextChanged(object sender, EventArgs e)
         {
