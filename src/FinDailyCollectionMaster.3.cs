@@ -379,17 +379,17 @@ namespace ValsaTor
                     try
                     {
                         err = (txtRemarks.Text.Equals("")) ? "NA" : txtRemarks.Text;
-                        // With srcId 0 the script inserts a new master row and takes max(srcId) as
-                        // its id. With any other srcId it deletes every existing line for that
-                        // batch and updates the employee and date, so an edit rewrites all lines
-                        // from the grid. The route, entry number and remarks of an existing batch
-                        // are left unchanged.
+                        // With srcId 0 the script inserts a new master row and takes the srcId of
+                        // the row with this entry number as its id. With any other srcId it
+                        // deletes every existing line for that batch and updates the employee and
+                        // date, so an edit rewrites all lines from the grid. The route, entry
+                        // number and remarks of an existing batch are left unchanged.
                         s = "declare @pRouteId smallint,@pEmpId smallint,@pSrcId int;set @pSrcId=" + btnSearchEntryNo.Tag.ToString()+";"
                         +"set @pRouteId=(select routeId from routes where froute=@pRoute);"
                         +"set @pEmpId=(select employeeId from employees where employee=@pEmployee); if @pSrcId=0 " 
                         + " begin insert into finDailyCollectionMaster(entryNo,fdate,routeId,empId,remarks,lmyUserId,lmyDateId) values("
                         + "@pEntryNo,'" + CModule.yyyymmdd(dtpDate.Text) + "',@pRouteId,@pEmpId,@pRemarks," + DbModule.loginUserId + "," + dtIdTm + ");"
-                        + "set @pSrcId=(select max(srcId) from finDailyCollectionMaster); "
+                        + "set @pSrcId=(select max(srcId) from finDailyCollectionMaster where entryNo=@pEntryNo); "
                         + " end else "
                         + " begin delete from finDailyCollectionSub where srcId=@pSrcId; "
                         +" update finDailyCollectionMaster set empId=@pEmpId,"
