@@ -74,6 +74,7 @@ namespace ValsaTor
             }
             catch (Exception ex)
             {
+                if (rdr != null && !rdr.IsClosed) rdr.Close();
             }
 
         }
