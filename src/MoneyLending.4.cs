@@ -454,9 +454,9 @@ namespace ValsaTor
                     // The article count must be known before the promise cell is added, because
                     // that cell's rowspan depends on it.
                     rowticks = 0;
-                    // This count stops at RowCount - 1, while the rendering loop below goes to
-                    // RowCount. The rowspan only fits when both loops accept the same rows.
-                    for (escross = 0; escross < g1.RowCount - 1; escross++)
+                    // This count and the rendering loop below both run to RowCount. The rowspan
+                    // only fits when both loops accept the same rows.
+                    for (escross = 0; escross < g1.RowCount; escross++)
                     {
                         dgRow = g1.Rows[escross];
 
