@@ -84,6 +84,7 @@ namespace ValsaTor
         {
             DataGridViewRow rowC = null;
             int row = -1;
+            SqlDataReader sdr = null;
             try
             {
                 MoneyRedemption mr = new MoneyRedemption();
@@ -106,7 +107,7 @@ namespace ValsaTor
                     // Decimal places follow the form's number format: "{0:0.00}" asks for 2,
                     // anything else for 3.
                     cmdR.Parameters.Add("@pDc", SqlDbType.TinyInt).Value = this.fmtStr == "{0:0.00}" ? 2 : 3;
-                    SqlDataReader sdr = cmdR.ExecuteReader();
+                    sdr = cmdR.ExecuteReader();
                     while (sdr.Read())
                     {
                         row++;
@@ -133,6 +134,7 @@ namespace ValsaTor
             }
             catch (Exception ex)
             {
+                if (sdr != null && !sdr.IsClosed) sdr.Close();
             }
         }
         private void txtAdvance_TextChanged(object sender, EventArgs e)
