@@ -49,8 +49,8 @@ namespace ValsaTor
 
                 //----------------------
                 da.SelectCommand = cmdR;
-                // cmdR must already hold an open connection; any failure here drops into the empty
-                // catch, and the user only sees the progress bar vanish.
+                // cmdR must already hold an open connection; any failure here drops into the
+                // catch, which shows the error message to the user.
                 da.Fill(ds);
                 //----------------------
 
@@ -74,7 +74,7 @@ namespace ValsaTor
                 i = 0;
                 // Count - 1 skips the grid's trailing new-row placeholder, so only data rows are
                 // numbered and summed. Every data row needs a parseable amount; one null or
-                // non-numeric amount throws, and the empty catch below then leaves the grid half
+                // non-numeric amount throws, and the catch below reports it, leaving the grid half
                 // set up.
                 while (i < (g7.Rows.Count - 1))
                 {
@@ -131,7 +131,7 @@ namespace ValsaTor
             }
             catch(Exception excep)
             {
-
+                MessageBox.Show(excep.Message.ToString());
             }
             mainPgbar.Visible = false;
            
@@ -207,10 +207,9 @@ namespace ValsaTor
                 while (i < (g9.Rows.Count - 1))
                 {
                     dr = g9.Rows[i];
-                    // Unlike findTotals2, this checks ac92 for emptiness rather than the amount
-                    // column, so a row with an account but a blank am9 still reaches float.Parse
-                    // and stops the sum.
-                    if (!(dr.Cells[ac9].Value.ToString().Equals("") || (dr.Cells[ac92].Value.ToString().Equals(""))))
+                    // Unlike findTotals2, this also checks ac92 for emptiness besides the amount
+                    // column, so rows with a blank ac92 or a blank am9 are left out of the sum.
+                    if (!(dr.Cells[ac9].Value.ToString().Equals("") || (dr.Cells[ac92].Value.ToString().Equals("")) || (dr.Cells[am9].Value.ToString().Equals(""))))
                     {
                         tot += float.Parse(dr.Cells[am9].Value.ToString());
                     }
