@@ -295,7 +295,9 @@ namespace ValsaTor {
                     }
                 }
                 mainPgbar.Visible = false;
-            } catch (Exception) {
+            } catch (Exception ex) {
+                mainPgbar.Visible = false;
+                MessageBox.Show(ex.Message);
             }
 
             //saving form settings
