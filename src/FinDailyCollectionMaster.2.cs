@@ -205,6 +205,7 @@ namespace ValsaTor
             }
             catch (Exception)
             {
+                if (rs != null && !rs.IsClosed) rs.Close();
             }
         }
 
