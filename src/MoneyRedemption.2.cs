@@ -321,7 +321,7 @@ namespace ValsaTor
             }
             catch (Exception ex)
             {
-
+                if (dr != null && !dr.IsClosed) dr.Close();
             }
         }
         
