@@ -358,6 +358,7 @@ namespace ValsaTor
             }
             catch (Exception)
             {
+                if (dr1 != null && !dr1.IsClosed) dr1.Close();
             }
         }
 
