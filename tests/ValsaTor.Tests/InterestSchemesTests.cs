@@ -243,7 +243,7 @@ namespace ValsaTor.Tests
                     type(f, "txtGoldGmRate", "2475");
                     f.Close();
                 }));
-                // As MoneyLending.6.cs asks for the rate.
+                // As MoneyLending.Events.cs asks for the rate.
                 i = new InterestSchemes();
                 i.Tag = "goldgmrate";
                 i.ShowDialog();
