@@ -136,7 +136,7 @@ namespace ValsaTor
                         cmdW.Parameters.Add("@pLocationId", SqlDbType.Int).Value = DbModule.loginLocationId;
                         cmdW.Parameters.Add("@pRemarks", SqlDbType.VarChar).Value = txtRemarks3.Text.Equals("") ? "NA" : txtRemarks3.Text;
                         cmdW.Parameters.Add("@pScheme", SqlDbType.VarChar).Value = cmbScheme3.Text;
-                        cmdW.Parameters.Add("@pTypeId", SqlDbType.SmallInt).Value = 12;
+                        cmdW.Parameters.Add("@pTypeId", SqlDbType.SmallInt).Value = (int)DbModule.LoanType.PAWN;
                         // An empty scheme premium defaults to 1.
                         cmdW.Parameters.Add("@pGmRate", SqlDbType.Float).Value = txtAdvance3.Tag.ToString().Equals("") ? "1" : txtAdvance3.Tag.ToString(); ;
                         cmdW.Parameters.Add("@pGc", SqlDbType.Char).Value = "Y";
@@ -321,7 +321,7 @@ namespace ValsaTor
                 cmdR.CommandText = "get_PledgeMasterDetails_entryNo";
                 cmdR.Parameters.Clear();
                 cmdR.Parameters.Add("@pEntryNo", SqlDbType.VarChar).Value = txtEntryNo3.Text.Trim();
-                cmdR.Parameters.Add("@pTypeId", SqlDbType.SmallInt).Value = 12;
+                cmdR.Parameters.Add("@pTypeId", SqlDbType.SmallInt).Value = (int)DbModule.LoanType.PAWN;
                 dr1 = cmdR.ExecuteReader();
                 // formLoaded is cleared while the fields are filled, so the scheme change handler
                 // does not overwrite the stored amounts with the scheme defaults.

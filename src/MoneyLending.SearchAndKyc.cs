@@ -27,7 +27,7 @@ namespace ValsaTor
                 cmdR.CommandText = "get_PledgeMasterDetails_entryNo";
                 cmdR.Parameters.Clear();
                 cmdR.Parameters.Add("@pEntryNo", SqlDbType.VarChar).Value = txtEntryNo2.Text.Trim();
-                cmdR.Parameters.Add("@pTypeId", SqlDbType.SmallInt).Value = 11;
+                cmdR.Parameters.Add("@pTypeId", SqlDbType.SmallInt).Value = (int)DbModule.LoanType.WORKING_CAPITAL;
                 rdr = cmdR.ExecuteReader();
                 // Cleared while fields are filled, and set again only when a pledge is found, so
                 // change handlers that check it do not react to the values loaded here.
