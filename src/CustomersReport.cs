@@ -111,12 +111,13 @@ namespace ValsaTor
                     cmbPlace.Items.Add(dr["place"].ToString());
                 }
                 dr.Close();
-                // The placeholder is added after the places so that it sits last in the list.
-                // Setting Text to it selects it, which btnSearch treats as "no place filter".
-                cmbPlace.Items.Add("-Select One-");
-                cmbPlace.Text = "-Select One-";
             }
-            catch (Exception ex1) { } finally { if (dr != null) { dr.Close(); } if (!cmbPlace.Items.Contains("-Select One-")) { cmbPlace.Items.Add("-Select One-"); cmbPlace.Text = "-Select One-"; } }
+            catch (Exception ex1) { } finally { if (dr != null) { dr.Close(); } }
+            // The placeholder is added after the places so that it sits last in the list, also
+            // when a setting or the places could not be read. Setting Text to it selects it, which
+            // btnSearch treats as "no place filter".
+            cmbPlace.Items.Add("-Select One-");
+            cmbPlace.Text = "-Select One-";
             dtpToDate.Format = DateTimePickerFormat.Custom;
             dtpToDate.CustomFormat = "dd-MM-yyyy";
             // To date defaults to the system date, and From date to two years before it.
