@@ -396,6 +396,8 @@ namespace ValsaTor
                 else
                 {
                     trans.Rollback();
+                    // A retry starts again from the id the save began with.
+                    lCustomerNo = (sender == btnAdd) ? "0" : txtUcrNo.Tag.ToString();
                 }
             }//..eof for i=1..3
         }

@@ -447,7 +447,7 @@ namespace ValsaTor
                     d.Close();
                     cmdR.CommandText = "get_employeeVisaSub_on_employeeNo";
                     cmdR.Parameters.Clear();
-                    cmdR.Parameters.Add("@pEmployeeNo ", SqlDbType.VarChar, 50).Value = txtEmpNo.Text;
+                    cmdR.Parameters.Add("@pEmployeeNo", SqlDbType.VarChar, 50).Value = txtEmpNo.Text;
                     d = cmdR.ExecuteReader();
                     if (d.Read())
                     {
@@ -499,7 +499,11 @@ namespace ValsaTor
                 }
 
             }
-            catch(Exception ) { }
+            catch(Exception exc)
+            {
+                if (d != null && !d.IsClosed) d.Close();
+                MessageBox.Show(exc.Message.ToString());
+            }
             // Lowers the flag after loading (the early return for an invalid number lowers it itself).
             searchActive = false;
         }

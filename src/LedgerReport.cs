@@ -1274,12 +1274,12 @@ namespace ValsaTor {
                         entriesBase = dr[0] == null ? "0" : dr[0].ToString();
                     }
                     dr.Close();
-                    // Rows are sized before filling: count plus half again plus 10, e.g. 40
-                    // entries give 40+20+10 = 70 rows, room for the opening row, two extra rows
-                    // per month change and the final total; if the rows still run out, the grid
-                    // throws an index error and the catch below shows the "Entries exceeds Rows
-                    // given" message.
-                    g1.RowCount = int.Parse(entriesBase) + int.Parse(entriesBase) / 2 + 10;
+                    // Rows are sized before filling: three per entry plus 10, e.g. 40 entries
+                    // give 130 rows, room for the opening row, each entry, two extra rows per
+                    // month change (at most one change per entry) and the final total; if the
+                    // rows still run out, the grid throws an index error and the catch below
+                    // shows the "Entries exceeds Rows given" message.
+                    g1.RowCount = int.Parse(entriesBase) * 3 + 10;
                     //Insert First entry as balance
                     rId++;
 

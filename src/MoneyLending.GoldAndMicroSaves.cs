@@ -600,6 +600,7 @@ namespace ValsaTor
                     else
                     {
                         tr.Rollback();
+                        refId = sender == btnAdd ? "0" : txtEntryNo.Tag.ToString();
                         i = i + 1;
                     }
                 }
@@ -725,6 +726,7 @@ namespace ValsaTor
                     else
                     {
                         tr.Rollback();
+                        refId = sender == btnAdd2 ? "0" : txtEntryNo2.Tag.ToString();
                         i = i + 1;
                     }
                 }

@@ -886,6 +886,11 @@ namespace ValsaTor
                     }
 
                     // bankheader
+                    cell = new PdfPCell(new Phrase("S#", font_clientDetails_Minus3));
+                    cell.BorderWidth = .1f;
+                    cell.HorizontalAlignment = 1;
+                    kycTable.AddCell(cell);
+
                     cell = new PdfPCell(new Phrase("Description", font_clientDetails_Minus3));
                     cell.BorderWidth = .1f;
                     cell.Colspan = 1;
@@ -906,7 +911,7 @@ namespace ValsaTor
                     // The span is the header row plus the articles plus the totals row, as in the
                     // first copy. For example, 2 articles give a rowspan of 4.
                     cell.Rowspan = (rowticks + 2);
-                    cell.Colspan = 3;
+                    cell.Colspan = 2;
                     cell.BorderWidthLeft = .1f;
                     kycTable.AddCell(cell);
 
@@ -916,6 +921,12 @@ namespace ValsaTor
 
                         if (!(dgRow.Cells[1].Value.ToString().Trim().Equals("") || float.Parse(dgRow.Cells[2].Value.ToString()) <= 0))
                         {
+                            cell = new PdfPCell(new Phrase((escross + 1).ToString(), font_clientDetails));
+                            cell.BorderWidth = .0f;
+                            cell.BorderWidthLeft = .1f;
+                            cell.HorizontalAlignment = 1;
+                            kycTable.AddCell(cell);
+
                             inword = textInfo.ToTitleCase(textInfo.ToLower(dgRow.Cells[1].Value.ToString().Trim()));
                             cell = new PdfPCell(new Phrase(inword, font_clientDetails));
                             cell.BorderWidth = .0f;
@@ -939,8 +950,12 @@ namespace ValsaTor
                         }
                     }
 
-                    // Only three totals cells are added, because the box's last spanned row
-                    // supplies the other three columns.
+                    // The four totals cells close the last row spanned by the promise box.
+                    cell = new PdfPCell(new Phrase("", font_clientDetails_Minus3));
+                    cell.BorderWidth = .1f;
+                    cell.HorizontalAlignment = 1;
+                    kycTable.AddCell(cell);
+
                     cell = new PdfPCell(new Phrase("Total", font_clientDetails_Minus3));
                     cell.BorderWidth = .1f;
                     kycTable.AddCell(cell);

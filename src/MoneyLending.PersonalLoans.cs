@@ -239,6 +239,7 @@ namespace ValsaTor
                     else
                     {
                         tr.Rollback();
+                        refId = sender == btnAdd3 ? "0" : txtEntryNo3.Tag.ToString();
                         i = i + 1;
                     }
                 }

@@ -876,7 +876,7 @@ namespace ValsaTor
                 // parameter.
                 cmdR.Parameters.Add("@pDate", SqlDbType.SmallDateTime).Value = dtpDate7.Value.ToLongDateString();
                 // This gets the highest journal serial already used on the chosen date. If the
-                // call fails, the error is swallowed and slNo stays 0, so numbering starts at 1.
+                // call fails, the error is shown and nothing is saved.
                 slNo = int.Parse(cmdR.ExecuteScalar().ToString());
                 mainPgbar.Value = 100;
                 if ((sender == btnAdd7 && chkAuto7.Checked))
@@ -893,16 +893,19 @@ namespace ValsaTor
                     }
                 }
             }
-            catch (Exception) { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message.ToString());
+                return;
+            }
 
 
 
             try
             {
                 cmdT.Parameters.Clear();
-                // The batch starts @pSrcId at the current identity of sources, then adds 1 after
-                // each sources insert, so the journal insert that follows uses the id of the
-                // sources row just written. This holds only while the identity step is 1.
+                // After each sources insert @pSrcId takes the identity of the row just written,
+                // so the journal insert that follows uses its id.
                 srcYear = "declare @pSrcId int;set @pSrcId=(SELECT IDENT_CURRENT('sources'));";
 
                 for (i = 0; i < g7.Rows.Count - 1; i++)
@@ -927,7 +930,7 @@ namespace ValsaTor
                         // inside one batch. The journal slNo continues from the day's maximum: if
                         // the max is 7, rows get 8, 9 and so on.
                         srcYear += "INSERT INTO sources values(@pSrcRef" + srcNo.ToString() + ",'" + tranDate + "'," +
-                            DbModule.loginLocationId + ",@pParticulars" + srcNo.ToString() + ",'P','C',0" + ");set @pSrcId=@pSrcId+1;" +
+                            DbModule.loginLocationId + ",@pParticulars" + srcNo.ToString() + ",'P','C',0" + ");set @pSrcId=SCOPE_IDENTITY();" +
                             "INSERT INTO journal(debitAccId,creditAccId,srcId,amount,slNo,usarId,locationId,otherAccId,lmyDateId,firmId,subFirmId) values(" +
                             "@pDebitAccId" + srcNo.ToString() + ",1,@pSrcId," +
                             "@pAmount" + srcNo.ToString() + "," + (slNo + srcNo).ToString() + "," + DbModule.loginUserId + "," + DbModule.loginLocationId + ",1," + dateTimeId + "," + supId +",0);" +
@@ -952,7 +955,11 @@ namespace ValsaTor
                     cmdT.Parameters.AddWithValue("@pEntryNo", txtEntryNo7.Text);
                 }
             }
-            catch (Exception) { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message.ToString());
+                return;
+            }
 
 
             // The transaction starts only after the whole batch text is built. All sources rows,

@@ -136,7 +136,9 @@ namespace ValsaTor {
           }
         }
       }
-      catch (Exception) {
+      catch (Exception ex) {
+        MessageBox.Show(ex.Message.ToString());
+        return;
       }
       if (askB4SavingIm) {
         msg=(paymentReceiptEdit)?"":"[You are not Authorised to Edit/Remove any Entry after it is Saved]\n\n";
@@ -217,7 +219,9 @@ namespace ValsaTor {
           return;
         }
       }
-      catch (Exception) {
+      catch (Exception ex) {
+        MessageBox.Show(ex.Message.ToString());
+        return;
       }
        
       try	{
@@ -243,7 +247,7 @@ namespace ValsaTor {
                 if (float.Parse(dr.Cells[pt0].Value.ToString())>0) {
                   journalSlNo=journalSlNo+1;
                   usarId=(item.Equals("I") || item.Equals("E") || item.Equals("B"))?"R":"S";
-                  prevFYearString=prevFYearString+"INSERT INTO sources values(@entry"+j+",'"+dt1+"',"+DbModule.loginLocationId+",@slno"+j+",'"+usarId+"','P',0);set @pSrcId=@pSrcId+1;INSERT INTO journal(debitAccId,creditAccId,srcId,amount,slNo,usarId,locationId,otherAccId,lmyDateId,firmId,subFirmId) values(@ach"+j+",@mdh"+j+",@pSrcId,@pt"+j+","+journalSlNo+","+DbModule.loginUserId+","+DbModule.loginLocationId+",1,"+myDtId+","+pymtorRcptId+",0);";
+                  prevFYearString=prevFYearString+"INSERT INTO sources values(@entry"+j+",'"+dt1+"',"+DbModule.loginLocationId+",@slno"+j+",'"+usarId+"','P',0);set @pSrcId=SCOPE_IDENTITY();INSERT INTO journal(debitAccId,creditAccId,srcId,amount,slNo,usarId,locationId,otherAccId,lmyDateId,firmId,subFirmId) values(@ach"+j+",@mdh"+j+",@pSrcId,@pt"+j+","+journalSlNo+","+DbModule.loginUserId+","+DbModule.loginLocationId+",1,"+myDtId+","+pymtorRcptId+",0);";
                   if (usarId.Equals("S") && float.Parse(dr.Cells[cd0].Value.ToString())>0) {
                     journalSlNo=journalSlNo+1;
                     prevFYearString=prevFYearString+"INSERT INTO journal(debitAccId,creditAccId,srcId,amount,slNo,usarId,locationId,otherAccId,lmyDateId,firmId,subFirmId) values(@ach"+j+","+discountRcvdId+",@pSrcId,@cd"+j+","+journalSlNo+","+DbModule.loginUserId+","+DbModule.loginLocationId+",1,"+myDtId+","+pymtorRcptId+",0);";
@@ -264,7 +268,7 @@ namespace ValsaTor {
                 else if (float.Parse(dr.Cells[rt0].Value.ToString())>0) {
                   journalSlNo=journalSlNo+1;
                   usarId=(item.Equals("I") || item.Equals("E") || item.Equals("B"))?"R":"C";
-                  prevFYearString=prevFYearString+"INSERT INTO sources values(@entry"+j+",'"+dt1+"',"+DbModule.loginLocationId+",@slno"+j+",'"+usarId+"','R',0);set @pSrcId=@pSrcId+1;INSERT INTO journal(debitAccId,creditAccId,srcId,amount,slNo,usarId,locationId,otherAccId,lmyDateId,firmId,subFirmId) values(@mdh"+j+",@ach"+j+",@pSrcId,@rt"+j+","+journalSlNo+","+DbModule.loginUserId+","+DbModule.loginLocationId+",1,"+myDtId+","+pymtorRcptId+",0);";
+                  prevFYearString=prevFYearString+"INSERT INTO sources values(@entry"+j+",'"+dt1+"',"+DbModule.loginLocationId+",@slno"+j+",'"+usarId+"','R',0);set @pSrcId=SCOPE_IDENTITY();INSERT INTO journal(debitAccId,creditAccId,srcId,amount,slNo,usarId,locationId,otherAccId,lmyDateId,firmId,subFirmId) values(@mdh"+j+",@ach"+j+",@pSrcId,@rt"+j+","+journalSlNo+","+DbModule.loginUserId+","+DbModule.loginLocationId+",1,"+myDtId+","+pymtorRcptId+",0);";
                   if (usarId.Equals("C") && float.Parse(dr.Cells[cd0].Value.ToString())>0) {
                     journalSlNo=journalSlNo+1;
                     prevFYearString=prevFYearString+"INSERT INTO journal(debitAccId,creditAccId,srcId,amount,slNo,usarId,locationId,otherAccId,lmyDateId,firmId,subFirmId) values("+discountAllowedId+",@ach"+j+",@pSrcId,@cd"+j+","+journalSlNo+","+DbModule.loginUserId+","+DbModule.loginLocationId+",1,"+myDtId+","+pymtorRcptId+",0);";
@@ -363,7 +367,9 @@ namespace ValsaTor {
                           "update registryTable set entryValue=@clDate where fentry='cLCashBalanceDate';";
         }
       }
-      catch (Exception) {
+      catch (Exception ex) {
+        MessageBox.Show(ex.Message.ToString());
+        return;
       }
 
       SqlTransaction myTrans=DbModule.con.BeginTransaction();

@@ -60,10 +60,11 @@ namespace ValsaTor
                 this.mainPgbar.Maximum = n + 10;
                 if (n > 0)
                 {
-                    // The grid always shows at least 10 rows. Padding rows beyond the entries keep
+                    // The grid always shows at least 10 rows and one row after the last entry,
+                    // which btnPdfSub_Click never exports. Padding rows beyond the entries keep
                     // null cells, and btnPdfSub_Click skips rows whose cell 1 is null, so padding
                     // never reaches the PDF.
-                    g13.RowCount = (n < 10 ? 10 : n);
+                    g13.RowCount = (n < 10 ? 10 : n + 1);
                     this.btnPdfSub.Enabled = true;
                     // The reader reuses the four parameters added above. The count and the list
                     // therefore see the same account, dates and user, and must take the same

@@ -586,9 +586,8 @@ namespace ValsaTor
                 cmdT.CommandText = querystr;
                 cmdT.ExecuteNonQuery();
                 mainPgbar.Value = 100;
-                // @pSrcId starts at the current identity of sources and is incremented after each
-                // insert. Each journal row is linked to its source this way, so this depends on
-                // each insert taking the next identity value with no other inserts in between.
+                // @pSrcId takes the identity of each sources row as it is inserted, and the journal
+                // row that follows is linked to it.
                 querystr = "declare @pSrcId int;set @pSrcId=(SELECT IDENT_CURRENT('sources'));delete from sources where srcId in(select srcId from tempSrcIds);delete from journal where srcId in(select srcId from tempSrcIds);update accounts set closingBalance=0;";
                 i = 0;
                 // RowCount - 2 skips the grand total row and the trailing row. Subtotal rows carry
@@ -605,7 +604,7 @@ namespace ValsaTor
                         // stock-in-trade account gets no opening entry, and only accounts whose
                         // main head isRealAc accepts are posted.
                         if (!mHeadId.Equals(btnUpdateOpBalance.Tag.ToString()) && isRealAc(dgrow.Cells[8].Value.ToString()))
-                            querystr = querystr + "INSERT INTO sources(entryNo,fdate,locationId,entryNo2) values('Op. Balance','" + closingBalDate + "'," + DbModule.loginLocationId + ",'NA');set @pSrcId=@pSrcId+1;INSERT INTO journal(debitAccId,creditAccId,srcId,amount,slNo,usarId,locationId,otherAccId,lmyDateId,firmId,subFirmId) values(" + mHeadId + ",0,@pSrcId," + decimal.Parse(dgrow.Cells[4].Value.ToString()) + ",-1," + DbModule.loginUserId + "," + DbModule.loginLocationId + ",1," + dtStr + "," + financialYear + ",0);";
+                            querystr = querystr + "INSERT INTO sources(entryNo,fdate,locationId,entryNo2) values('Op. Balance','" + closingBalDate + "'," + DbModule.loginLocationId + ",'NA');set @pSrcId=SCOPE_IDENTITY();INSERT INTO journal(debitAccId,creditAccId,srcId,amount,slNo,usarId,locationId,otherAccId,lmyDateId,firmId,subFirmId) values(" + mHeadId + ",0,@pSrcId," + decimal.Parse(dgrow.Cells[4].Value.ToString()) + ",-1," + DbModule.loginUserId + "," + DbModule.loginLocationId + ",1," + dtStr + "," + financialYear + ",0);";
                         // For main heads 12, 16 and 18, the account moves to the dual main head
                         // and dual sub head (0 when there is none) and its balance type becomes 1.
                         // The row's closing balance is stored regardless of head.
@@ -616,7 +615,7 @@ namespace ValsaTor
                         // A credit balance is posted as debit = 0, credit = account. The capital
                         // account is skipped here.
                         if (!mHeadId.Equals(btnSearch.Tag.ToString()) && isRealAc(dgrow.Cells[8].Value.ToString()))
-                            querystr = querystr + "INSERT INTO sources(entryNo,fdate,locationId,entryNo2) values('Op. Balance','" + closingBalDate + "'," + DbModule.loginLocationId + ",'NA');set @pSrcId=@pSrcId+1;INSERT INTO journal(debitAccId,creditAccId,srcId,amount,slNo,usarId,locationId,otherAccId,lmyDateId,firmId,subFirmId) values(0," + mHeadId + ",@pSrcId," + decimal.Parse(dgrow.Cells[5].Value.ToString()) + ",0," + DbModule.loginUserId + "," + DbModule.loginLocationId + ",1," + dtStr + "," + financialYear + ",0);";
+                            querystr = querystr + "INSERT INTO sources(entryNo,fdate,locationId,entryNo2) values('Op. Balance','" + closingBalDate + "'," + DbModule.loginLocationId + ",'NA');set @pSrcId=SCOPE_IDENTITY();INSERT INTO journal(debitAccId,creditAccId,srcId,amount,slNo,usarId,locationId,otherAccId,lmyDateId,firmId,subFirmId) values(0," + mHeadId + ",@pSrcId," + decimal.Parse(dgrow.Cells[5].Value.ToString()) + ",0," + DbModule.loginUserId + "," + DbModule.loginLocationId + ",1," + dtStr + "," + financialYear + ",0);";
                         // Heads 11, 13, 15 and 17 move to their dual heads with balance type 2.
                         querystr = querystr + "update a set a.mainHeadId=m.dualHeadId,a.subHeadId=case when s.dualHeadId is null then 0 else s.dualHeadId end,a.balancetype=2 from accounts a join heads m on a.mainHeadId=m.headId and m.headtype='M' left join heads s on a.subHeadId=s.headId and s.headtype='U' where a.mainHeadId in(11,13,15,17) and accId=" + mHeadId + ";update accounts set closingBalance=" + decimal.Parse(dgrow.Cells[5].Value.ToString()) + " where accId=" + mHeadId + ";";
                     }

@@ -16,6 +16,11 @@ namespace ValsaTor
         }
         private static void fitControlsToScreen(Control cntrl, int h, int w)
         {
+            // Children are scaled first, while a child that inherits its font still reads the
+            // parent's unscaled one; scaled after the parent, it would be scaled twice.
+            foreach (Control c in cntrl.Controls ) {
+                fitControlsToScreen(c, h, w);
+            }   
             // Skipped when the primary screen width equals w, so controls keep their font. w of
             // zero divides by zero in float, giving an infinite size.
             if (System.Windows.Forms.Screen.PrimaryScreen.Bounds.Size.Width != w) {
@@ -23,9 +28,6 @@ namespace ValsaTor
                 // kept; style and unit fall back to defaults.
                 cntrl.Font = new Font(cntrl.Font.FontFamily, (float)(cntrl.Font.Size * ((float)System.Windows.Forms.Screen.PrimaryScreen.Bounds.Size.Width / w)));
             }
-            foreach (Control c in cntrl.Controls ) {
-                fitControlsToScreen(c, h, w);
-            }   
         }
     }
 }

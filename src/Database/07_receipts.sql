@@ -52,9 +52,6 @@ INSERT INTO registryTable (fentry, entryValue) SELECT 'todaysClCashBalance', '0'
 INSERT INTO registryTable (fentry, entryValue) SELECT 'todaysOpBankBalance', '0' WHERE NOT EXISTS (SELECT fentry FROM registryTable WHERE fentry = 'todaysOpBankBalance')
 INSERT INTO registryTable (fentry, entryValue) SELECT 'todaysClBankBalance', '0' WHERE NOT EXISTS (SELECT fentry FROM registryTable WHERE fentry = 'todaysClBankBalance')
 INSERT INTO registryTable (fentry, entryValue) SELECT 'cLCashBalanceDate', '01-04-2015' WHERE NOT EXISTS (SELECT fentry FROM registryTable WHERE fentry = 'cLCashBalanceDate')
--- The saves number their journal lines from IDENT_CURRENT('sources') + 1, which is right only
--- once sources has held a row (on an unused table it gives the seed, the first row's own id).
-INSERT INTO sources (entryNo, fdate, locationId, entryNo2) SELECT 'NA', '2015-04-01', 1, 'NA' WHERE NOT EXISTS (SELECT srcId FROM sources)
 GO
 
 CREATE PROCEDURE get_cashCounterCaptions

@@ -62,6 +62,21 @@ namespace ValsaTor.Tests
         }
     
         [Fact]
+        public void AYearOfMonthlyEntriesIsListedInFull()
+        {
+            for (int m = 0; m < 12; m++)
+            {
+                Books.Entry(Books.FinYear.AddMonths(m).AddDays(14), Books.Id("RENT"), 1, 100m, "M" + m, "NA");
+            }
+            Ui.Run(() =>
+            {
+                Form f = Search("RENT", Books.FinYear, Books.FinYear.AddYears(1).AddDays(-1));
+                Assert.Empty(Ui.Messages);
+                Assert.StartsWith("03/2025|TOTAL|", Books.Rows(Ui.Find<DataGridView>(f, "g1"), 5).Last());
+            });
+        }
+
+        [Fact]
         public void LedgerPdfHoldsTheTitlesAndTheRows()
         {
             File.Delete("/tmp/Ledger.pdf");

@@ -223,6 +223,25 @@ namespace ValsaTor.Tests
         }
 
         [Fact]
+        public void BothCopiesOfAPawnTicketInTheBoxLayoutNumberTheirArticles()
+        {
+            string ticket = null;
+            Scalar("update registryTable set entryValue='1' where fentry='showDeclarationInBox'");
+            WithPdfs(() =>
+            {
+                CustomerRegistrationTests.Register("SITA DEVI", "9847000002", "");
+                Form f = GoldLoanPage();
+                C<TextBox>(f, "txtAdvance").Text = "20000";
+                C<Button>(f, "btnAdd").PerformClick();
+                C<TextBox>(f, "txtEntryNo").Text = "GL1";
+                C<Button>(f, "btnSearchReciept").PerformClick();
+                C<Button>(f, "btnPrintPawn").PerformClick();
+                ticket = Pdf("boxticket.pdf");
+            });
+            Assert.Equal(2, ticket.Split(new[] { "(S#)" }, StringSplitOptions.None).Length - 1);
+        }
+
+        [Fact]
         public void ARepledgeReleasesTheOldLoanAndCarriesItsItemsIntoANewOne()
         {
             Ui.Run(() =>

@@ -114,6 +114,20 @@ namespace ValsaTor.Tests
             });
         }
     
+        [Fact]
+        public void ABulkSaveWithAnAmountThatIsNoNumberSavesNothing()
+        {
+            Ui.Run(() =>
+            {
+                Form f = Open();
+                Line(f, 0, "RP OFFICE RENT", null, "0", "500", "June rent");
+                Line(f, 1, "RP SUNDRY INCOME", null, "2OO", "0", "");
+                Ui.Find<Button>(f, "btnAdd0").PerformClick();
+                Assert.DoesNotContain(Ui.Messages, m => m.Contains("OK.."));
+                Assert.Equal("0", Value("select count(*) from journal"));
+            });
+        }
+
         // The text of the content of a PDF the program wrote to its printing media (/tmp here).
         internal static string Pdf(string name)
         {

@@ -117,8 +117,8 @@ namespace ValsaTor.Tests
                 Ui.Find<ComboBox>(f, "cmbParty").Text = "ACME TRADERS";
                 Assert.Equal(new[] {
                     "0|01-05-24|By Op Balance..|0.00|10000.00|",
-                    "3|10-05-24|By Cash [Bill 2]|0.00|2500.00|",
-                    "4|15-05-24|To Cash [Vr No: 1]|4000.00|0.00|" }, Books.Rows(Ui.Find<DataGridView>(f, "g1"), 6));
+                    "2|10-05-24|By Cash [Bill 2]|0.00|2500.00|",
+                    "3|15-05-24|To Cash [Vr No: 1]|4000.00|0.00|" }, Books.Rows(Ui.Find<DataGridView>(f, "g1"), 6));
                 DataGridView g2 = Ui.Find<DataGridView>(f, "g2");
                 Assert.Equal("Balance Payable|4,000.00|12,500.00|8,500.00", string.Join("|", Enumerable.Range(2, 4).Select(i => g2.Columns[i].HeaderText)));
                 Assert.Equal("Paid", Ui.Find<DataGridView>(f, "g1").Columns[3].HeaderText);
@@ -227,7 +227,7 @@ namespace ValsaTor.Tests
                 Find(f, "1");
                 Click(f, remove);
                 Assert.Equal("|Ok, deleted", Ui.Messages.Last());
-                Assert.Equal(new[] { "NA", item.StartsWith("S") ? "Vr No: 2" : "Rt No: 2" }, Query("select entryNo from sources order by srcId"));
+                Assert.Equal(new[] { item.StartsWith("S") ? "Vr No: 2" : "Rt No: 2" }, Query("select entryNo from sources order by srcId"));
                 Assert.Equal(new[] { "400" }, Query("select amount from journal"));
                 Assert.Empty(Query("select entryNo from nonCashSources"));
             });
@@ -375,7 +375,7 @@ namespace ValsaTor.Tests
                 Fill(f, amount, "0.00", mode, number ?? Text(f, "txtTransactionNo"), bank);
                 Click(f, add);
                 Assert.Equal(message, Ui.Messages.Last());
-                Assert.Equal(new[] { "2" }, Query("select count(*) from sources"));
+                Assert.Equal(new[] { "1" }, Query("select count(*) from sources"));
             });
         }
 

@@ -123,6 +123,27 @@ namespace ValsaTor.Tests
             });
         }
 
+        [Fact]
+        public void DetailsPdfOfTenEntriesListsEveryOne()
+        {
+            for (int i = 1; i <= 10; i++)
+            {
+                Vouchers.Entry(today, 1, donations, 100, "E" + i, "J");
+            }
+            Run(folder =>
+            {
+                MainForm main;
+                Form f = Ui.OpenFromMenu(out main, "Transactions Summary");
+                Ui.Find<Button>(f, "btnSearch").PerformClick();
+                DataGridView g1 = Ui.Find<DataGridView>(f, "g1");
+                Vouchers.Click(g1, Row(g1, "DONATIONS"));
+                Ui.Find<Button>(f, "btnPdfSub").PerformClick();
+                string pdf = Books.PdfText(folder + "IncExpSub.pdf");
+                Assert.Contains("(CASH [E1])", pdf);
+                Assert.Contains("(CASH [E10])", pdf);
+            });
+        }
+
         private static void DbCommandUser2()
         {
             Vouchers.Scalar("insert into users (userId, usar, accId, locationId) values (2, 'CASHIER', 0, 1)");
