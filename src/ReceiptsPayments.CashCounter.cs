@@ -906,7 +906,7 @@ namespace ValsaTor
                 cmdT.Parameters.Clear();
                 // After each sources insert @pSrcId takes the identity of the row just written,
                 // so the journal insert that follows uses its id.
-                srcYear = "declare @pSrcId int;set @pSrcId=(SELECT IDENT_CURRENT('sources'));";
+                srcYear = "declare @pSrcId int;";
 
                 for (i = 0; i < g7.Rows.Count - 1; i++)
                 {

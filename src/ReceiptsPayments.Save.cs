@@ -225,7 +225,7 @@ namespace ValsaTor {
       }
        
       try	{
-        prevFYearString="declare @pSrcId int;set @pSrcId=(SELECT IDENT_CURRENT('sources'));";
+        prevFYearString="declare @pSrcId int;";
         vsl=0;
         cmdT.Parameters.Clear();
         if (sender==btnAdd0 || sender==btnAddPlus0) {

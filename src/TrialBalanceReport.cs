@@ -588,7 +588,7 @@ namespace ValsaTor
                 mainPgbar.Value = 100;
                 // @pSrcId takes the identity of each sources row as it is inserted, and the journal
                 // row that follows is linked to it.
-                querystr = "declare @pSrcId int;set @pSrcId=(SELECT IDENT_CURRENT('sources'));delete from sources where srcId in(select srcId from tempSrcIds);delete from journal where srcId in(select srcId from tempSrcIds);update accounts set closingBalance=0;";
+                querystr = "declare @pSrcId int;delete from sources where srcId in(select srcId from tempSrcIds);delete from journal where srcId in(select srcId from tempSrcIds);update accounts set closingBalance=0;";
                 i = 0;
                 // RowCount - 2 skips the grand total row and the trailing row. Subtotal rows carry
                 // no account (or one left from an earlier search) and are skipped.
