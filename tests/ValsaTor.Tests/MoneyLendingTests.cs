@@ -195,19 +195,26 @@ namespace ValsaTor.Tests
             });
         }
 
+        // Gold loan GL1 of customer 1001 saved, found by its number and its pawn ticket printed.
+        private static Form PrintedPawnTicket()
+        {
+            CustomerRegistrationTests.Register("SITA DEVI", "9847000002", "");
+            Form f = GoldLoanPage();
+            C<TextBox>(f, "txtAdvance").Text = "20000";
+            C<Button>(f, "btnAdd").PerformClick();
+            C<TextBox>(f, "txtEntryNo").Text = "GL1";
+            C<Button>(f, "btnSearchReciept").PerformClick();
+            C<Button>(f, "btnPrintPawn").PerformClick();
+            return f;
+        }
+
         [Fact]
         public void ThePawnTicketAndTheKycFormOfAFoundLoanAreWritten()
         {
             string ticket = null, kyc = null;
             WithPdfs(() =>
             {
-                CustomerRegistrationTests.Register("SITA DEVI", "9847000002", "");
-                Form f = GoldLoanPage();
-                C<TextBox>(f, "txtAdvance").Text = "20000";
-                C<Button>(f, "btnAdd").PerformClick();
-                C<TextBox>(f, "txtEntryNo").Text = "GL1";
-                C<Button>(f, "btnSearchReciept").PerformClick();
-                C<Button>(f, "btnPrintPawn").PerformClick();
+                Form f = PrintedPawnTicket();
                 ticket = Pdf("ticket.pdf");
                 C<Button>(f, "btnPrintKYC").PerformClick();
                 kyc = Pdf("kyc.pdf");
@@ -229,13 +236,7 @@ namespace ValsaTor.Tests
             Scalar("update registryTable set entryValue='1' where fentry='showDeclarationInBox'");
             WithPdfs(() =>
             {
-                CustomerRegistrationTests.Register("SITA DEVI", "9847000002", "");
-                Form f = GoldLoanPage();
-                C<TextBox>(f, "txtAdvance").Text = "20000";
-                C<Button>(f, "btnAdd").PerformClick();
-                C<TextBox>(f, "txtEntryNo").Text = "GL1";
-                C<Button>(f, "btnSearchReciept").PerformClick();
-                C<Button>(f, "btnPrintPawn").PerformClick();
+                PrintedPawnTicket();
                 ticket = Pdf("boxticket.pdf");
             });
             Assert.Equal(2, ticket.Split(new[] { "(S#)" }, StringSplitOptions.None).Length - 1);
