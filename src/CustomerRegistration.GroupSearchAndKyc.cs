@@ -113,7 +113,7 @@ namespace ValsaTor
                         @"PhoneNo 'Phone',mobileNo,CONVERT(varchar,regDate,3) 'Regn Date'," +
                         @"cm.adress + ',' + p.place + ',' + p2.place + ' PO Dist:'+c.city + ', Pin:' + cm.pin," +
                         @"st.fstatus 'Status' FROM customerMaster cm JOIN customerStatus st ON cm.statusId=st.statusId " +
-                        @"LEFT JOIN places p ON cm.placeId=p.placeId LEFT JOIN places p2 ON cm.placeId=p2.placeId " +
+                        @"LEFT JOIN places p ON cm.placeId=p.placeId LEFT JOIN places p2 ON cm.poId=p2.placeId " +
                         @"LEFT JOIN cities c ON cm.cityId=c.cityId where gc='Y' and cm.regDate BETWEEN @pFromDate AND @pToDate";
                 cmdT.Parameters.Add("@pFromDate", SqlDbType.VarChar).Value = FromDate;
                 cmdT.Parameters.Add("@pToDate", SqlDbType.VarChar).Value = ToDate;

@@ -187,6 +187,7 @@ namespace ValsaTor
                     }
                     catch (Exception)
                     {
+                        if (rs != null && !rs.IsClosed) rs.Close();
                     }
 
                     this.g32.Columns[4].HeaderText = string.Format(fmtStr, lfPaid);  //IntPaid
@@ -448,7 +449,7 @@ namespace ValsaTor
                         cmdW.Parameters.Add("@pAmount", SqlDbType.Float);
                         cmdW.Parameters.Add("@pSlNo", SqlDbType.Int);
                         cmdW.Parameters.Add("@pUsarId", SqlDbType.Int).Value = DbModule.loginUserId;
-                        cmdW.Parameters.Add("@pLocationId", SqlDbType.Int).Value = 1;
+                        cmdW.Parameters.Add("@pLocationId", SqlDbType.Int).Value = DbModule.loginLocationId;
                         cmdW.Parameters.Add("@pOtherAccId", SqlDbType.Int).Value = llCashAccId;          //If Party A/c differs give here
                         cmdW.Parameters.Add("@pLmyDateId", SqlDbType.Int).Value = CModule.dateTimeId();
                         cmdW.Parameters.Add("@pFirmId", SqlDbType.SmallInt).Value = 0;
@@ -550,8 +551,9 @@ namespace ValsaTor
                     llMsgId += 1; //Increment for the next attempt
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message.ToString());
             }
         }
 

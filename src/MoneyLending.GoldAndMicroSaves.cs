@@ -417,7 +417,7 @@ namespace ValsaTor
             cmdW.Parameters.Add("@pAmount", System.Data.SqlDbType.Float);
             cmdW.Parameters.Add("@pSlNo", System.Data.SqlDbType.Int);
             cmdW.Parameters.Add("@pUsarId", SqlDbType.Int).Value = DbModule.loginUserId;
-            cmdW.Parameters.Add("@pLocationId", SqlDbType.Int).Value = 1;
+            cmdW.Parameters.Add("@pLocationId", SqlDbType.Int).Value = DbModule.loginLocationId;
             cmdW.Parameters.Add("@pOtherAccId", System.Data.SqlDbType.Int);
             cmdW.Parameters.Add("@pLmyDateId", SqlDbType.Int).Value = CModule.dateTimeId();
             cmdW.Parameters.Add("@pFirmId", SqlDbType.SmallInt).Value = 0;
@@ -485,7 +485,10 @@ namespace ValsaTor
                 return;
             }
             // Nothing is saved until a customer is found and the advance is above zero.
-            if (txtUcrNo.Tag != null && !txtUcrNo.Tag.ToString().Equals("0") && float.Parse(txtAdvance.Text) > 0)
+            float advance = 0;
+            if (txtUcrNo.Tag != null && !txtUcrNo.Tag.ToString().Equals("0") && !float.TryParse(txtAdvance.Text, out advance))
+            { MessageBox.Show("Advance Amount is not a Number..", "[Invalid Data Entry!]", MessageBoxButtons.OK, MessageBoxIcon.Error); return; }
+            if (txtUcrNo.Tag != null && !txtUcrNo.Tag.ToString().Equals("0") && advance > 0)
             {
                 try
                 {
@@ -629,7 +632,10 @@ namespace ValsaTor
                 MessageBox.Show("Loan Ref# Missing.. [Solution: Close & Open this Page again]", "Ref# Missing Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            if (!cmbUcrNo2.Text.Equals("-Select One-") && float.Parse(txtAdvance2.Text) > 0)
+            float advance = 0;
+            if (!cmbUcrNo2.Text.Equals("-Select One-") && !float.TryParse(txtAdvance2.Text, out advance))
+            { MessageBox.Show("Advance Amount is not a Number..", "[Invalid Data Entry!]", MessageBoxButtons.OK, MessageBoxIcon.Error); return; }
+            if (!cmbUcrNo2.Text.Equals("-Select One-") && advance > 0)
             {
                 try
                 {

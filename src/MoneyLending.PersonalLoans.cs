@@ -56,9 +56,12 @@ namespace ValsaTor
                 MessageBox.Show("Loan Ref# Missing.. [Solution: Close & Open this Page again]", "Ref# Missing Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            // Nothing is saved until a customer is chosen and the advance is above zero.
-            // float.Parse throws if the box is not numeric.
-            if (!cmbUcrNo3.Text.Equals("-Select One-") && float.Parse(txtAdvance3.Text) > 0)
+            // Nothing is saved until a customer is chosen and the advance is above zero. An
+            // advance that is no number is refused.
+            float advance = 0;
+            if (!cmbUcrNo3.Text.Equals("-Select One-") && !float.TryParse(txtAdvance3.Text, out advance))
+            { MessageBox.Show("Advance Amount is not a Number..", "[Invalid Data Entry!]", MessageBoxButtons.OK, MessageBoxIcon.Error); return; }
+            if (!cmbUcrNo3.Text.Equals("-Select One-") && advance > 0)
             {
                 try
                 {
@@ -158,7 +161,7 @@ namespace ValsaTor
                         cmdW.Parameters.Add("@pAmount", System.Data.SqlDbType.Float);
                         cmdW.Parameters.Add("@pSlNo", System.Data.SqlDbType.Int);
                         cmdW.Parameters.Add("@pUsarId", SqlDbType.Int).Value = DbModule.loginUserId;
-                        cmdW.Parameters.Add("@pLocationId", SqlDbType.Int).Value = 1;
+                        cmdW.Parameters.Add("@pLocationId", SqlDbType.Int).Value = DbModule.loginLocationId;
                         cmdW.Parameters.Add("@pOtherAccId", System.Data.SqlDbType.Int);
                         cmdW.Parameters.Add("@pLmyDateId", SqlDbType.Int).Value = CModule.dateTimeId();
                         cmdW.Parameters.Add("@pFirmId", SqlDbType.SmallInt).Value = 0;

@@ -44,8 +44,8 @@ namespace ValsaTor {
         private string showGrossWeightInPawnTiket = "";
         private string oldMobileNo = "";
         /// <summary>
-        /// This holds up to ten (loan, svc) pairs from loanSvcTarif, filled in the order the rows
-        /// are read. Column 0 is the loan amount and column 1 is the service charge.
+        /// This holds the (loan, svc) pairs from loanSvcTarif, filled in the order the rows are
+        /// read; it starts with room for ten. Column 0 is the loan amount and column 1 is the service charge.
         /// </summary>
         private float[,] loanSvcTarif = new float[10, 2];
         private string oldUcrNo="";
@@ -531,8 +531,9 @@ namespace ValsaTor {
                             // Each tariff row arrives as "loan;svc". For example, "5000;25" gives
                             // loanSvcTarif[cnt,0]=5000 and loanSvcTarif[cnt,1]=25.
                             s2 = dr1[1].ToString().Split(';');
-                            // cnt starts at -1, so the first tariff row lands at index 0.
-                            cnt++;
+                            // cnt starts at -1, so the first tariff row lands at index 0. The
+                            // array doubles when it is full, so no tariff row is left out.
+                            if (++cnt == loanSvcTarif.GetLength(0)) { float[,] a = new float[cnt * 2, 2]; Array.Copy(loanSvcTarif, a, loanSvcTarif.Length); loanSvcTarif = a; }
                             loanSvcTarif[cnt,0]=float.Parse(s2[0]);
                             loanSvcTarif[cnt,1]=float.Parse(s2[1]);                            
                         }
@@ -564,7 +565,7 @@ namespace ValsaTor {
                 // Ornament suggestions come only from ornament groups of the 'GOLD LOAN' type.
                 txtOrnament.AutoCompleteCustomSource = ornamentList;
             }
-            catch (Exception ) { }
+            catch (Exception ) { if (dr1 != null && !dr1.IsClosed) dr1.Close(); }
             
             // The pickers display dd-MM-yyyy, but Text is set from the system date string in the
             // machine's culture.

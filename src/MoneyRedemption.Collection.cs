@@ -280,6 +280,7 @@ namespace ValsaTor
                     }
                     catch (Exception ex2)
                     {
+                        if (dr != null && !dr.IsClosed) dr.Close();
                     }
 
                     // Column layout for g13 and g14 runs only when the sender is btnLoanNoSearch,
@@ -548,7 +549,7 @@ private void btnAdd2_Click(object sender, System.EventArgs e)
                 cmdW.Parameters.Add("@pAmount", SqlDbType.Float);
                 cmdW.Parameters.Add("@pSlNo", SqlDbType.Int);
                 cmdW.Parameters.Add("@pUsarId", SqlDbType.Int).Value = DbModule.loginUserId;
-                cmdW.Parameters.Add("@pLocationId", SqlDbType.Int).Value = 1;
+                cmdW.Parameters.Add("@pLocationId", SqlDbType.Int).Value = DbModule.loginLocationId;
                 cmdW.Parameters.Add("@pOtherAccId", SqlDbType.Int).Value = debitAccId;
                 cmdW.Parameters.Add("@pLmyDateId", SqlDbType.Int).Value = CModule.dateTimeId();
                 cmdW.Parameters.Add("@pFirmId", SqlDbType.SmallInt).Value = 0;

@@ -288,7 +288,7 @@ namespace ValsaTor
                         cmdW.Parameters.Add("@pAmount", SqlDbType.Float);
                         cmdW.Parameters.Add("@pSlNo", SqlDbType.Int);
                         cmdW.Parameters.Add("@pUsarId", SqlDbType.Int).Value = DbModule.loginUserId;
-                        cmdW.Parameters.Add("@pLocationId", SqlDbType.Int).Value = 1;
+                        cmdW.Parameters.Add("@pLocationId", SqlDbType.Int).Value = DbModule.loginLocationId;
                         cmdW.Parameters.Add("@pOtherAccId", SqlDbType.Int).Value = slNoForCashTran;
                         cmdW.Parameters.Add("@pLmyDateId", SqlDbType.Int).Value = CModule.dateTimeId();
                         cmdW.Parameters.Add("@pFirmId", SqlDbType.SmallInt).Value = 0;
@@ -414,6 +414,7 @@ namespace ValsaTor
             }
             catch (Exception ee1)
             {
+                MessageBox.Show(ee1.Message.ToString());
             }
         }
 
@@ -595,8 +596,7 @@ namespace ValsaTor
                     // Customer Details
                     cmdR.CommandText = "get_customerMaster_on_custNo";
                     cmdR.Parameters.Clear();
-                    // No parameters are added after the clear, so the procedure runs with its own
-                    // defaults.
+                    cmdR.Parameters.Add("@pUcrNo", SqlDbType.VarChar, 25).Value = txtLoanNo.Tag.ToString();
                     SqlDataReader dr13 = cmdR.ExecuteReader();
                     if (dr13.Read())
                     {

@@ -390,6 +390,9 @@ namespace ValsaTor
                 // and the empty catch then lets the save continue.
                 if (float.Parse(txtAmount.Text) == 0 && float.Parse(txtCashDiscount.Text) == 0)
                 { MessageBox.Show("No Amount Given..?"); return; }
+                // With approvals on, a new payment can be no more than the approved total.
+                if (paymentOnApprovalOnly && sender == btnAddIssue && float.Parse(txtAmount.Text) > maxPayable)
+                { MessageBox.Show("Amount is more than the Approved Amount:  " + maxPayable.ToString() + "/-"); return; }
                 
                 if (cmbPaymentMode.Text != "CASH" && txtTransactionNo.Text.Equals(""))
                 { MessageBox.Show(lblTransactionNo.Text.Replace("*", "") + " Missing?"); return; }
@@ -540,7 +543,7 @@ namespace ValsaTor
                     cmdW.Parameters.Add("@pAmount", SqlDbType.Float);//4
                     cmdW.Parameters.Add("@pSlNo", SqlDbType.Int);//5
                     cmdW.Parameters.Add("@pUsarId", SqlDbType.Int).Value = DbModule.loginUserId;
-                    cmdW.Parameters.Add("@pLocationId", SqlDbType.Int).Value = 1;//it is allways 1
+                    cmdW.Parameters.Add("@pLocationId", SqlDbType.Int).Value = DbModule.loginLocationId;
                     cmdW.Parameters.Add("@pOtherAccId", SqlDbType.Int);//8
                     cmdW.Parameters.Add("@pLmyDateId", SqlDbType.Int).Value = presentDate;
                     cmdW.Parameters.Add("@pFirmId", SqlDbType.SmallInt).Value = 0;
@@ -2132,7 +2135,7 @@ namespace ValsaTor
                     cmdW.Parameters.Add("@pAmount", SqlDbType.Float);//4
                     cmdW.Parameters.Add("@pSlNo", SqlDbType.Int);//5
                     cmdW.Parameters.Add("@pUsarId", SqlDbType.Int).Value = DbModule.loginUserId;
-                    cmdW.Parameters.Add("@pLocationId", SqlDbType.Int).Value = 1;//it is allways 1
+                    cmdW.Parameters.Add("@pLocationId", SqlDbType.Int).Value = DbModule.loginLocationId;
                     cmdW.Parameters.Add("@pOtherAccId", SqlDbType.Int);//8
                     cmdW.Parameters.Add("@pLmyDateId", SqlDbType.Int).Value = presentDate;
                     cmdW.Parameters.Add("@pFirmId", SqlDbType.SmallInt).Value = 0;

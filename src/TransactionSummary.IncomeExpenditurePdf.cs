@@ -27,7 +27,7 @@ namespace ValsaTor
             DataGridViewRow gr;
             int x = -1;
             int n = 0, l = 0;
-            float t = 0, t2 = 0;
+            double t = 0, t2 = 0;
             
             // The details PDF stays disabled unless at least one entry is found below.
             this.btnPdfSub.Enabled = false;
@@ -85,14 +85,14 @@ namespace ValsaTor
                         // is blanked.
                         if (dr["receipt"].ToString() == "Y")
                         {
-                            gr.Cells[dr2].Value = string.Format(fmtStr, float.Parse(dr["amount"].ToString()));
-                            t += float.Parse(dr["amount"].ToString());
+                            gr.Cells[dr2].Value = string.Format(fmtStr, double.Parse(dr["amount"].ToString()));
+                            t += double.Parse(dr["amount"].ToString());
                             gr.Cells[cr2].Value = "";
                         }
                         else
                         {
-                            gr.Cells[cr2].Value = string.Format(fmtStr, float.Parse(dr["amount"].ToString()));
-                            t2 += float.Parse(dr["amount"].ToString());
+                            gr.Cells[cr2].Value = string.Format(fmtStr, double.Parse(dr["amount"].ToString()));
+                            t2 += double.Parse(dr["amount"].ToString());
                             gr.Cells[dr2].Value = "";
                         }
 
@@ -110,8 +110,12 @@ namespace ValsaTor
                 this.g14.Columns[cr2].HeaderText = t2.ToString("#,##0.00");
                 this.mainPgbar.Visible = false;
             }
-            catch (Exception)
+            catch (Exception exc)
             {
+                if (dr != null && !dr.IsClosed) dr.Close();
+                this.btnPdfSub.Enabled = false;
+                this.mainPgbar.Visible = false;
+                MessageBox.Show(exc.Message.ToString());
             }
         }
         private void btnPdfMain_Click(object sender, System.EventArgs e)

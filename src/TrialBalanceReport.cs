@@ -626,9 +626,10 @@ namespace ValsaTor
                 string msg2 = "[Now Change Financial Year for the Next Year.  See Voucher Entries->A/c Settings Page]";
                 MessageBox.Show("OK, Finished.." + "\n" + msg2, "[Year End Processing!]", MessageBoxButtons.OK,MessageBoxIcon.Information);
             }
-            catch (Exception) { }
+            catch (Exception exc) { mainPgbar.Visible = false; MessageBox.Show(exc.Message.ToString(), "[Year End Processing!]", MessageBoxButtons.OK, MessageBoxIcon.Error); return; }
             mainPgbar.Visible = false;
-            // The button is disabled after a run, so repeating it needs a fresh search.
+            // The button is disabled after a run that finished, so repeating it needs a fresh
+            // search.
             btnUpdateOpBalance.Enabled = false;
         }
 

@@ -407,10 +407,13 @@ namespace ValsaTor.Tests
                 Assert.Contains("|OK..Customer Details modified..", Ui.Messages);
                 Assert.Equal("SELF HELP|2024-06-01|Active", Scalar("select remarks||'|'||date(regDate)||'|'||s.fstatus from customerMaster c join customerStatus s on c.statusId=s.statusId where ucrNo='G1'"));
 
+                // The listed address names the place and then the post office.
+                Scalar("insert into places (place, stateId) values ('KAKKANAD', 1)");
+                Scalar("update customerMaster set adress='MG ROAD', pin='682001', cityId=1, placeId=1, poId=(select placeId from places where place='KAKKANAD') where ucrNo='G1'");
                 tabs.SelectedTab = (TabPage)C<Control>(f, "tabPage4");
                 C<DateTimePicker>(f, "dtpFromDate4").Value = new DateTime(2024, 6, 1);
                 C<Button>(f, "btnSearch4").PerformClick();
-                Assert.Equal("1,G1,RAMAN NAIR, W/o GUARDIAN OF RAMAN NAIR", Rows(C<DataGridView>(f, "g4"), 0, 2, 3));
+                Assert.Equal("1,G1,RAMAN NAIR, W/o GUARDIAN OF RAMAN NAIR,MG ROAD,KOCHI,KAKKANAD PO Dist:ERNAKULAM, Pin:682001", Rows(C<DataGridView>(f, "g4"), 0, 2, 3, 8));
                 Assert.Equal("1,1001;2,1003;3,1002", Rows(C<DataGridView>(f, "g42"), 0, 2));
             });
         }

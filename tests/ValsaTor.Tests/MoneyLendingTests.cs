@@ -398,6 +398,10 @@ namespace ValsaTor.Tests
                 Assert.Equal("MF3|-Select One-|0.00|True|False|False", C<TextBox>(f, "txtEntryNo3").Text + "|" + C<ComboBox>(f, "cmbUcrNo3").Text + "|" + C<TextBox>(f, "txtAdvance3").Text
                     + "|" + C<Button>(f, "btnAdd3").Enabled + "|" + C<Button>(f, "btnEdit3").Enabled + "|" + C<Button>(f, "btnRemove3").Enabled);
                 C<ComboBox>(f, "cmbUcrNo3").Text = "1001";
+                // A cleared advance is refused, not thrown.
+                C<TextBox>(f, "txtAdvance3").Text = "";
+                C<Button>(f, "btnAdd3").PerformClick();
+                Assert.Equal("[Invalid Data Entry!]|Advance Amount is not a Number..", Ui.Messages.Last());
                 C<TextBox>(f, "txtAdvance3").Text = "3000";
                 C<Button>(f, "btnAdd3").PerformClick();
                 Assert.StartsWith("12|1001|3000.0|", Loan("MF3"));
@@ -564,6 +568,21 @@ namespace ValsaTor.Tests
                 C<Button>(f, "btnAdd").PerformClick();
                 Assert.Equal(message, Ui.Messages.Skip(before).LastOrDefault() ?? "");
                 Assert.Equal(loans.ToString(), Scalar("select count(*) from pledgeMaster"));
+            });
+        }
+
+        // More than ten tariff bands are all read, and the page still gets its numbers.
+        [Fact]
+        public void EveryTariffBandIsReadBeyondTheTenth()
+        {
+            for (int band = 2; band <= 10; band++)
+                Scalar("insert into loanSvcTarif (typeId, loan, svc) values (1, " + band * 100000 + ", " + band * 100 + ")");
+            Ui.Run(() =>
+            {
+                Form f = Open("Gold loan");
+                C<CheckBox>(f, "chkCollectSvcNow").Checked = true;
+                C<TextBox>(f, "txtAdvance").Text = "850000";
+                Assert.Equal("GL1|900.00", C<TextBox>(f, "txtEntryNo").Text + "|" + C<TextBox>(f, "txtSvcCharges").Text);
             });
         }
 

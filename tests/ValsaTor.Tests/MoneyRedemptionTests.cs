@@ -239,13 +239,14 @@ namespace ValsaTor.Tests
         [InlineData("full", "[Invalid Data Entry!]|Principal Amount Paid in Full, Pledged Items must be Released")]
         [InlineData("upto", "[Invalid Data Entry!]|[Interest Paid Upto] can only be the Previous Date of [Transaction Date]")]
         [InlineData("account", "Incorrect Gold Loan A/c Name|Refer to Voucher Entries")]
+        [InlineData("letters", "|Input string was not in a correct format")]
         public void SaveIsRefused(string what, string message)
         {
             Ui.Run(() =>
             {
                 GoldLoan("GL1", "C1", 10000, DateTime.Today.AddMonths(-2), "CHAIN", 8.5);
                 Form f = Search("GL1");
-                Type(f, "txtPrincipalPaid", what == "over" ? "20000" : what == "full" ? "10000" : "4000");
+                Type(f, "txtPrincipalPaid", what == "over" ? "20000" : what == "full" ? "10000" : what == "letters" ? "4OOO" : "4000");
                 if (what == "ref") Ui.Find<TextBox>(f, "txtEntryNo").Text = "R1A";
                 if (what == "date") Ui.Find<DateTimePicker>(f, "dtpTranDate").Value = DateTime.Today.AddDays(-1);
                 if (what == "release") Ui.Find<CheckBox>(f, "chkRelease").Checked = true;

@@ -388,6 +388,11 @@ namespace ValsaTor.Tests
             {
                 Form f = Open("Supplier payment", "ACME TRADERS");
                 Assert.Equal("700|Approved Amount:  700/-|1. PR-1  700    ", Text(f, "txtAmount") + "|" + Text(f, "lblApproved") + "|" + Text(f, "lblDetails"));
+                Ui.Find<TextBox>(f, "txtAmount").Text = "800";
+                Click(f, "btnAddIssue");
+                Assert.Equal("|Amount is more than the Approved Amount:  700/-", Ui.Messages.Last());
+                Assert.Equal(new[] { "0" }, Query("select count(*) from sources"));
+                Ui.Find<TextBox>(f, "txtAmount").Text = "700";
                 Click(f, "btnAddIssue");
                 Assert.Equal(new[] { "ACME TRADERS|CASH|700|CASH" }, Lines("Vr No: 1"));
                 Assert.Equal(new[] { "Availed|" + Query("select srcId from sources where entryNo='Vr No: 1'")[0] }, Query("select fstatus, journalSrcId from paymentRequestMaster"));

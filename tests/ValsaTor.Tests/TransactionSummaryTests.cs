@@ -128,7 +128,7 @@ namespace ValsaTor.Tests
         {
             for (int i = 1; i <= 10; i++)
             {
-                Vouchers.Entry(today, 1, donations, 100, "E" + i, "J");
+                Vouchers.Entry(today, 1, donations, i < 10 ? 100 : 1234567.89, "E" + i, "J");
             }
             Run(folder =>
             {
@@ -137,6 +137,8 @@ namespace ValsaTor.Tests
                 Ui.Find<Button>(f, "btnSearch").PerformClick();
                 DataGridView g1 = Ui.Find<DataGridView>(f, "g1");
                 Vouchers.Click(g1, Row(g1, "DONATIONS"));
+                // Amounts of ten lakh and more keep their paisa.
+                Assert.Equal("1234567.89|12,35,467.89", Ui.Find<DataGridView>(f, "g13").Rows[9].Cells[3].Value + "|" + Headers(Ui.Find<DataGridView>(f, "g14"), 3));
                 Ui.Find<Button>(f, "btnPdfSub").PerformClick();
                 string pdf = Books.PdfText(folder + "IncExpSub.pdf");
                 Assert.Contains("(CASH [E1])", pdf);
