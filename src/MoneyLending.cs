@@ -45,7 +45,8 @@ namespace ValsaTor {
         private string oldMobileNo = "";
         /// <summary>
         /// This holds the (loan, svc) pairs from loanSvcTarif, filled in the order the rows are
-        /// read; it starts with room for ten. Column 0 is the loan amount and column 1 is the service charge.
+        /// read; it starts with room for ten. Column 0 is the loan amount and column 1 is the
+        /// service charge.
         /// </summary>
         private float[,] loanSvcTarif = new float[10, 2];
         private string oldUcrNo="";
